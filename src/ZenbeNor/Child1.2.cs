@@ -4,9 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using StringAlignment = System.Drawing.StringAlignment;
-using ZenbeNor._BMP_Classes;
 using ZenbeNor.Controls;
-using Excel;
 
 
 

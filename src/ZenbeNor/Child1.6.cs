@@ -9,7 +9,6 @@ using BarcodeLib;
 using PdfSharp;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;
-using ProgressBarWithCaptionLib;
 namespace ZenbeNor
 {
     public partial class Child1 : Panel

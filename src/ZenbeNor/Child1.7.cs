@@ -9,47 +9,7 @@ using ZenbeNor.Controls;
 #endregion
 
 namespace ZenbeNor {
-    public class Child1 : Panel {
-        #region Private Fields
-
-
-        public int brightness;
-
-        public int hue;
-
-        public bool pencilflag;
-
-        private int x1;
-
-        private int y1;
-
-        public double wd1;
-
-        public double ht1;
-
-        public int width1;
-
-        public int height2;
-
-        public Brush b;
-
-        public int gamma;
-
-        public int contrast;
-
-        public Boolean Brush;
-
-        public static Child1 child;
-
-
-        #endregion
-
-        #region Public Properties
-
-        public double Zoom { get; set; }
-
-        #endregion
-
+    public partial class Child1 : Panel {
 
         #region Public Methods
 

@@ -8,7 +8,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Xml.Serialization;
 using System.Linq;
-using _3DTools;
 using System.Drawing.Imaging;
 
 namespace ZenbeNor

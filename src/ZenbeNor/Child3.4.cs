@@ -73,7 +73,7 @@ namespace ZenbeNor
                     // WireControl comes before Location and Size are set here, so the pick box is
                     // attached while the control still has its default bounds.
                     PickBox.picbox.WireControl(obj1);
-                    Font font1 = obj1._wingfonttext;
+                    string font1 = obj1._wingfonttext;
                     // The element starts one fifth of the way into the canvas on each axis.
                     // Integer division truncates, for example width1 643 and height2 480 give
                     // (128, 96).
@@ -136,7 +136,7 @@ namespace ZenbeNor
                     PickBox.picbox.WireControl(obj2);
                     resizecontrol(obj2, current, ft);
                     int tab = 1;
-                    Font font1 = obj2._wingfonttext;
+                    string font1 = obj2._wingfonttext;
                     string fon = obj2._wingfontname;
 
                     temp2.Add1(new Classinputstore(obj2.BackgroundImage, obj2.Name, obj2.BackColor, obj2.Wordtext, obj2.Width, obj2.Height, obj2.Location, obj2.Font, obj2._wingfonttext, obj2._wingfontname, obj2.Color, obj2.Borderwidth, obj2.Dashstyle, obj2.color1, obj2.color2, obj2.transparency, obj2.rotate, obj2.hatchstyle, obj2.Hatch, obj2.gradientrotate, obj2.forcolor1, obj2.forcolor2, obj2.backcolor1, obj2.backcolor2, obj2.forangle, obj2.backangle, obj2.RotationAngle1, obj2.Text1, obj2.textfont, obj2.Bordercolor1, obj2.Borderwidth1, obj2.Borderstyle1, tab, obj2.Forcolorstyle, obj2.Backcolorstyle, obj2.Bordercheck, obj2.Control, obj2.imgpath, obj2.image, obj2.ID, obj2.Brightness, obj2.Gamma, obj2.Contrast, obj2.Hue, obj2.gray, obj2.invert, obj2.flipvertical, obj2.fliphorizontal, obj2.Picturebordercheck, obj2.baralign, obj2.barlblloc, obj2.barsource, obj2.bardataset, obj2.barencode, obj2.barrotate, obj2.enable, obj2.startcap, obj2.endcap, obj2._linedirection, obj2.linepoint1, obj2.linepoint2, obj2.linecolor, obj2.bardata, obj2.barcount, obj2.shadowcheck, obj2.shdwangle1, obj2.shdwangle2, obj2.shdwcolr, obj2.TextOrientation, obj2.toolbordercheck, obj2.stringalign, obj2.txtautochk, obj2.arcstartangle, obj2.arcsweepangle, obj2.toolbordercheck, obj2.stringalign, obj2.txtautochk, obj2.txtshrink, obj2.dupshdw1, obj2.dupshdw2, obj2.barchk, obj2.pencilshape, obj2.duptxtfont, obj2.barsize, obj2.identification, obj2.TabIndex));
@@ -170,7 +170,7 @@ namespace ZenbeNor
                     int tabindexvalue = MainForm.mainfrm.tabindx(this);
                     obj3.TabIndex = tabindexvalue;
                     int tab = 1;
-                    Font font1 = obj3._wingfonttext;
+                    string font1 = obj3._wingfonttext;
                     string fon = obj3._wingfontname;
                     temp2.Add1(new Classinputstore(obj3.BackgroundImage, obj3.Name, obj3.BackColor, obj3.Wordtext, obj3.Width, obj3.Height, obj3.Location, obj3.Font, obj3._wingfonttext, obj3._wingfontname, obj3.Color, obj3.Borderwidth, obj3.Dashstyle, obj3.color1, obj3.color2, obj3.transparency, obj3.rotate, obj3.hatchstyle, obj3.Hatch, obj3.gradientrotate, obj3.forcolor1, obj3.forcolor2, obj3.backcolor1, obj3.backcolor2, obj3.forangle, obj3.backangle, obj3.RotationAngle1, obj3.Text1, obj3.textfont, obj3.Bordercolor1, obj3.Borderwidth1, obj3.Borderstyle1, tab, obj3.Forcolorstyle, obj3.Backcolorstyle, obj3.Bordercheck, obj3.Control, obj3.imgpath, obj3.image, obj3.ID, obj3.Brightness, obj3.Gamma, obj3.Contrast, obj3.Hue, obj3.gray, obj3.invert, obj3.flipvertical, obj3.fliphorizontal, obj3.Picturebordercheck, obj3.baralign, obj3.barlblloc, obj3.barsource, obj3.bardataset, obj3.barencode, obj3.barrotate, obj3.enable, obj3.startcap, obj3.endcap, obj3._linedirection, obj3.linepoint1, obj3.linepoint2, obj3.linecolor, obj3.bardata, obj3.barcount, obj3.shadowcheck, obj3.shdwangle1, obj3.shdwangle2, obj3.shdwcolr, obj3.TextOrientation, obj3.toolbordercheck, obj3.stringalign, obj3.txtautochk, obj3.arcstartangle, obj3.arcsweepangle, obj3.toolbordercheck, obj3.stringalign, obj3.txtautochk, obj3.txtshrink, obj3.dupshdw1, obj3.dupshdw2, obj3.barchk, obj3.pencilshape, obj3.duptxtfont, obj3.barsize, obj3.identification,obj3.TabIndex));
 
@@ -200,7 +200,7 @@ namespace ZenbeNor
                     PickBox.picbox.WireControl(obj4);
                     resizecontrol(obj4, current, ft);
                     int tab = 1;
-                    Font font1 = obj4._wingfonttext;
+                    string font1 = obj4._wingfonttext;
                     string fon = obj4._wingfontname;
                     // The arc branch does not set Control to false before the snapshot, so the
                     // control's own default is recorded.
@@ -232,7 +232,7 @@ namespace ZenbeNor
                     resizecontrol(obj5, current, ft);
                     obj5.Control = false;
                     int tab = 1;
-                    Font font1 = obj5._wingfonttext;
+                    string font1 = obj5._wingfonttext;
                     string fon = obj5._wingfontname;
                     temp2.Add1(new Classinputstore(obj5.BackgroundImage, obj5.Name, obj5.BackColor, obj5.Wordtext, obj5.Width, obj5.Height, obj5.Location, obj5.Font, obj5._wingfonttext, obj5._wingfontname, obj5.Color, obj5.Borderwidth, obj5.Dashstyle, obj5.color1, obj5.color2, obj5.transparency, obj5.rotate, obj5.hatchstyle, obj5.Hatch, obj5.gradientrotate, obj5.forcolor1, obj5.forcolor2, obj5.backcolor1, obj5.backcolor2, obj5.forangle, obj5.backangle, obj5.RotationAngle1, obj5.Text1, obj5.textfont, obj5.Bordercolor1, obj5.Borderwidth1, obj5.Borderstyle1, tab, obj5.Forcolorstyle, obj5.Backcolorstyle, obj5.Bordercheck, obj5.Control, obj5.imgpath, obj5.image, obj5.ID, obj5.Brightness, obj5.Gamma, obj5.Contrast, obj5.Hue, obj5.gray, obj5.invert, obj5.flipvertical, obj5.fliphorizontal, obj5.Picturebordercheck, obj5.baralign, obj5.barlblloc, obj5.barsource, obj5.bardataset, obj5.barencode, obj5.barrotate, obj5.enable, obj5.startcap, obj5.endcap, obj5._linedirection, obj5.linepoint1, obj5.linepoint2, obj5.linecolor, obj5.bardata, obj5.barcount, obj5.shadowcheck, obj5.shdwangle1, obj5.shdwangle2, obj5.shdwcolr, obj5.TextOrientation, obj5.toolbordercheck, obj5.stringalign, obj5.txtautochk, obj5.arcstartangle, obj5.arcsweepangle, obj5.toolbordercheck, obj5.stringalign, obj5.txtautochk, obj5.txtshrink, obj5.dupshdw1, obj5.dupshdw2, obj5.barchk, obj5.pencilshape, obj5.duptxtfont, obj5.barsize, obj5.identification,obj5.TabIndex));
                     PickBox.picbox.WireControl(obj5);
@@ -261,7 +261,7 @@ namespace ZenbeNor
                     // The star branch also wires the pick box only after the snapshot.
                     resizecontrol(obj6, current, ft);
                     int tab = 1;
-                    Font font1 = obj6._wingfonttext;
+                    string font1 = obj6._wingfonttext;
                     string fon = obj6._wingfontname;
                     temp2.Add1(new Classinputstore(obj6.BackgroundImage, obj6.Name, obj6.BackColor, obj6.Wordtext, obj6.Width, obj6.Height, obj6.Location, obj6.Font, obj6._wingfonttext, obj6._wingfontname, obj6.Color, obj6.Borderwidth, obj6.Dashstyle, obj6.color1, obj6.color2, obj6.transparency, obj6.rotate, obj6.hatchstyle, obj6.Hatch, obj6.gradientrotate, obj6.forcolor1, obj6.forcolor2, obj6.backcolor1, obj6.backcolor2, obj6.forangle, obj6.backangle, obj6.RotationAngle1, obj6.Text1, obj6.textfont, obj6.Bordercolor1, obj6.Borderwidth1, obj6.Borderstyle1, tab, obj6.Forcolorstyle, obj6.Backcolorstyle, obj6.Bordercheck, obj6.Control, obj6.imgpath, obj6.image, obj6.ID, obj6.Brightness, obj6.Gamma, obj6.Contrast, obj6.Hue, obj6.gray, obj6.invert, obj6.flipvertical, obj6.fliphorizontal, obj6.Picturebordercheck, obj6.baralign, obj6.barlblloc, obj6.barsource, obj6.bardataset, obj6.barencode, obj6.barrotate, obj6.enable, obj6.startcap, obj6.endcap, obj6._linedirection, obj6.linepoint1, obj6.linepoint2, obj6.linecolor, obj6.bardata, obj6.barcount, obj6.shadowcheck, obj6.shdwangle1, obj6.shdwangle2, obj6.shdwcolr, obj6.TextOrientation, obj6.toolbordercheck, obj6.stringalign, obj6.txtautochk, obj6.arcstartangle, obj6.arcsweepangle, obj6.toolbordercheck, obj6.stringalign, obj6.txtautochk, obj6.txtshrink, obj6.dupshdw1, obj6.dupshdw2, obj6.barchk, obj6.pencilshape, obj6.duptxtfont, obj6.barsize, obj6.identification, obj6.TabIndex));
 
@@ -310,7 +310,7 @@ namespace ZenbeNor
                     // text-fitted size.
                     resizecontrol(obj7, current, ft);
                     int tab = 1;
-                    Font font1 = obj7._wingfonttext;
+                    string font1 = obj7._wingfonttext;
                     string fon = obj7._wingfontname;
                     temp2.Add1(new Classinputstore(obj7.BackgroundImage, obj7.Name, obj7.BackColor, obj7.Wordtext, obj7.Width, obj7.Height, obj7.Location, obj7.Font, obj7._wingfonttext, obj7._wingfontname, obj7.Color, obj7.Borderwidth, obj7.Dashstyle, obj7.color1, obj7.color2, obj7.transparency, obj7.rotate, obj7.hatchstyle, obj7.Hatch, obj7.gradientrotate, obj7.forcolor1, obj7.forcolor2, obj7.backcolor1, obj7.backcolor2, obj7.forangle, obj7.backangle, obj7.RotationAngle1, obj7.Text1, obj7.textfont, obj7.Bordercolor1, obj7.Borderwidth1, obj7.Borderstyle1, tab, obj7.Forcolorstyle, obj7.Backcolorstyle, obj7.Bordercheck, obj7.Control, obj7.imgpath, obj7.image, obj7.ID, obj7.Brightness, obj7.Gamma, obj7.Contrast, obj7.Hue, obj7.gray, obj7.invert, obj7.flipvertical, obj7.fliphorizontal, obj7.Picturebordercheck, obj7.baralign, obj7.barlblloc, obj7.barsource, obj7.bardataset, obj7.barencode, obj7.barrotate, obj7.enable, obj7.startcap, obj7.endcap, obj7._linedirection, obj7.linepoint1, obj7.linepoint2, obj7.linecolor, obj7.bardata, obj7.barcount, obj7.shadowcheck, obj7.shdwangle1, obj7.shdwangle2, obj7.shdwcolr, obj7.TextOrientation, obj7.toolbordercheck, obj7.stringalign, obj7.txtautochk, obj7.arcstartangle, obj7.arcsweepangle, obj7.toolbordercheck, obj7.stringalign, obj7.txtautochk, obj7.txtshrink, obj7.dupshdw1, obj7.dupshdw2, obj7.barchk, obj7.pencilshape, obj7.duptxtfont, obj7.barsize, obj7.identification, obj7.TabIndex));
 
@@ -355,7 +355,7 @@ namespace ZenbeNor
                     // Width is padded by 3 and height by 5 before rounding. For example 30.2 x
                     // 18.4 becomes 33 x 23.
                     obj8.Size = new Size(Convert.ToInt32(width + 3), Convert.ToInt32(height + 5));
-                    Font font1 = obj8._wingfonttext;
+                    string font1 = obj8._wingfonttext;
                     string fon = obj8._wingfontname;
                     resizecontrol(obj8, current, ft);
                     obj8.Control = false; 
@@ -399,7 +399,7 @@ namespace ZenbeNor
                     obj9._controlname = retshape;
                     resizecontrol(obj9, current, ft);
                     int tab = 1;
-                    Font font1 = obj9._wingfonttext;
+                    string font1 = obj9._wingfonttext;
                     string fon = obj9._wingfontname;
                     temp2.Add1(new Classinputstore(obj9.BackgroundImage, obj9.Name, obj9.BackColor, obj9.Wordtext, obj9.Width, obj9.Height, obj9.Location, obj9.Font, obj9._wingfonttext, obj9._wingfontname, obj9.Color, obj9.Borderwidth, obj9.Dashstyle, obj9.color1, obj9.color2, obj9.transparency, obj9.rotate, obj9.hatchstyle, obj9.Hatch, obj9.gradientrotate, obj9.forcolor1, obj9.forcolor2, obj9.backcolor1, obj9.backcolor2, obj9.forangle, obj9.backangle, obj9.RotationAngle1, obj9.Text1, obj9.textfont, obj9.Bordercolor1, obj9.Borderwidth1, obj9.Borderstyle1, tab, obj9.Forcolorstyle, obj9.Backcolorstyle, obj9.Bordercheck, obj9.Control, obj9.imgpath, obj9.image, obj9.ID, obj9.Brightness, obj9.Gamma, obj9.Contrast, obj9.Hue, obj9.gray, obj9.invert, obj9.flipvertical, obj9.fliphorizontal, obj9.Picturebordercheck, obj9.baralign, obj9.barlblloc, obj9.barsource, obj9.bardataset, obj9.barencode, obj9.barrotate, obj9.enable, obj9.startcap, obj9.endcap, obj9._linedirection, obj9.linepoint1, obj9.linepoint2, obj9.linecolor, obj9.bardata, obj9.barcount, obj9.shadowcheck, obj9.shdwangle1, obj9.shdwangle2, obj9.shdwcolr, obj9.TextOrientation, obj9.toolbordercheck, obj9.stringalign, obj9.txtautochk, obj9.arcstartangle, obj9.arcsweepangle, obj9.toolbordercheck, obj9.stringalign, obj9.txtautochk, obj9.txtshrink, obj9.dupshdw1, obj9.dupshdw2, obj9.barchk, obj9.pencilshape, obj9.duptxtfont, obj9.barsize, obj9.identification, obj9.TabIndex));
 
@@ -429,7 +429,7 @@ namespace ZenbeNor
                     obj10._controlname = retshape;
                     resizecontrol(obj10, current, ft);
                     int tab = 1;
-                    Font font1 = obj10._wingfonttext;
+                    string font1 = obj10._wingfonttext;
                     string fon = obj10._wingfontname;
                     temp2.Add1(new Classinputstore(obj10.BackgroundImage, obj10.Name, obj10.BackColor, obj10.Wordtext, obj10.Width, obj10.Height, obj10.Location, obj10.Font, obj10._wingfonttext, obj10._wingfontname, obj10.Color, obj10.Borderwidth, obj10.Dashstyle, obj10.color1, obj10.color2, obj10.transparency, obj10.rotate, obj10.hatchstyle, obj10.Hatch, obj10.gradientrotate, obj10.forcolor1, obj10.forcolor2, obj10.backcolor1, obj10.backcolor2, obj10.forangle, obj10.backangle, obj10.RotationAngle1, obj10.Text1, obj10.textfont, obj10.Bordercolor1, obj10.Borderwidth1, obj10.Borderstyle1, tab, obj10.Forcolorstyle, obj10.Backcolorstyle, obj10.Bordercheck, obj10.Control, obj10.imgpath, obj10.image, obj10.ID, obj10.Brightness, obj10.Gamma, obj10.Contrast, obj10.Hue, obj10.gray, obj10.invert, obj10.flipvertical, obj10.fliphorizontal, obj10.Picturebordercheck, obj10.baralign, obj10.barlblloc, obj10.barsource, obj10.bardataset, obj10.barencode, obj10.barrotate, obj10.enable, obj10.startcap, obj10.endcap, obj10._linedirection, obj10.linepoint1, obj10.linepoint2, obj10.linecolor, obj10.bardata, obj10.barcount, obj10.shadowcheck, obj10.shdwangle1, obj10.shdwangle2, obj10.shdwcolr, obj10.TextOrientation, obj10.toolbordercheck, obj10.stringalign, obj10.txtautochk, obj10.arcstartangle, obj10.arcsweepangle, obj10.toolbordercheck, obj10.stringalign, obj10.txtautochk, obj10.txtshrink, obj10.dupshdw1, obj10.dupshdw2, obj10.barchk, obj10.pencilshape, obj10.duptxtfont, obj10.barsize, obj10.identification, obj10.TabIndex));
 
@@ -458,7 +458,7 @@ namespace ZenbeNor
                     PickBox.picbox.WireControl(obj11);
                     resizecontrol(obj11, current, ft);
                     int tab = 1;
-                    Font font1 = obj11._wingfonttext;
+                    string font1 = obj11._wingfonttext;
                     string fon = obj11._wingfontname;
                     temp2.Add1(new Classinputstore(obj11.BackgroundImage, obj11.Name, obj11.BackColor, obj11.Wordtext, obj11.Width, obj11.Height, obj11.Location, obj11.Font, obj11._wingfonttext, obj11._wingfontname, obj11.Color, obj11.Borderwidth, obj11.Dashstyle, obj11.color1, obj11.color2, obj11.transparency, obj11.rotate, obj11.hatchstyle, obj11.Hatch, obj11.gradientrotate, obj11.forcolor1, obj11.forcolor2, obj11.backcolor1, obj11.backcolor2, obj11.forangle, obj11.backangle, obj11.RotationAngle1, obj11.Text1, obj11.textfont, obj11.Bordercolor1, obj11.Borderwidth1, obj11.Borderstyle1, tab, obj11.Forcolorstyle, obj11.Backcolorstyle, obj11.Bordercheck, obj11.Control, obj11.imgpath, obj11.image, obj11.ID, obj11.Brightness, obj11.Gamma, obj11.Contrast, obj11.Hue, obj11.gray, obj11.invert, obj11.flipvertical, obj11.fliphorizontal, obj11.Picturebordercheck, obj11.baralign, obj11.barlblloc, obj11.barsource, obj11.bardataset, obj11.barencode, obj11.barrotate, obj11.enable, obj11.startcap, obj11.endcap, obj11._linedirection, obj11.linepoint1, obj11.linepoint2, obj11.linecolor, obj11.bardata, obj11.barcount, obj11.shadowcheck, obj11.shdwangle1, obj11.shdwangle2, obj11.shdwcolr, obj11.TextOrientation, obj11.toolbordercheck, obj11.stringalign, obj11.txtautochk, obj11.arcstartangle, obj11.arcsweepangle, obj11.toolbordercheck, obj11.stringalign, obj11.txtautochk, obj11.txtshrink, obj11.dupshdw1, obj11.dupshdw2, obj11.barchk, obj11.pencilshape, obj11.duptxtfont, obj11.barsize, obj11.identification, obj11.TabIndex));
 
@@ -489,7 +489,7 @@ namespace ZenbeNor
                     obj12.Control = false;
                     PickBox.picbox.WireControl(obj12);
                     int tab = 1;
-                    Font font1 = obj12._wingfonttext;
+                    string font1 = obj12._wingfonttext;
                     string fon = obj12._wingfontname;
                     temp2.Add1(new Classinputstore(obj12.BackgroundImage, obj12.Name, obj12.BackColor, obj12.Wordtext, obj12.Width, obj12.Height, obj12.Location, obj12.Font, obj12._wingfonttext, obj12._wingfontname, obj12.Color, obj12.Borderwidth, obj12.Dashstyle, obj12.color1, obj12.color2, obj12.transparency, obj12.rotate, obj12.hatchstyle, obj12.Hatch, obj12.gradientrotate, obj12.forcolor1, obj12.forcolor2, obj12.backcolor1, obj12.backcolor2, obj12.forangle, obj12.backangle, obj12.RotationAngle1, obj12.Text1, obj12.textfont, obj12.Bordercolor1, obj12.Borderwidth1, obj12.Borderstyle1, tab, obj12.Forcolorstyle, obj12.Backcolorstyle, obj12.Bordercheck, obj12.Control, obj12.imgpath, obj12.image, obj12.ID, obj12.Brightness, obj12.Gamma, obj12.Contrast, obj12.Hue, obj12.gray, obj12.invert, obj12.flipvertical, obj12.fliphorizontal, obj12.Picturebordercheck, obj12.baralign, obj12.barlblloc, obj12.barsource, obj12.bardataset, obj12.barencode, obj12.barrotate, obj12.enable, obj12.startcap, obj12.endcap, obj12._linedirection, obj12.linepoint1, obj12.linepoint2, obj12.linecolor, obj12.bardata, obj12.barcount, obj12.shadowcheck, obj12.shdwangle1, obj12.shdwangle2, obj12.shdwcolr, obj12.TextOrientation, obj12.toolbordercheck, obj12.stringalign, obj12.txtautochk, obj12.arcstartangle, obj12.arcsweepangle, obj12.toolbordercheck, obj12.stringalign, obj12.txtautochk, obj12.txtshrink, obj12.dupshdw1, obj12.dupshdw2, obj12.barchk, obj12.pencilshape, obj12.duptxtfont, obj12.barsize, obj12.identification, obj12.TabIndex));
 
@@ -520,7 +520,7 @@ namespace ZenbeNor
                     obj13._controlname = retshape;
                     PickBox.picbox.WireControl(obj13);
                    int tab = 1;
-                    Font font1 = obj13._wingfonttext;
+                    string font1 = obj13._wingfonttext;
                     string fon = obj13._wingfontname;
                     // The line's Location is set just before resizecontrol, after WireControl.
                     obj13.Location = new Point(width1 / 5, height2 / 5);
@@ -554,7 +554,7 @@ namespace ZenbeNor
                     // barcode, which uses pictureBox22's Image.
                     obj14.img = MainForm.mainfrm.pictureBox23.BackgroundImage;
                     PickBox.picbox.WireControl(obj14);
-                    Font font1 = obj14._wingfonttext;
+                    string font1 = obj14._wingfonttext;
                     obj14.Location = new Point(width1 / 5, height2 / 5);
                     resizecontrol(obj14, current, ft);
                     string fon = obj14._wingfontname;

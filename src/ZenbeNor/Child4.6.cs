@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace ZenbeNor
 {
-    public class Child4 : Control
+    public partial class Child4 : Control
     {
         private int x1;
 
@@ -17,7 +17,16 @@ namespace ZenbeNor
 
         public double ht1;
 
-        public double Zoom { get; set; }
+        public double Zoom
+        {
+            get { return zoomper; }
+            set
+            {
+                zoomper = value;
+                MainForm.mainfrm.hRuler1.ZoomFactor = value;
+                MainForm.mainfrm.hRuler2.ZoomFactor = value;
+            }
+        }
 
         public int width1;
 

@@ -1130,7 +1130,7 @@ namespace ZenbeNor
             }
             // Items are placed in the order set by sortMyInputs, so con_location sees each control
             // in that order rather than in child order.
-            this.mainlist.Sort(new Comparison<ZenbeNor.Controls.UserControl2>(this.sortMyInputs));
+            this.mainlist.Sort(new Comparison<ZenbeNor.Controls.UserControl2>(sortMyInputs));
             foreach (ZenbeNor.Controls.UserControl2 userControl23 in this.mainlist)
             {
                 this.con_location(userControl23);

@@ -96,5 +96,38 @@ namespace ZenbeNor
             // The value 8 records the WMF option as the output format.
             format = 8;
         }
+
+        private void png_CheckedChanged(object sender, EventArgs e) { format = 1; }
+        private void jpg_CheckedChanged(object sender, EventArgs e) { format = 2; }
+        private void icon_CheckedChanged(object sender, EventArgs e) { format = 3; }
+        private void tiff_CheckedChanged(object sender, EventArgs e) { format = 4; }
+        private void gif_CheckedChanged(object sender, EventArgs e) { format = 5; }
+        private void bmp5_CheckedChanged(object sender, EventArgs e) { format = 6; }
+        private void emf_CheckedChanged(object sender, EventArgs e) { format = 7; }
+
+        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            DPI = float.Parse(comboBox1.Text);
+        }
+
+        private void Export_Load(object sender, EventArgs e)
+        {
+            // Only the sides that the card's fold shows can be exported on their own.
+            radioFront.Enabled = MainForm.mainfrm.toolStripButton64.Visible;
+            radioLeft.Enabled = MainForm.mainfrm.toolStripButton65.Visible;
+            radioRight.Enabled = MainForm.mainfrm.toolStripButton66.Visible;
+            radioBack.Enabled = MainForm.mainfrm.toolStripButton67.Visible;
+            comboBox1.SelectedItem = DPI.ToString();
+        }
+
+        // The pages are drawn by the print window's renderers, with this window's layout.
+        private void Child1_Paint(Child1 page, System.Drawing.Printing.PrintPageEventArgs e) { Render(page, e); }
+        private void Child2_Paint(Child2 page, System.Drawing.Printing.PrintPageEventArgs e) { Render(page, e); }
+        private void Child3_Paint(Child3 page, System.Drawing.Printing.PrintPageEventArgs e) { Render(page, e); }
+        private void Child4_Paint(Child4 page, System.Drawing.Printing.PrintPageEventArgs e) { Render(page, e); }
+        private void Render(object page, System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            Printing.PrintDocument2.printfrm.PaintPage(page, S_X, S_Y, xTranslation, yTranslation, flip180Image, panelWidth, panelHeight, e);
+        }
     }
 }

@@ -432,7 +432,10 @@ namespace ZenbeNor
                             }
 
                             XGraphics gfx = XGraphics.FromPdfPage(doc.Pages[0]);
-                            XImage importedJpg = bmp1;
+                            MemoryStream bmpStream = new MemoryStream();
+                            bmp1.Save(bmpStream, ImageFormat.Png);
+                            bmpStream.Position = 0;
+                            XImage importedJpg = XImage.FromStream(bmpStream);
                             // Multiplying by 0.75 converts 96 DPI pixels to 72 DPI points. For
                             // example, 794 px becomes 595.5 pt, the width of A4. The whole bitmap
                             // is taken as the source rectangle, so a higher DPI adds detail

@@ -544,14 +544,14 @@ namespace ZenbeNor
                                         // held in barcode.bar gets the image double-click handler.
                                         if (ct == barcode.bar)
                                         {
-                                            ct.DoubleClick += this.Child1.child.img_click;
+                                            ct.DoubleClick += Child1.child.img_click;
 
                                         }
                                         // Only elements named "sign" get the signature
                                         // double-click editor.
                                         if (ct.Name == "sign")
                                         {
-                                            ct.MouseDoubleClick += this.Child1.child.signature_click;
+                                            ct.MouseDoubleClick += Child1.child.signature_click;
                                         }
                                         // Adding the control before SetBounds means the offset is
                                         // applied in this page's coordinates.
@@ -612,13 +612,13 @@ namespace ZenbeNor
                                         ct.MouseClick += Child2.child2.click;
                                         if (ct == barcode.bar)
                                         {
-                                            ct.DoubleClick += this.Child2.child2.img_click;
+                                            ct.DoubleClick += Child2.child2.img_click;
 
                                         }
 
                                         if (ct.Name == "sign")
                                         {
-                                            ct.MouseDoubleClick += this.Child2.child2.signature_click;
+                                            ct.MouseDoubleClick += Child2.child2.signature_click;
                                         }
 
                                         Child2.child2.Controls.Add(ct);
@@ -658,13 +658,13 @@ namespace ZenbeNor
                                         ct.MouseClick += Child3.child3.click;
                                         if (ct == barcode.bar)
                                         {
-                                            ct.DoubleClick += this.Child3.child3.img_click;
+                                            ct.DoubleClick += Child3.child3.img_click;
 
                                         }
 
                                         if (ct.Name == "sign")
                                         {
-                                            ct.MouseDoubleClick += this.Child3.child3.signature_click;
+                                            ct.MouseDoubleClick += Child3.child3.signature_click;
                                         }
                                         Child3.child3.Controls.Add(ct);
 
@@ -706,13 +706,13 @@ namespace ZenbeNor
                                         ct.MouseClick += Child4.child4.click;
                                         if (ct == barcode.bar)
                                         {
-                                            ct.DoubleClick += this.Child4.child4.img_click;
+                                            ct.DoubleClick += Child4.child4.img_click;
 
                                         }
 
                                         if (ct.Name == "sign")
                                         {
-                                            ct.MouseDoubleClick += this.Child4.child4.signature_click;
+                                            ct.MouseDoubleClick += Child4.child4.signature_click;
                                         }
                                         Child4.child4.Controls.Add(ct);
                                         ct.Text = "created by copy&paste";

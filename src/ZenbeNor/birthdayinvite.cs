@@ -193,7 +193,31 @@ namespace ZenbeNor
         /// </summary>
         public void enterdata()
         {
-
+            // Item 0 of each list is its placeholder; cmbMonth and cmbAmPm keep their fixed items.
+            if (cmbDay.Items.Count == 0)
+            {
+                cmbDay.Items.Add("Day");
+                for (int i = 1; i <= 31; i++)
+                    cmbDay.Items.Add(i.ToString());
+            }
+            if (cmbYear.Items.Count == 0)
+            {
+                cmbYear.Items.Add("Year");
+                for (int i = DateTime.Now.Year - 100; i <= DateTime.Now.Year + 20; i++)
+                    cmbYear.Items.Add(i.ToString());
+            }
+            if (cmbHour.Items.Count == 0)
+            {
+                cmbHour.Items.Add("Hour");
+                for (int i = 1; i <= 12; i++)
+                    cmbHour.Items.Add(i.ToString());
+            }
+            if (cmbMinute.Items.Count == 0)
+            {
+                cmbMinute.Items.Add("Min");
+                for (int i = 0; i < 60; i++)
+                    cmbMinute.Items.Add(i.ToString("00"));
+            }
         }
         /// <summary>
         /// These hold the text composed on the last apply, and that text is handed to

@@ -393,7 +393,6 @@ namespace ZenbeNor
             )
             );
         }
-        public static Child3 child3;
         /// <summary>
         /// Creates a new text element on the canvas. The order matters: the size and position are
         /// taken over from the matching element (if there is one), then fitted to the text, then

@@ -11,7 +11,6 @@ using ExcelApp = Microsoft.Office.Interop.Excel.Application;
 
 
 using ZenbeNor;
-using ELTETIX_Rich_Snippet_Generator;
 using System.Collections;
 using Microsoft.Office.Interop.Excel;
 using ZenbeNor.Controls;
@@ -1150,7 +1149,7 @@ namespace RalsaLix.Forms
         {
             try
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(obj)) System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
                 obj = null;
             }
             catch (Exception ex)

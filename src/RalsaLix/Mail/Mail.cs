@@ -10,7 +10,6 @@ using System.Net;
 using System.Net.Mail;
 using ZenbeNor;
 using ZenbeNor.Controls;
-using ELTETIX_Rich_Snippet_Generator;
 using System.Drawing.Printing;
 using System.Data;
 
