@@ -47,6 +47,7 @@ namespace ZenbeNor
         /// </summary>
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.panel2 = new System.Windows.Forms.Panel();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -341,6 +342,9 @@ namespace ZenbeNor
             this.panel27 = new System.Windows.Forms.Panel();
             this.panel28 = new System.Windows.Forms.Panel();
             this.panel29 = new System.Windows.Forms.Panel();
+            this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+            this.fontDialog1 = new System.Windows.Forms.FontDialog();
+            this.c = new System.Windows.Forms.ColorDialog();
             this.panel2.SuspendLayout();
             this.menuStrip1.SuspendLayout();
             this.toolStrip18.SuspendLayout();
@@ -404,6 +408,7 @@ namespace ZenbeNor
             this.panel2.Controls.Add(this.toolStrip18);
             this.panel2.Controls.Add(this.menuStrip1);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel2.Location = new System.Drawing.Point(0, 0);
             this.panel2.Size = new System.Drawing.Size(1200, 78);
             this.panel2.Name = "panel2";
             // 
@@ -1236,6 +1241,7 @@ namespace ZenbeNor
             // 
             this.panel3.Controls.Add(this.toolStrip2);
             this.panel3.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel3.Location = new System.Drawing.Point(0, 734);
             this.panel3.Size = new System.Drawing.Size(1200, 26);
             this.panel3.Name = "panel3";
             // 
@@ -1283,19 +1289,21 @@ namespace ZenbeNor
             this.panel1.AutoScroll = true;
             this.panel1.BackColor = System.Drawing.SystemColors.AppWorkspace;
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel1.Location = new System.Drawing.Point(0, 78);
+            this.panel1.Size = new System.Drawing.Size(928, 656);
             this.panel1.Name = "panel1";
             // 
             // hRuler1
             // 
             this.hRuler1.Location = new System.Drawing.Point(0, 0);
-            this.hRuler1.Size = new System.Drawing.Size(900, 20);
+            this.hRuler1.Size = new System.Drawing.Size(928, 20);
             this.hRuler1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.hRuler1.Name = "hRuler1";
             // 
             // hRuler2
             // 
             this.hRuler2.Location = new System.Drawing.Point(0, 20);
-            this.hRuler2.Size = new System.Drawing.Size(20, 600);
+            this.hRuler2.Size = new System.Drawing.Size(20, 636);
             this.hRuler2.Vertical = true;
             this.hRuler2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Bottom)));
             this.hRuler2.Name = "hRuler2";
@@ -1305,7 +1313,8 @@ namespace ZenbeNor
             this.panel12.Controls.Add(this.panel7);
             this.panel12.AutoScroll = true;
             this.panel12.Dock = System.Windows.Forms.DockStyle.Right;
-            this.panel12.Size = new System.Drawing.Size(272, 600);
+            this.panel12.Location = new System.Drawing.Point(928, 78);
+            this.panel12.Size = new System.Drawing.Size(272, 656);
             this.panel12.Name = "panel12";
             // 
             // panel7
@@ -2748,6 +2757,7 @@ namespace ZenbeNor
             this.Controls.Add(this.panel27);
             this.Controls.Add(this.panel28);
             this.Controls.Add(this.panel29);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -3127,5 +3137,7 @@ namespace ZenbeNor
         public System.Windows.Forms.Panel panel27;
         public System.Windows.Forms.Panel panel28;
         public System.Windows.Forms.Panel panel29;
+        private System.Windows.Forms.OpenFileDialog openFileDialog1;
+        public System.Windows.Forms.FontDialog fontDialog1;
     }
 }

@@ -17,6 +17,7 @@ namespace RalsaLix
         public int d = 0;
         private Form owner;
         private IWorkbook workbook;
+        private IFormulaEvaluator evaluator;
         private DataFormatter formatter = new DataFormatter();
 
         public ListSelectionFromExcel()
@@ -38,6 +39,7 @@ namespace RalsaLix
                 {
                     workbook = WorkbookFactory.Create(fs);
                 }
+                evaluator = workbook.GetCreationHelper().CreateFormulaEvaluator();
                 for (int i = 0; i < workbook.NumberOfSheets; i++)
                 {
                     comboBox1.Items.Add(workbook.GetSheetName(i));
@@ -65,7 +67,7 @@ namespace RalsaLix
             {
                 return "";
             }
-            return formatter.FormatCellValue(cell, workbook.GetCreationHelper().CreateFormulaEvaluator()).Trim();
+            return formatter.FormatCellValue(cell, evaluator).Trim();
         }
 
         /// <summary>

@@ -545,5 +545,45 @@ namespace RalsaLix.Mail
         private int panelWidth, panelHeight, x, y;
         private float xTranslation, yTranslation, flip180Image;
         private System.Drawing.Bitmap mybmp1, mybmp2, mybmp3, mybmp4;
+
+        /// <summary>
+        /// CreateFile.ExportImgae renders through this: the sides, series option, path and
+        /// resolution it was handed are set, then CreateImage draws row i of the series.
+        /// </summary>
+        internal System.Windows.Forms.DialogResult CreateImage(int i, bool back, bool front, bool left, bool right, bool enableDataSet, string path, float dpi)
+        {
+            _backPage = back;
+            _frontPage = front;
+            _leftpage = left;
+            _rightpage = right;
+            _enableDataset = enableDataSet;
+            imagePath = path;
+            DPI = dpi;
+            S_X = DPI / 96;
+            S_Y = DPI / 96;
+            return CreateImage(i);
+        }
+
+        // The pages are drawn by the print window's renderers, with this window's scale,
+        // translation, rotation and card size.
+        private void Child1_Paint(ZenbeNor.Child1 child, System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            ZenbeNor.Printing.PrintDocument2.printfrm.PaintPage(child, S_X, S_Y, xTranslation, yTranslation, flip180Image, panelWidth, panelHeight, e);
+        }
+
+        private void Child2_Paint(ZenbeNor.Child2 child, System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            ZenbeNor.Printing.PrintDocument2.printfrm.PaintPage(child, S_X, S_Y, xTranslation, yTranslation, flip180Image, panelWidth, panelHeight, e);
+        }
+
+        private void Child3_Paint(ZenbeNor.Child3 child, System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            ZenbeNor.Printing.PrintDocument2.printfrm.PaintPage(child, S_X, S_Y, xTranslation, yTranslation, flip180Image, panelWidth, panelHeight, e);
+        }
+
+        private void Child4_Paint(ZenbeNor.Child4 child, System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            ZenbeNor.Printing.PrintDocument2.printfrm.PaintPage(child, S_X, S_Y, xTranslation, yTranslation, flip180Image, panelWidth, panelHeight, e);
+        }
     }
 }

@@ -38,6 +38,29 @@ namespace ZenbeNor.Controls
 
 		private IContainer components;
 
+		/// <summary>
+		/// Windows lets the page's drawing show through an element (WS_EX_TRANSPARENT), but under X11
+		/// the element's own window covers it. There the element shows the page's picture of its own
+		/// area, so it still paints nothing of its own.
+		/// </summary>
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			Control page = base.Parent;
+			if (Environment.OSVersion.Platform != PlatformID.Unix || page == null || page.ClientSize.Width <= 0 || page.ClientSize.Height <= 0)
+			{
+				return;
+			}
+			using (Bitmap bmp = new Bitmap(page.ClientSize.Width, page.ClientSize.Height))
+			using (Graphics g = Graphics.FromImage(bmp))
+			{
+				g.SetClip(base.Bounds);
+				base.InvokePaintBackground(page, new PaintEventArgs(g, base.Bounds));
+				base.InvokePaint(page, new PaintEventArgs(g, base.Bounds));
+				e.Graphics.DrawImage(bmp, new Rectangle(0, 0, base.Width, base.Height), base.Bounds, GraphicsUnit.Pixel);
+			}
+		}
+
 		// Identity and state
 		public int ID { get; set; }
 		public string identification { get; set; } = "";
@@ -92,6 +115,7 @@ namespace ZenbeNor.Controls
 		public int _gradientangle;
 		public int gradientrotate { get { return _gradientangle; } set { _gradientangle = value; } }
 		public int rotate { get; set; }
+		public int rotationAngle { get { return rotate; } set { rotate = value; } }
 		public Color _color;
 		public Color Color { get { return _color; } set { _color = value; } }
 		public int _borderwidth;

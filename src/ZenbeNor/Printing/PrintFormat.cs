@@ -16,7 +16,12 @@ namespace ZenbeNor.Printing
         private string _name = "format par défaut";
         private bool _isDirty;
 
+        [NonSerialized]
         private PageSettings _settings = new PageSettings();
+        // Mono cannot serialize PageSettings (its PrinterSettings): a format keeps paper size, margins and orientation.
+        private PaperSize _paperSize;
+        private Margins _margins;
+        private bool _landscape;
 
         private double _columnsSepWidth;
         private double _rowsSepHeight;
@@ -24,6 +29,23 @@ namespace ZenbeNor.Printing
         public PrintFormat()
         {
             _settings = new PageSettings();
+        }
+
+        [OnSerializing]
+        private void OnSerializing(StreamingContext context)
+        {
+            _paperSize = _settings.PaperSize;
+            _margins = _settings.Margins;
+            _landscape = _settings.Landscape;
+        }
+
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context)
+        {
+            _settings = new PageSettings();
+            _settings.PaperSize = _paperSize;
+            _settings.Margins = _margins;
+            _settings.Landscape = _landscape;
         }
 
         public PageSettings PageSettings
@@ -114,9 +136,8 @@ namespace ZenbeNor.Printing
                 }
 
                 BinaryFormatter writer = new BinaryFormatter();
-                FileStream file = new FileStream(formatsPath + "\\" + format.Name + ".gtd", FileMode.OpenOrCreate, FileAccess.Write);
-                writer.Serialize(file, format);
-                file.Close();
+                using (FileStream file = new FileStream(formatsPath + "\\" + format.Name + ".gtd", FileMode.Create, FileAccess.Write))
+                    writer.Serialize(file, format);
                 writer = null;
             }
             catch
@@ -128,9 +149,9 @@ namespace ZenbeNor.Printing
         {
             BinaryFormatter reader = new BinaryFormatter();
             reader.Binder = new FormatBinder();
-            FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-            PrintFormat format = (PrintFormat)reader.Deserialize(file);
-            file.Close();
+            PrintFormat format;
+            using (FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+                format = (PrintFormat)reader.Deserialize(file);
             reader = null;
 
             return format;
