@@ -321,6 +321,8 @@ namespace ZenbeNor
             }
             catch (Exception)
             {
+                // Nothing was read, so the next save asks for a name rather than writing over it.
+                savefile2 = "";
                 MessageBox.Show(this, "Invalid File.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
@@ -1480,13 +1482,7 @@ namespace ZenbeNor
 
         private void cardsize(decimal h, decimal w)
         {
-            size1(h, w);
-            Child1.child.blankfrmtsize((double)h, (double)w);
-            Child2.child2.temp1blankfrmtsize(h, w);
-            Child3.child3.temp2blankfrmtsize(h, w);
-            Child4.child4.temp3blankfrmtsize(h, w);
-            labelnamesize.lblsizefrm.deciheight = (int)h;
-            labelnamesize.lblsizefrm.deciwidth = (int)w;
+            labelnamesize.lblsizefrm.applysize(h, w);
             centre(pageno());
             Dirty = true;
         }
@@ -1502,7 +1498,8 @@ namespace ZenbeNor
         }
 
         /// <summary>
-        /// Shows the document properties (name, size, fold) and applies a changed size or fold.
+        /// Opens the document properties with the design's name, size and fold; the dialog's OK
+        /// applies a change.
         /// </summary>
         public void properties()
         {
@@ -1515,39 +1512,7 @@ namespace ZenbeNor
             Property.pro.radioButton3.Checked = !toolStripButton65.Visible && toolStripButton67.Visible && side == "HalfSide";
             Property.pro.radioButton4.Checked = !toolStripButton65.Visible && toolStripButton67.Visible && side != "HalfSide";
             Property.pro.radioButton5.Checked = !toolStripButton65.Visible && !toolStripButton67.Visible;
-            if (Property.pro.ShowDialog(this) != DialogResult.OK)
-            {
-                return;
-            }
-            Child1.child.filename = Property.pro.textBox1.Text;
-            Text = Program.PRODUCT_APP_NAME + "(" + Child1.child.filename + ")";
-            decimal h = Property.pro.numericUpDown1.Value, w = Property.pro.numericUpDown2.Value;
-            if ((double)h != Child1.child.ht || (double)w != Child1.child.wd)
-            {
-                cardsize(h, w);
-            }
-            int pages = 1;
-            if (Property.pro.radioButton1.Checked) { pages = 4; Child1.child.cardside = "QuaterSide"; }
-            if (Property.pro.radioButton2.Checked) { pages = 4; Child1.child.cardside = "QuaterTop"; }
-            if (Property.pro.radioButton3.Checked) { pages = 2; Child1.child.cardside = "HalfSide"; }
-            if (Property.pro.radioButton4.Checked) { pages = 2; Child1.child.cardside = "HalfTop"; }
-            if (Property.pro.radioButton5.Checked) { Child1.child.cardside = "Front"; }
-            toolStripButton64.Visible = toolStripButton64.Enabled = true;
-            toolStripButton65.Visible = toolStripButton65.Enabled = pages == 4;
-            toolStripButton66.Visible = toolStripButton66.Enabled = pages == 4;
-            toolStripButton67.Visible = toolStripButton67.Enabled = pages > 1;
-            frontToolStripMenuItem.Enabled = true;
-            insideLeftToolStripMenuItem.Enabled = pages == 4;
-            insideRightToolStripMenuItem.Enabled = pages == 4;
-            backToolStripMenuItem.Enabled = pages > 1;
-            int n = pageno();
-            if ((n == 2 || n == 3) && pages < 4 || n == 4 && pages == 1)
-            {
-                showpage(1);
-                toolStripButton64.BackColor = SystemColors.ActiveCaption;
-                toolStripButton65.BackColor = toolStripButton66.BackColor = toolStripButton67.BackColor = Color.Transparent;
-            }
-            Dirty = true;
+            Property.pro.ShowDialog(this);
         }
 
         public void saveimage()

@@ -154,10 +154,6 @@ namespace ZenbeNor
             this.Zoomincon = new System.Windows.Forms.ToolStripButton();
             this.fitwindw = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton41 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripSeparator12 = new System.Windows.Forms.ToolStripSeparator();
-            this.Managedataset = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton15 = new System.Windows.Forms.ToolStripButton();
-            this.messagetoolStripButton4 = new System.Windows.Forms.ToolStripButton();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.toolStripButton2 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton3 = new System.Windows.Forms.ToolStripButton();
@@ -175,11 +171,15 @@ namespace ZenbeNor
             this.toolStripButton5 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton7 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton6 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripSeparator13 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator12 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripButton8 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton9 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton10 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton12 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator13 = new System.Windows.Forms.ToolStripSeparator();
+            this.Managedataset = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton15 = new System.Windows.Forms.ToolStripButton();
+            this.messagetoolStripButton4 = new System.Windows.Forms.ToolStripButton();
             this.panel3 = new System.Windows.Forms.Panel();
             this.toolStrip2 = new System.Windows.Forms.ToolStrip();
             this.toolStripButton64 = new System.Windows.Forms.ToolStripButton();
@@ -409,7 +409,7 @@ namespace ZenbeNor
             this.panel2.Controls.Add(this.menuStrip1);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel2.Location = new System.Drawing.Point(0, 0);
-            this.panel2.Size = new System.Drawing.Size(1200, 78);
+            this.panel2.Size = new System.Drawing.Size(1260, 78);
             this.panel2.Name = "panel2";
             // 
             // menuStrip1
@@ -869,11 +869,7 @@ namespace ZenbeNor
             this.tZoom,
             this.Zoomincon,
             this.fitwindw,
-            this.toolStripButton41,
-            this.toolStripSeparator12,
-            this.Managedataset,
-            this.toolStripButton15,
-            this.messagetoolStripButton4});
+            this.toolStripButton41});
             this.toolStrip18.Location = new System.Drawing.Point(0, 24);
             this.toolStrip18.Name = "toolStrip18";
             // 
@@ -1065,26 +1061,6 @@ namespace ZenbeNor
             this.toolStripButton41.ToolTipText = "Actual size";
             this.toolStripButton41.Click += new System.EventHandler(this.FullPercent_Click);
             // 
-            // Managedataset
-            // 
-            this.Managedataset.Text = "Data Sets";
-            this.Managedataset.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.Managedataset.ToolTipText = "Manage data sets";
-            this.Managedataset.Click += new System.EventHandler(this.ManageDataSet_Click);
-            // 
-            // toolStripButton15
-            // 
-            this.toolStripButton15.Text = "New Data Set";
-            this.toolStripButton15.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton15.ToolTipText = "Create data set";
-            this.toolStripButton15.Click += new System.EventHandler(this.CreateDataSet_Click);
-            // 
-            // messagetoolStripButton4
-            // 
-            this.messagetoolStripButton4.Text = "E-mail";
-            this.messagetoolStripButton4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.messagetoolStripButton4.Click += new System.EventHandler(this.Mail_Click);
-            // 
             // toolStrip1
             // 
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -1095,11 +1071,15 @@ namespace ZenbeNor
             this.toolStripButton5,
             this.toolStripButton7,
             this.toolStripButton6,
-            this.toolStripSeparator13,
+            this.toolStripSeparator12,
             this.toolStripButton8,
             this.toolStripButton9,
             this.toolStripButton10,
-            this.toolStripButton12});
+            this.toolStripButton12,
+            this.toolStripSeparator13,
+            this.Managedataset,
+            this.toolStripButton15,
+            this.messagetoolStripButton4});
             this.toolStrip1.Location = new System.Drawing.Point(0, 49);
             this.toolStrip1.Name = "toolStrip1";
             // 
@@ -1237,12 +1217,32 @@ namespace ZenbeNor
             this.toolStripButton12.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButton12.Click += new System.EventHandler(this.Properties_Click);
             // 
+            // Managedataset
+            // 
+            this.Managedataset.Text = "Data Sets";
+            this.Managedataset.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.Managedataset.ToolTipText = "Manage data sets";
+            this.Managedataset.Click += new System.EventHandler(this.ManageDataSet_Click);
+            // 
+            // toolStripButton15
+            // 
+            this.toolStripButton15.Text = "New Data Set";
+            this.toolStripButton15.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton15.ToolTipText = "Create data set";
+            this.toolStripButton15.Click += new System.EventHandler(this.CreateDataSet_Click);
+            // 
+            // messagetoolStripButton4
+            // 
+            this.messagetoolStripButton4.Text = "E-mail";
+            this.messagetoolStripButton4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.messagetoolStripButton4.Click += new System.EventHandler(this.Mail_Click);
+            // 
             // panel3
             // 
             this.panel3.Controls.Add(this.toolStrip2);
             this.panel3.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel3.Location = new System.Drawing.Point(0, 734);
-            this.panel3.Size = new System.Drawing.Size(1200, 26);
+            this.panel3.Size = new System.Drawing.Size(1260, 26);
             this.panel3.Name = "panel3";
             // 
             // toolStrip2
@@ -1290,20 +1290,20 @@ namespace ZenbeNor
             this.panel1.BackColor = System.Drawing.SystemColors.AppWorkspace;
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Location = new System.Drawing.Point(0, 78);
-            this.panel1.Size = new System.Drawing.Size(928, 656);
+            this.panel1.Size = new System.Drawing.Size(988, 656);
             this.panel1.Name = "panel1";
             // 
             // hRuler1
             // 
             this.hRuler1.Location = new System.Drawing.Point(0, 0);
-            this.hRuler1.Size = new System.Drawing.Size(928, 20);
+            this.hRuler1.Size = new System.Drawing.Size(984, 20);
             this.hRuler1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.hRuler1.Name = "hRuler1";
             // 
             // hRuler2
             // 
             this.hRuler2.Location = new System.Drawing.Point(0, 20);
-            this.hRuler2.Size = new System.Drawing.Size(20, 636);
+            this.hRuler2.Size = new System.Drawing.Size(20, 632);
             this.hRuler2.Vertical = true;
             this.hRuler2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Bottom)));
             this.hRuler2.Name = "hRuler2";
@@ -1313,7 +1313,7 @@ namespace ZenbeNor
             this.panel12.Controls.Add(this.panel7);
             this.panel12.AutoScroll = true;
             this.panel12.Dock = System.Windows.Forms.DockStyle.Right;
-            this.panel12.Location = new System.Drawing.Point(928, 78);
+            this.panel12.Location = new System.Drawing.Point(988, 78);
             this.panel12.Size = new System.Drawing.Size(272, 656);
             this.panel12.Name = "panel12";
             // 
@@ -2579,20 +2579,20 @@ namespace ZenbeNor
             // 
             this.pictureBox5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox5.Location = new System.Drawing.Point(6, 6);
-            this.pictureBox5.Size = new System.Drawing.Size(236, 110);
+            this.pictureBox5.Size = new System.Drawing.Size(236, 90);
             this.pictureBox5.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pictureBox5.Name = "pictureBox5";
             // 
             // label93
             // 
             this.label93.AutoSize = true;
-            this.label93.Location = new System.Drawing.Point(6, 125);
+            this.label93.Location = new System.Drawing.Point(6, 105);
             this.label93.Text = "Gamma";
             this.label93.Name = "label93";
             // 
             // trackBarGamma
             // 
-            this.trackBarGamma.Location = new System.Drawing.Point(90, 122);
+            this.trackBarGamma.Location = new System.Drawing.Point(90, 102);
             this.trackBarGamma.Size = new System.Drawing.Size(150, 45);
             this.trackBarGamma.Name = "trackBarGamma";
             this.trackBarGamma.Maximum = 40;
@@ -2602,13 +2602,13 @@ namespace ZenbeNor
             // label94
             // 
             this.label94.AutoSize = true;
-            this.label94.Location = new System.Drawing.Point(6, 170);
+            this.label94.Location = new System.Drawing.Point(6, 147);
             this.label94.Text = "Brightness";
             this.label94.Name = "label94";
             // 
             // trackBar2
             // 
-            this.trackBar2.Location = new System.Drawing.Point(90, 167);
+            this.trackBar2.Location = new System.Drawing.Point(90, 144);
             this.trackBar2.Size = new System.Drawing.Size(150, 45);
             this.trackBar2.Name = "trackBar2";
             this.trackBar2.Maximum = 100;
@@ -2618,13 +2618,13 @@ namespace ZenbeNor
             // label95
             // 
             this.label95.AutoSize = true;
-            this.label95.Location = new System.Drawing.Point(6, 215);
+            this.label95.Location = new System.Drawing.Point(6, 189);
             this.label95.Text = "Contrast";
             this.label95.Name = "label95";
             // 
             // trackBar3
             // 
-            this.trackBar3.Location = new System.Drawing.Point(90, 212);
+            this.trackBar3.Location = new System.Drawing.Point(90, 186);
             this.trackBar3.Size = new System.Drawing.Size(150, 45);
             this.trackBar3.Name = "trackBar3";
             this.trackBar3.Maximum = 40;
@@ -2634,13 +2634,13 @@ namespace ZenbeNor
             // label96
             // 
             this.label96.AutoSize = true;
-            this.label96.Location = new System.Drawing.Point(6, 260);
+            this.label96.Location = new System.Drawing.Point(6, 231);
             this.label96.Text = "Hue";
             this.label96.Name = "label96";
             // 
             // trackBar4
             // 
-            this.trackBar4.Location = new System.Drawing.Point(90, 257);
+            this.trackBar4.Location = new System.Drawing.Point(90, 228);
             this.trackBar4.Size = new System.Drawing.Size(150, 45);
             this.trackBar4.Name = "trackBar4";
             this.trackBar4.Maximum = 360;
@@ -2649,32 +2649,32 @@ namespace ZenbeNor
             // pictureBox33
             // 
             this.pictureBox33.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox33.Location = new System.Drawing.Point(6, 305);
-            this.pictureBox33.Size = new System.Drawing.Size(114, 64);
+            this.pictureBox33.Location = new System.Drawing.Point(6, 276);
+            this.pictureBox33.Size = new System.Drawing.Size(114, 58);
             this.pictureBox33.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBox33.Name = "pictureBox33";
             // 
             // pictureBox34
             // 
             this.pictureBox34.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox34.Location = new System.Drawing.Point(126, 305);
-            this.pictureBox34.Size = new System.Drawing.Size(114, 64);
+            this.pictureBox34.Location = new System.Drawing.Point(126, 276);
+            this.pictureBox34.Size = new System.Drawing.Size(114, 58);
             this.pictureBox34.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBox34.Name = "pictureBox34";
             // 
             // pictureBox35
             // 
             this.pictureBox35.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox35.Location = new System.Drawing.Point(6, 375);
-            this.pictureBox35.Size = new System.Drawing.Size(114, 64);
+            this.pictureBox35.Location = new System.Drawing.Point(6, 340);
+            this.pictureBox35.Size = new System.Drawing.Size(114, 58);
             this.pictureBox35.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBox35.Name = "pictureBox35";
             // 
             // pictureBox36
             // 
             this.pictureBox36.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox36.Location = new System.Drawing.Point(126, 375);
-            this.pictureBox36.Size = new System.Drawing.Size(114, 64);
+            this.pictureBox36.Location = new System.Drawing.Point(126, 340);
+            this.pictureBox36.Size = new System.Drawing.Size(114, 58);
             this.pictureBox36.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBox36.Name = "pictureBox36";
             // 
@@ -2744,9 +2744,8 @@ namespace ZenbeNor
             // 
             // MainForm
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1200, 760);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.ClientSize = new System.Drawing.Size(1260, 760);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.panel12);
             this.Controls.Add(this.panel3);
@@ -2762,7 +2761,6 @@ namespace ZenbeNor
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = Program.PRODUCT_APP_NAME;
-            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
             this.Load += new System.EventHandler(this.MainForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown12)).EndInit();
@@ -2951,10 +2949,6 @@ namespace ZenbeNor
         private System.Windows.Forms.ToolStripButton Zoomincon;
         private System.Windows.Forms.ToolStripButton fitwindw;
         private System.Windows.Forms.ToolStripButton toolStripButton41;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator12;
-        private System.Windows.Forms.ToolStripButton Managedataset;
-        public System.Windows.Forms.ToolStripButton toolStripButton15;
-        private System.Windows.Forms.ToolStripButton messagetoolStripButton4;
         private System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.ToolStripButton toolStripButton2;
         private System.Windows.Forms.ToolStripButton toolStripButton3;
@@ -2972,11 +2966,15 @@ namespace ZenbeNor
         private System.Windows.Forms.ToolStripButton toolStripButton5;
         private System.Windows.Forms.ToolStripButton toolStripButton7;
         private System.Windows.Forms.ToolStripButton toolStripButton6;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator13;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator12;
         private System.Windows.Forms.ToolStripButton toolStripButton8;
         private System.Windows.Forms.ToolStripButton toolStripButton9;
         private System.Windows.Forms.ToolStripButton toolStripButton10;
         private System.Windows.Forms.ToolStripButton toolStripButton12;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator13;
+        private System.Windows.Forms.ToolStripButton Managedataset;
+        public System.Windows.Forms.ToolStripButton toolStripButton15;
+        private System.Windows.Forms.ToolStripButton messagetoolStripButton4;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.ToolStrip toolStrip2;
         public System.Windows.Forms.ToolStripButton toolStripButton64;

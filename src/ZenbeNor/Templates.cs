@@ -175,6 +175,8 @@ namespace ZenbeNor
         public void displaydata1()
         {
             birthdayinvite b = birthdayinvite.brdyinvite;
+            b.panel11.Paint -= preview_Paint;
+            b.panel11.Paint += preview_Paint;
             b.panel11.Controls.Clear();
             if (tempdata2.Count == 0)
             {
@@ -195,6 +197,37 @@ namespace ZenbeNor
                 c.BringToFront();
             }
             b.panel11.Invalidate();
+        }
+
+        /// <summary>
+        /// The preview's elements paint nothing themselves: their pictures and texts are drawn
+        /// here, the backmost first.
+        /// </summary>
+        private void preview_Paint(object sender, PaintEventArgs e)
+        {
+            Control panel = (Control)sender;
+            e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+            for (int i = panel.Controls.Count - 1; i >= 0; i--)
+            {
+                UserControl2 c = panel.Controls[i] as UserControl2;
+                if (c == null || !c.Visible)
+                {
+                    continue;
+                }
+                if (c.Name == "TextLabel")
+                {
+                    using (StringFormat f = new StringFormat())
+                    using (Brush br = new SolidBrush(c.fcolor1.A == 0 ? Color.Black : c.fcolor1))
+                    {
+                        f.Alignment = c.stringalign == "Center" ? StringAlignment.Center : (c.stringalign == "Right" ? StringAlignment.Far : StringAlignment.Near);
+                        e.Graphics.DrawString(c.text, c.tfont, br, c.Bounds, f);
+                    }
+                }
+                else if (c.img != null)
+                {
+                    e.Graphics.DrawImage(c.img, c.Bounds);
+                }
+            }
         }
 
         /// <summary>
@@ -249,7 +282,7 @@ namespace ZenbeNor
                 loadtemplate();
                 this.Hide();
                 birthdayinvite.brdyinvite.showinvitation();
-                birthdayinvite.brdyinvite.Show(MainForm.mainfrm);
+                birthdayinvite.brdyinvite.ShowDialog(MainForm.mainfrm);
             }
             catch (Exception ex)
             {

@@ -158,7 +158,7 @@ namespace ZenbeNor
                 b.showinvitation();
                 b.templateflag = false;
                 b.panel11.Controls.Clear();
-                b.Show(MainForm.mainfrm);
+                b.ShowDialog(MainForm.mainfrm);
             }
             catch (Exception ex)
             {

@@ -15,7 +15,6 @@ namespace ZenbeNor
 
         private void InitializeComponent()
         {
-            this.checkBox1 = new System.Windows.Forms.CheckBox();
             this.label1 = new System.Windows.Forms.Label();
             this.textBox1 = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
@@ -32,14 +31,6 @@ namespace ZenbeNor
             this.fontDialog1 = new System.Windows.Forms.FontDialog();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).BeginInit();
             this.SuspendLayout();
-            // checkBox1
-            this.checkBox1.AutoSize = true;
-            this.checkBox1.Checked = true;
-            this.checkBox1.Location = new System.Drawing.Point(15, 12);
-            this.checkBox1.Name = "checkBox1";
-            this.checkBox1.Size = new System.Drawing.Size(110, 17);
-            this.checkBox1.TabIndex = 0;
-            this.checkBox1.Text = "Show watermark";
             // label1
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(15, 42);
@@ -132,7 +123,6 @@ namespace ZenbeNor
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(255, 254, 245);
             this.ClientSize = new System.Drawing.Size(326, 238);
-            this.Controls.Add(this.checkBox1);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.textBox1);
             this.Controls.Add(this.label2);
@@ -159,7 +149,6 @@ namespace ZenbeNor
 
         }
 
-        private System.Windows.Forms.CheckBox checkBox1;
         private System.Windows.Forms.Label label1;
         public System.Windows.Forms.TextBox textBox1;
         private System.Windows.Forms.Label label2;

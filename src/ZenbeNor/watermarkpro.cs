@@ -27,7 +27,6 @@ namespace ZenbeNor
                 return;
             }
             Child1 c = Child1.child;
-            checkBox1.Checked = c.watermarkcheck;
             if (c.watermarktext != null && c.watermarktext != "")
             {
                 textBox1.Text = c.watermarktext;
@@ -60,8 +59,9 @@ namespace ZenbeNor
 
         private void button1_Click(object sender, EventArgs e)
         {
-            bool check = checkBox1.Checked && textBox1.Text != "";
-            string text = check ? textBox1.Text : "";
+            // An empty text turns the watermark off, as a loaded design does.
+            bool check = textBox1.Text != "";
+            string text = textBox1.Text;
             Color clr = textBox2.BackColor;
             string pos = comboBox1.Text;
             int opacity = (int)numericUpDown1.Value;

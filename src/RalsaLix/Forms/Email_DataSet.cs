@@ -79,6 +79,8 @@ namespace RalsaLix
         /// </summary>
         private void Email_DataSet_Load(object sender, EventArgs e)
         {
+            int index = RalsaLix.Mail.Mail._mail != null ? RalsaLix.Mail.Mail._mail.DPIINDEX : 3;
+            cmbDPI.SelectedIndex = (index >= 0 && index < cmbDPI.Items.Count) ? index : 3;
             try
             {
                 RadioButton[] pages = { radioAllPage, radioFront, radioLeft, radioRight, radioBack };
@@ -98,11 +100,6 @@ namespace RalsaLix
                 if (!GetCheckedPage().Enabled)
                 {
                     radioAllPage.Checked = true;
-                }
-                if (RalsaLix.Mail.Mail._mail != null)
-                {
-                    int index = RalsaLix.Mail.Mail._mail.DPIINDEX;
-                    cmbDPI.SelectedIndex = (index >= 0 && index < cmbDPI.Items.Count) ? index : 3;
                 }
             }
             catch { }

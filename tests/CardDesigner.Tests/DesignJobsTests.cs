@@ -1,0 +1,180 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using Xunit;
+using ZenbeNor;
+using ZenbeNor.Controls;
+
+namespace CardDesigner.Tests
+{
+    /// <summary>
+    /// Main-window jobs on an open design: save and open, undo and redo, align, lock, z-order.
+    /// </summary>
+    public class DesignJobsTests
+    {
+        private static MainForm OpenBlankDesign()
+        {
+            MainForm m = MainForm.mainfrm != null && !MainForm.mainfrm.IsDisposed ? MainForm.mainfrm : new MainForm();
+            m.Show();
+            Application.DoEvents();
+            m.enableallcontrols();
+            for (int n = 1; n <= 4; n++)
+            {
+                m.pageof(n).Controls.Clear();
+            }
+            Child1.child.temp.Clear();
+            m.undotemp.Clear();
+            m.showpage(1);
+            labelnamesize.lblsizefrm.applysize(100m, 150m);
+            Application.DoEvents();
+            return m;
+        }
+
+        private static UserControl2[] Elements(Control page)
+        {
+            return page.Controls.OfType<UserControl2>().OrderBy(c => c.TabIndex).ToArray();
+        }
+
+        [Fact]
+        public void SavedDesignOpensWithItsPagesAndElements()
+        {
+            MainForm m = OpenBlankDesign();
+            Child1.child.gettoolshape("Rectangle");
+            Child1.child.gettoolshape("Text");
+            UserControl2 rect = Elements(Child1.child).First(c => c.Name == "UserControlrec");
+            rect.color1 = Color.Red;
+            Child4.child4.gettoolshape("Ellipse");
+            Child1.child.watermarktext = "Draft";
+            Child1.child.watermarkcheck = true;
+            Child1.child.ctype = "Image";
+            Child1.child.dskimg = Child1.child.dummyimage = new Bitmap(40, 30);
+            Child4.child4.getdesktopimg(new Bitmap(16, 12), "photo.png");
+            string path = Path.Combine(Path.GetTempPath(), "design" + Guid.NewGuid().ToString("N") + ".gtm");
+            try
+            {
+                m.savedesign(path);
+                m.pageof(1).Controls.Clear();
+                m.pageof(4).Controls.Clear();
+                Child1.child.watermarktext = "";
+                m.DeserializeData2(path);
+
+                UserControl2[] page1 = Elements(Child1.child);
+                Assert.Equal(new[] { "UserControlrec", "TextLabel" }, page1.Select(c => c.Name).ToArray());
+                Assert.Equal(Color.Red.ToArgb(), page1[0].color1.ToArgb());
+                UserControl2[] page4 = Elements(Child4.child4);
+                Assert.Equal(new[] { "UserControl1", "UserControl_picbox" }, page4.Select(c => c.Name).ToArray());
+                Assert.Equal(16, page4[1].img.Width);
+                Assert.Equal("Draft", Child1.child.watermarktext);
+                Assert.Equal(40, Child1.child.dskimg.Width);
+                Assert.Equal(150d, Child1.child.wd);
+                Assert.True(m.panel1.Controls.Contains(Child1.child));
+                Assert.False(m.Dirty);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void AFileThatIsNoDesignIsRefused()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "notadesign" + Guid.NewGuid().ToString("N") + ".gtm");
+            File.WriteAllText(path, "plain text");
+            try
+            {
+                Template1[] pages;
+                Template[] items;
+                Assert.ThrowsAny<SerializationException>(() => MainForm.loaddesign(path, out pages, out items));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void UndoTakesBackAnInsertAndRedoPutsItBack()
+        {
+            MainForm m = OpenBlankDesign();
+            Child1.child.gettoolshape("Star");
+            Assert.Single(Elements(Child1.child));
+
+            m.undofunction();
+            Assert.Empty(Elements(Child1.child));
+            Assert.True(m.Redo.Enabled);
+
+            m.redofunction();
+            Assert.Equal("UserControl_star", Elements(Child1.child).Single().Name);
+        }
+
+        [Fact]
+        public void UndoRestoresADeletedElementAndAPreviousProperty()
+        {
+            MainForm m = OpenBlankDesign();
+            Child1.child.gettoolshape("Diamond");
+            UserControl2 c = Elements(Child1.child).Single();
+            Child1.child.selectcontrol = c;
+            c.color1 = Color.Blue;
+            m.insertintolist(c);
+            m.undofunction();
+            Assert.NotEqual(Color.Blue.ToArgb(), c.color1.ToArgb());
+
+            m.delete();
+            Assert.Empty(Elements(Child1.child));
+            m.undofunction();
+            Assert.Equal("Diamond", Elements(Child1.child).Single().Name);
+        }
+
+        [Fact]
+        public void AlignMovesTheSelectedElementToThePageEdgesAndCentre()
+        {
+            MainForm m = OpenBlankDesign();
+            Child1.child.gettoolshape("Rectangle");
+            UserControl2 c = Elements(Child1.child).Single();
+            Child1.child.selectcontrol = c;
+
+            m.align("right");
+            Assert.Equal(Child1.child.Width - c.Width, c.Left);
+            m.align("bottom");
+            Assert.Equal(Child1.child.Height - c.Height, c.Top);
+            m.align("hcenter");
+            Assert.Equal((Child1.child.Width - c.Width) / 2, c.Left);
+            m.align("top");
+            Assert.Equal(0, c.Top);
+        }
+
+        [Fact]
+        public void LockAndUnlockTurnEditingOfTheElementOffAndOn()
+        {
+            MainForm m = OpenBlankDesign();
+            Child1.child.gettoolshape("Rectangle");
+            UserControl2 c = Elements(Child1.child).Single();
+            Child1.child.selectcontrol = c;
+            m.lockcont();
+            Assert.False(c.enable);
+            m.unlockcontrols();
+            Assert.True(c.enable);
+            m.align("left");
+            Assert.Equal(0, c.Left);
+        }
+
+        [Fact]
+        public void BringToFrontAndSendToBackChangeTheDrawingOrder()
+        {
+            MainForm m = OpenBlankDesign();
+            Child1.child.gettoolshape("Rectangle");
+            Child1.child.gettoolshape("Ellipse");
+            UserControl2 rect = Elements(Child1.child).First(c => c.Name == "UserControlrec");
+            Child1.child.selectcontrol = rect;
+
+            m.bringfront();
+            Assert.Same(rect, Elements(Child1.child).Last());
+            m.sendback();
+            Assert.Same(rect, Elements(Child1.child).First());
+        }
+    }
+}
