@@ -655,6 +655,21 @@ namespace ZenbeNor
             }
         }
 
+        /// <summary>
+        /// Before the first change of an element that has no record yet (one from an opened file),
+        /// its present values are recorded so that undo can go back to them.
+        /// </summary>
+        private void baseline(UserControl2 c)
+        {
+            for (int n = 1; n <= 4; n++)
+            {
+                if (c != null && c.Parent == pageof(n) && !undoof(n).Exists(r => r.ID == c.ID))
+                {
+                    undoof(n).Add1(snapshot(c, 2));
+                }
+            }
+        }
+
         private UserControl2 findcontrol(int n, int id)
         {
             UserControl2 found = null;
@@ -1077,6 +1092,7 @@ namespace ZenbeNor
         public void textfunction(UserControl2 c)
         {
             effectchngeflag = false;
+            baseline(c);
             try
             {
                 textBox5.Text = c.text;
@@ -1117,6 +1133,7 @@ namespace ZenbeNor
         public void picturefunction(UserControl2 c)
         {
             effectchngeflag = false;
+            baseline(c);
             try
             {
                 textBox3.Text = c.imgpath;
@@ -1143,6 +1160,7 @@ namespace ZenbeNor
         public void linefunction(UserControl2 c)
         {
             effectchngeflag = false;
+            baseline(c);
             try
             {
                 textBox14.BackColor = c.linecolor;
@@ -1161,6 +1179,7 @@ namespace ZenbeNor
         public void toolfunction(UserControl2 c)
         {
             effectchngeflag = false;
+            baseline(c);
             try
             {
                 if (comboBox15.Items.Count == 0)
@@ -1221,7 +1240,7 @@ namespace ZenbeNor
         public void toolproperty()
         {
             UserControl2 c = selected();
-            if (!effectchngeflag || c == null) return;
+            if (!effectchngeflag || c == null || !tabControl5.Visible) return;
             PickBox.picbox.Remove();
             c.hatchstyle = comboBox14.Text;
             c.color1 = textBox15.BackColor;
@@ -1284,6 +1303,56 @@ namespace ZenbeNor
             effectchngeflag = flag;
         }
         #endregion
+
+        /// <summary>
+        /// Wires the Line, Shape and Picture tabs and the background sliders and presets, which the
+        /// first commit has no handlers for, to the methods above.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            EventHandler line = delegate { lineproperty(); };
+            EventHandler tool = delegate { toolproperty(); };
+            EventHandler picture = delegate { pictureproperty(); };
+            foreach (ComboBox b in new ComboBox[] { comboBox11, comboBox12, comboBox13, comboBox17 }) b.SelectedIndexChanged += line;
+            numericUpDown12.ValueChanged += line;
+            button21.Click += delegate { if (pickcolor(textBox14)) lineproperty(); };
+            foreach (ComboBox b in new ComboBox[] { comboBox14, comboBox15, comboBox16 }) b.SelectedIndexChanged += tool;
+            foreach (NumericUpDown n in new NumericUpDown[] { numericUpDown13, numericUpDown14, numericUpDown15, numericUpDown16 }) n.ValueChanged += tool;
+            checkBox9.CheckedChanged += tool;
+            checkBox10.CheckedChanged += tool;
+            button23.Click += delegate { if (pickcolor(textBox15)) toolproperty(); };
+            button24.Click += delegate { if (pickcolor(textBox16)) toolproperty(); };
+            button25.Click += delegate { if (pickcolor(textBox17)) toolproperty(); };
+            button26.Click += delegate { if (pickcolor(textBox18)) toolproperty(); };
+            foreach (TrackBar t in new TrackBar[] { trackBar1, Brightness, trackBarcontrast, trackBarhue }) t.Scroll += picture;
+            foreach (CheckBox b in new CheckBox[] { checkBox1, checkBox4, checkBox5, checkBox6, checkBox7 }) b.CheckedChanged += picture;
+            numericUpDown6.ValueChanged += picture;
+            numericUpDown7.ValueChanged += picture;
+            comboBox6.SelectedIndexChanged += picture;
+            textBox4.Click += delegate { if (pickcolor(textBox4)) pictureproperty(); };
+            foreach (TrackBar t in new TrackBar[] { trackBarGamma, trackBar2, trackBar3, trackBar4 }) t.Scroll += delegate { backgroundeffect(); };
+            foreach (PictureBox b in new PictureBox[] { pictureBox33, pictureBox34, pictureBox35, pictureBox36 })
+            {
+                PictureBox preview = b;
+                preview.Click += delegate { backgroundpreset(preview); };
+            }
+            base.OnLoad(e);
+        }
+
+        /// <summary>
+        /// Lets the user pick a colour for a swatch; true when one was chosen.
+        /// </summary>
+        private bool pickcolor(TextBox swatch)
+        {
+            c.AllowFullOpen = true;
+            c.Color = swatch.BackColor;
+            bool ok = c.ShowDialog(this) == DialogResult.OK;
+            if (ok)
+            {
+                swatch.BackColor = c.Color;
+            }
+            return ok;
+        }
 
         #region background
         /// <summary>

@@ -19,7 +19,8 @@ namespace ZenbeNor
         #region File
         private void New_Click(object sender, EventArgs e)
         {
-            newdocument1();
+            if (CloseDocument())
+                newdocument1();
         }
 
         private void Open_Click(object sender, EventArgs e)

@@ -256,6 +256,8 @@ namespace ZenbeNor
             Child3.child3.retchildrecord1(tempdataC32, true, "");
             Child4.child4.retchildrecord1(tempdataC42, true, "");
             addcontrols();
+            // Going back from the invitation details hides panel1; Apply puts the page into it.
+            m.panel1.Visible = true;
             decimal h = (decimal)tempdata2[0].formheight, w = (decimal)tempdata2[0].formwidth;
             labelnamesize.lblsizefrm.numericUpDown1.Value = Math.Max(labelnamesize.lblsizefrm.numericUpDown1.Minimum, Math.Min(labelnamesize.lblsizefrm.numericUpDown1.Maximum, h));
             labelnamesize.lblsizefrm.numericUpDown2.Value = Math.Max(labelnamesize.lblsizefrm.numericUpDown2.Minimum, Math.Min(labelnamesize.lblsizefrm.numericUpDown2.Maximum, w));

@@ -29,6 +29,7 @@ namespace CardDesigner.Tests
             m.undotemp.Clear();
             m.showpage(1);
             labelnamesize.lblsizefrm.applysize(100m, 150m);
+            m.changeshape("Rectangle");
             Application.DoEvents();
             return m;
         }
@@ -127,6 +128,63 @@ namespace CardDesigner.Tests
             Assert.Empty(Elements(Child1.child));
             m.undofunction();
             Assert.Equal("Diamond", Elements(Child1.child).Single().Name);
+        }
+
+        [Fact]
+        public void CopiedElementPastesOnAnotherPage()
+        {
+            MainForm m = OpenBlankDesign();
+            Child4.child4.Controls.Clear();
+            Child1.child.gettoolshape("Star");
+            UserControl2 star = Elements(Child1.child).Single();
+            star.color1 = Color.Red;
+            Child1.child.selectcontrol = star;
+            m.copypastecontrol = star;
+            m.CutCopyPasteDelete(false, true, false);
+
+            m.showpage(4);
+            m.CutCopyPasteDelete(false, false, true);
+            UserControl2 pasted = Elements(Child4.child4).Single();
+            Assert.Equal("UserControl_star", pasted.Name);
+            Assert.Equal(Color.Red.ToArgb(), pasted.color1.ToArgb());
+            Assert.Single(Elements(Child1.child));
+        }
+
+        [Fact]
+        public void CardShapeAndDiscSizeApplyToEveryPage()
+        {
+            MainForm m = OpenBlankDesign();
+            m.changeshape("Standard Size (120 * 120)");
+            m._120();
+            Assert.Equal("Standard Size (120 * 120)", Child1.child.gtshpe);
+            Assert.Equal("Standard Size (120 * 120)", Child4.child4.gtshpe);
+            Assert.Equal(120d, Child1.child.wd);
+            Assert.Equal(120d, Child3.child3.ht);
+        }
+
+        [Fact]
+        public void BackgroundSlidersAndPresetsChangeThePageImage()
+        {
+            MainForm m = OpenBlankDesign();
+            Bitmap gray = new Bitmap(8, 8);
+            using (Graphics g = Graphics.FromImage(gray))
+            {
+                g.Clear(Color.FromArgb(100, 100, 100));
+            }
+            Child1.child.ctype = "Image";
+            Child1.child.dskimg = Child1.child.dummyimage = gray;
+            m.changeback();
+            m.changebackeffect(gray);
+            Assert.NotNull(m.pictureBox36.BackgroundImage);
+
+            m.trackBar2.Value = 50;
+            m.backgroundeffect();
+            Assert.Equal(50, Child1.child.brightness);
+            Assert.True(((Bitmap)Child1.child.dskimg).GetPixel(4, 4).R > 100);
+            Assert.Same(gray, Child1.child.dummyimage);
+
+            m.backgroundpreset(m.pictureBox34);
+            Assert.Same(m.pictureBox34.BackgroundImage, Child1.child.dskimg);
         }
 
         [Fact]
