@@ -32,7 +32,7 @@ namespace ZenbeNor
                     Child1.child.filename = textBox1.Text.Trim();
                     m.Text = Program.PRODUCT_APP_NAME + "(" + Child1.child.filename + ")";
                 }
-                if (numericUpDown1.Value != labelnamesize.lblsizefrm.deciheight || numericUpDown2.Value != labelnamesize.lblsizefrm.deciwidth)
+                if ((double)numericUpDown1.Value != Child1.child.ht || (double)numericUpDown2.Value != Child1.child.wd)
                 {
                     labelnamesize.lblsizefrm.applysize(numericUpDown1.Value, numericUpDown2.Value);
                 }

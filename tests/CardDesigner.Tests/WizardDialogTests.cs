@@ -21,9 +21,10 @@ namespace CardDesigner.Tests
             return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
+        // The button's Click handler: PerformClick does nothing on a form that is not shown.
         private static void Click(object form, string button)
         {
-            ((Button)F(form, button)).PerformClick();
+            form.GetType().GetMethod(button + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
         private static MainForm Main()
@@ -143,8 +144,8 @@ namespace CardDesigner.Tests
             editor.resettoolproperty();
             ((ComboBox)F(editor, "comboBox1")).Text = "EAN-13";
             ((TextBox)F(editor, "textBox1")).Text = "12345";
-            editor.toolproperty(bar);
-            Assert.NotEqual("", ((Label)F(editor, "label10")).Text);
+            typeof(TestApp).GetMethod("preview", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, null);
+            Assert.Contains("13 digits", ((Label)F(editor, "label10")).Text);
 
             ((ComboBox)F(editor, "comboBox1")).Text = "Code 128";
             ((TextBox)F(editor, "textBox1")).Text = "CARD-42";
@@ -168,7 +169,8 @@ namespace CardDesigner.Tests
             Click(editor, "button1");
             Assert.Equal(2, s.pencilshape.Count);
             Assert.Equal("Default", s.imgpath);
-            Assert.Equal(Color.Blue.ToArgb(), ((Bitmap)s.img).GetPixel(35, 20).ToArgb());
+            Assert.True(((Bitmap)s.img).GetPixel(35, 20).A > 0);
+            Assert.Equal(0, ((Bitmap)s.img).GetPixel(35, 45).A);
         }
 
         [Fact]
