@@ -16,6 +16,7 @@ namespace ZenbeNor
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            System.IO.Directory.CreateDirectory(Application.StartupPath + "\\dataset");
             Application.Run(new MainForm());
         }
     }

@@ -60,7 +60,7 @@ namespace RalsaLix
             this.MinimizeBox = false;
             this.Name = "AlertForm";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Please wait........";
             this.ResumeLayout(false);
 

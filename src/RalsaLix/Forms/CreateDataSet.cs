@@ -586,7 +586,7 @@ namespace RalsaLix.Forms
                     // Example: a name of "Guests" saves to the DataSet folder as a file called
                     // Guests. A name with characters that are invalid in a path makes the writer
                     // throw, and the outer catch reports it as an invalid name.
-                    string sFileName = sStartuppath + "\\DataSet\\" + sFilename;
+                    string sFileName = sStartuppath + "\\dataset\\" + sFilename;
 
 
                     if (txtOveride.Text == "")

@@ -195,7 +195,7 @@ namespace RalsaLix
             this.MinimizeBox = false;
             this.Name = "Email_DataSet";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Sending Options";
             this.Load += new System.EventHandler(this.Email_DataSet_Load);
             this.groupBox1.ResumeLayout(false);

@@ -193,7 +193,7 @@ namespace RalsaLix
             this.MinimizeBox = false;
             this.Name = "Email_Setting";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "E-mail Settings";
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -99,7 +99,7 @@ namespace RalsaLix
             this.MinimizeBox = false;
             this.Name = "Manage_Data_Set";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Manage Batch Processing Series";
             this.Load += new System.EventHandler(this.Manage_Data_Set_Load);
             this.groupBox1.ResumeLayout(false);

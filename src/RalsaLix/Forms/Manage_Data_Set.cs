@@ -7,13 +7,13 @@ using ZenbeNor.Controls;
 namespace RalsaLix
 {
     /// <summary>
-    /// Lists the series files in the DataSet folder beside the program. A series can be deleted
+    /// Lists the series files in the dataset folder beside the program. A series can be deleted
     /// unless a barcode or text element on a page uses it, or loaded into the open series editor
     /// (CreateDataSet) for changing and saving it again under the same or another name.
     /// </summary>
     public partial class Manage_Data_Set : Form
     {
-        private string folder = Application.StartupPath + "\\DataSet\\";
+        private string folder = Application.StartupPath + "\\dataset\\";
 
         public Manage_Data_Set()
         {

@@ -557,7 +557,9 @@ namespace RalsaLix.Mail
             _leftpage = left;
             _rightpage = right;
             _enableDataset = enableDataSet;
-            imagePath = path;
+            // Bitmap.Save goes to GDI+ directly, which MONO_IOMAP does not reach, so the path's
+            // backslashes are made this system's separators before it is written and attached.
+            imagePath = path.Replace('\\', System.IO.Path.DirectorySeparatorChar);
             DPI = dpi;
             S_X = DPI / 96;
             S_Y = DPI / 96;

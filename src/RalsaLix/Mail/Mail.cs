@@ -255,7 +255,7 @@ namespace RalsaLix.Mail
             {
                 txtFrom.Text = _userName + "<" + _emailId + ">";
             }
-            string Folder_path = Application.StartupPath + "\\DataSet\\";
+            string Folder_path = Application.StartupPath + "\\dataset\\";
             // Only bare file names are listed; the folder path is added back where a name is used.
             string[] the_file_names = GetFileNames(Folder_path, "*");
             comboBox2.DataSource = the_file_names;

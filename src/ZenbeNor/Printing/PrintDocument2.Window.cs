@@ -359,18 +359,18 @@ namespace ZenbeNor.Printing
             FitToFrame = checkBox1.Checked;
             if (FitToFrame)
             {
-                MainPanelwidth = (float)e.MarginBounds.Width / columns;
-                MainPanelheight = (float)e.MarginBounds.Height / rows;
-                S_X = MainPanelwidth / panelWidth;
-                S_Y = MainPanelheight / panelHeight;
+                S_X = (float)e.MarginBounds.Width / columns / panelWidth;
+                S_Y = (float)e.MarginBounds.Height / rows / panelHeight;
             }
             else
             {
                 S_X = 1.0416666f;
                 S_Y = 1.0416666f;
-                MainPanelwidth = panelWidth * S_X;
-                MainPanelheight = panelHeight * S_Y;
             }
+            // Text labels take their positions times 1.0416666 and MainPanelwidth / panelWidth as
+            // their scale, so this ratio puts them where the other elements are.
+            MainPanelwidth = panelWidth * S_X / 1.0416666f;
+            MainPanelheight = panelHeight * S_Y / 1.0416666f;
             float left = e.MarginBounds.Left / S_X, top = e.MarginBounds.Top / S_Y;
             int x = panelWidth, y = panelHeight;
             xTranslation = left;
@@ -444,8 +444,8 @@ namespace ZenbeNor.Printing
             this.flip180Image = flip180Image;
             this.panelWidth = panelWidth;
             this.panelHeight = panelHeight;
-            MainPanelwidth = panelWidth * S_X;
-            MainPanelheight = panelHeight * S_Y;
+            MainPanelwidth = panelWidth * S_X / 1.0416666f;
+            MainPanelheight = panelHeight * S_Y / 1.0416666f;
             FitToFrame = true;
             count = 1;
             if (page is Child1)
