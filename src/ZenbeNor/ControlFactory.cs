@@ -320,7 +320,9 @@ namespace ZenbeNor
 			{
 				try
 				{
-					if (property.PropertyType.IsSerializable)
+					// A Cursor claims to be serializable but throws when the clipboard serializes it
+					// (Mono's X11 clipboard does); every element has the Hand cursor anyway.
+					if (property.PropertyType.IsSerializable && property.PropertyType != typeof(Cursor))
 					{
 						// Add throws on a duplicate name; the catch only traces it and keeps the
 						// first value.

@@ -14,6 +14,7 @@ namespace ZenbeNor
         {
             // No document is open at start.
             disablecontrol();
+            loadstyles();
         }
 
         #region File
@@ -364,6 +365,55 @@ namespace ZenbeNor
             {
                 MessageBox.Show(this, ex.Message + ".", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
+        }
+
+        // The symbols of the Insert Styles gallery (tabPage4), in styles' font, and the messages of
+        // Insert > Message.
+        private const string styles = "Segoe UI Symbol";
+        private static readonly string[] symbols = { "\u2605", "\u2606", "\u2665", "\u2661", "\u2666", "\u2663", "\u2660", "\u263A", "\u2600", "\u2601", "\u2602", "\u2603", "\u260E", "\u2709", "\u2708", "\u2702", "\u270E", "\u2713", "\u266A", "\u266B", "\u273F", "\u2740", "\u2744", "\u262E", "\u262F", "\u2693", "\u2691", "\u271D" };
+        private static readonly string[] messages = { "Happy Birthday!", "Congratulations!", "Best Wishes", "Thank You", "Merry Christmas", "Happy New Year", "Get Well Soon", "With Love" };
+
+        /// <summary>Fills the Insert Styles gallery and the Insert > Message items.</summary>
+        private void loadstyles()
+        {
+            for (int i = 0; i < symbols.Length; i++)
+            {
+                Button b = new Button();
+                b.Font = new Font(styles, 16f);
+                b.Text = symbols[i];
+                b.Size = new Size(40, 40);
+                b.Location = new Point(6 + (i % 5) * 46, 8 + (i / 5) * 46);
+                b.Click += new EventHandler(style_Click);
+                tabPage4.Controls.Add(b);
+            }
+            foreach (string m in messages)
+            {
+                messageToolStripMenuItem.DropDownItems.Add(m, null, new EventHandler(InsertMessage_Click));
+            }
+        }
+
+        private void InsertStyles_Click(object sender, EventArgs e)
+        {
+            changeback();
+            tabControl6.SelectedTab = tabPage4;
+        }
+
+        private void style_Click(object sender, EventArgs e)
+        {
+            Button b = (Button)sender;
+            if (panel1.Controls.Contains(Child1.child)) Child1.child.retwingfont(b.Text, false, styles, b.Font, "Styles");
+            if (panel1.Controls.Contains(Child2.child2)) Child2.child2.retwingfont(b.Text, false, styles, b.Font, "Styles");
+            if (panel1.Controls.Contains(Child3.child3)) Child3.child3.retwingfont(b.Text, false, styles, b.Font, "Styles");
+            if (panel1.Controls.Contains(Child4.child4)) Child4.child4.retwingfont(b.Text, false, styles, b.Font, "Styles");
+        }
+
+        private void InsertMessage_Click(object sender, EventArgs e)
+        {
+            string s = ((ToolStripItem)sender).Text;
+            if (panel1.Controls.Contains(Child1.child)) Child1.child.retmessagetemplate(s);
+            if (panel1.Controls.Contains(Child2.child2)) Child2.child2.retmessagetemplate(s);
+            if (panel1.Controls.Contains(Child3.child3)) Child3.child3.retmessagetemplate(s);
+            if (panel1.Controls.Contains(Child4.child4)) Child4.child4.retmessagetemplate(s);
         }
         #endregion
 

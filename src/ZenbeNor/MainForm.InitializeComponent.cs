@@ -110,6 +110,8 @@ namespace ZenbeNor
             this.barcodeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.signatureToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pictureToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.stylesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.messageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.manageDataSetsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.createDataSetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -678,7 +680,9 @@ namespace ZenbeNor
             this.wordArtToolStripMenuItem,
             this.barcodeToolStripMenuItem,
             this.signatureToolStripMenuItem,
-            this.pictureToolStripMenuItem});
+            this.pictureToolStripMenuItem,
+            this.stylesToolStripMenuItem,
+            this.messageToolStripMenuItem});
             this.insertToolStripMenuItem.Text = "&Insert";
             // 
             // textToolStripMenuItem
@@ -769,6 +773,15 @@ namespace ZenbeNor
             // 
             this.pictureToolStripMenuItem.Text = "&Picture...";
             this.pictureToolStripMenuItem.Click += new System.EventHandler(this.InsertPicture_Click);
+            // 
+            // stylesToolStripMenuItem
+            // 
+            this.stylesToolStripMenuItem.Text = "&Styles...";
+            this.stylesToolStripMenuItem.Click += new System.EventHandler(this.InsertStyles_Click);
+            // 
+            // messageToolStripMenuItem (its items are the messages, added by loadstyles)
+            // 
+            this.messageToolStripMenuItem.Text = "&Message";
             // 
             // toolsToolStripMenuItem
             // 
@@ -2908,6 +2921,8 @@ namespace ZenbeNor
         private System.Windows.Forms.ToolStripMenuItem barcodeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem signatureToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem pictureToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem stylesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem messageToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem manageDataSetsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem createDataSetToolStripMenuItem;

@@ -218,6 +218,8 @@ namespace ZenbeNor
                 control.pencilshape = shapes;
                 control.img = picture;
                 control.imgpath = imgpath;
+                // The element keeps its width and takes the picture's proportions.
+                control.Height = Math.Max(1, control.Width * picture.Height / picture.Width);
                 Control p = control.Parent;
                 int width = (int)numericUpDown1.Value;
                 if (p == Child1.child) { Child1.child.CurrentColour = textBox1.BackColor; Child1.child.ShapeNum = width; }

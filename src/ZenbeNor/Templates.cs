@@ -285,6 +285,8 @@ namespace ZenbeNor
                 this.Hide();
                 birthdayinvite.brdyinvite.showinvitation();
                 birthdayinvite.brdyinvite.ShowDialog(MainForm.mainfrm);
+                // Apply ends the dialog by hiding it, which under Mono leaves the main window disabled.
+                MainForm.mainfrm.Enabled = true;
             }
             catch (Exception ex)
             {

@@ -159,6 +159,8 @@ namespace ZenbeNor
                 b.templateflag = false;
                 b.panel11.Controls.Clear();
                 b.ShowDialog(MainForm.mainfrm);
+                // Apply ends the dialog by hiding it, which under Mono leaves the main window disabled.
+                MainForm.mainfrm.Enabled = true;
             }
             catch (Exception ex)
             {

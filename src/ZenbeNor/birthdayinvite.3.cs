@@ -893,24 +893,24 @@ namespace ZenbeNor
                     if (user.identification == "date")
                     {
                         // Each space-separated part of the saved date is offered to every combo
-                        // that is still unset. For example, "5 June 2020" is tried on Day, Month
-                        // and Year in turn.
+                        // that is still unset and lists it (Mono clears a combo given an unknown
+                        // item). For example, "5 June 2020" is tried on Day, Month and Year in turn.
                         sBackupBirthdate = user.text.Split(' ');
                         foreach (string s in sBackupBirthdate)
                         {
                             // An index below 1 means the placeholder at 0 or no selection, so a
                             // combo stops taking parts once one has matched.
-                            if (cmbDay.SelectedIndex < 1)
+                            if (cmbDay.SelectedIndex < 1 && cmbDay.Items.Contains(s))
                             {
                                 cmbDay.SelectedItem = s;
                             }
 
-                            if (cmbMonth.SelectedIndex < 1)
+                            if (cmbMonth.SelectedIndex < 1 && cmbMonth.Items.Contains(s))
                             {
                                 cmbMonth.SelectedItem = s;
                             }
 
-                            if (cmbYear.SelectedIndex < 1)
+                            if (cmbYear.SelectedIndex < 1 && cmbYear.Items.Contains(s))
                             {
                                 cmbYear.SelectedItem = s;
                             }

@@ -32,6 +32,11 @@ namespace ZenbeNor
             this.deciheight = h;
             this.deciwidth = w;
             MainForm.mainfrm.size1(h, w);
+            // The hidden render panels of export and mail take the card's size, as opening a design does.
+            foreach (Panel p in new Panel[] { MainForm.mainfrm.panel26, MainForm.mainfrm.panel27, MainForm.mainfrm.panel28, MainForm.mainfrm.panel29 })
+            {
+                p.Size = new System.Drawing.Size(MainForm.mainfrm.width1, MainForm.mainfrm.height2);
+            }
             Child1.child.blankfrmtsize((double)h, (double)w);
             Child2.child2.temp1blankfrmtsize(h, w);
             Child3.child3.temp2blankfrmtsize(h, w);

@@ -5,6 +5,8 @@ namespace ZenbeNor
 {
     /// <summary>
     /// First step of File > New: a blank card, an existing design or a card from a template.
+    /// It is shown modally; its buttons set DialogResult before hiding, since under Mono a dialog
+    /// that only hides leaves its owner disabled.
     /// </summary>
     public partial class newlabel : Form
     {
@@ -27,6 +29,7 @@ namespace ZenbeNor
 
         private void button1_Click(object sender, EventArgs e)
         {
+            this.DialogResult = DialogResult.Cancel;
             this.Hide();
         }
 
@@ -39,16 +42,19 @@ namespace ZenbeNor
             {
                 if (radioButton1.Checked)
                 {
+                    this.DialogResult = DialogResult.OK;
                     this.Hide();
                     labelnamesize.lblsizefrm.Show(MainForm.mainfrm);
                 }
                 else if (radioButton3.Checked)
                 {
+                    this.DialogResult = DialogResult.OK;
                     this.Hide();
                     Templates.temp.Show(MainForm.mainfrm);
                 }
                 else if (radioButton2.Checked)
                 {
+                    this.DialogResult = DialogResult.OK;
                     this.Hide();
                     MainForm.mainfrm.openformfile();
                 }
@@ -65,6 +71,7 @@ namespace ZenbeNor
 
         private void button3_Click(object sender, EventArgs e)
         {
+            this.DialogResult = DialogResult.Cancel;
             this.Hide();
         }
     }
