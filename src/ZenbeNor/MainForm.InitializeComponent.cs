@@ -1808,6 +1808,7 @@ namespace ZenbeNor
             this.comboBox9.Size = new System.Drawing.Size(150, 21);
             this.comboBox9.Name = "comboBox9";
             this.comboBox9.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox9.SelectedIndexChanged += new System.EventHandler(this.comboBox7_SelectedIndexChanged);
             this.comboBox9.Items.AddRange(new object[] {
             "Manual",
             "Batch Processing Series"});
@@ -1825,6 +1826,7 @@ namespace ZenbeNor
             this.comboBox8.Size = new System.Drawing.Size(150, 21);
             this.comboBox8.Name = "comboBox8";
             this.comboBox8.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox8.SelectedIndexChanged += new System.EventHandler(this.comboBox7_SelectedIndexChanged);
             // 
             // label68
             // 

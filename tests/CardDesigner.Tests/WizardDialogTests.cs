@@ -171,6 +171,7 @@ namespace CardDesigner.Tests
             Assert.Equal("Default", s.imgpath);
             Assert.True(((Bitmap)s.img).GetPixel(35, 20).A > 0);
             Assert.Equal(0, ((Bitmap)s.img).GetPixel(35, 45).A);
+            Assert.Equal(s.Width * s.img.Height / s.img.Width, s.Height);
         }
 
         [Fact]
