@@ -178,14 +178,9 @@ namespace ZenbeNor
 
         private void tZoom_TextChanged(object sender, EventArgs e)
         {
-            // The pages keep their own Zoom at 1 and size themselves by the percentage, so the
-            // rulers take their scale from the zoom box.
-            int v = zoomvalue(tZoom.Text);
-            if (v > 0)
-            {
-                hRuler1.ZoomFactor = v / 100.0;
-                hRuler2.ZoomFactor = v / 100.0;
-            }
+            // The rulers take their scale from the zoom box.
+            hRuler1.Invalidate();
+            hRuler2.Invalidate();
         }
 
         private void FitWindow_Click(object sender, EventArgs e)

@@ -284,8 +284,11 @@ namespace ZenbeNor
                 loadtemplate();
                 this.Hide();
                 birthdayinvite.brdyinvite.showinvitation();
+                // Apply ends the dialog by hiding it. Under Mono a result left from the last showing
+                // would then raise the close events (whose handler restores the template), and the
+                // main window stays disabled.
+                birthdayinvite.brdyinvite.DialogResult = DialogResult.None;
                 birthdayinvite.brdyinvite.ShowDialog(MainForm.mainfrm);
-                // Apply ends the dialog by hiding it, which under Mono leaves the main window disabled.
                 MainForm.mainfrm.Enabled = true;
             }
             catch (Exception ex)

@@ -158,8 +158,11 @@ namespace ZenbeNor
                 b.showinvitation();
                 b.templateflag = false;
                 b.panel11.Controls.Clear();
+                // Apply ends the dialog by hiding it. Under Mono a result left from the last showing
+                // would then raise the close events (whose handler restores the template), and the
+                // main window stays disabled.
+                b.DialogResult = DialogResult.None;
                 b.ShowDialog(MainForm.mainfrm);
-                // Apply ends the dialog by hiding it, which under Mono leaves the main window disabled.
                 MainForm.mainfrm.Enabled = true;
             }
             catch (Exception ex)

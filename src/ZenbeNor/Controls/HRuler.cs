@@ -38,6 +38,17 @@ namespace ZenbeNor.Controls
             set { zoomFactor = value; Invalidate(); }
         }
 
+        /// <summary>The main window's zoom box ("125%" gives 125); 100 when it holds no percentage.</summary>
+        private static int zoompercent()
+        {
+            int v;
+            if (MainForm.mainfrm == null || !int.TryParse(MainForm.mainfrm.tZoom.Text.Replace("%", "").Trim(), out v) || v <= 0)
+            {
+                return 100;
+            }
+            return v;
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -45,8 +56,9 @@ namespace ZenbeNor.Controls
             int thickness = Vertical ? Width : Height;
             int length = Vertical ? Height : Width;
             int zero = rulerMargin - thickness;
-            // 96 dpi: 3.78 px to a millimetre at 100%.
-            double mm = 3.7795 * (zoomFactor > 0 ? zoomFactor : 1);
+            // 96 dpi: 3.78 px to a millimetre at 100%. The pages keep their Zoom (ZoomFactor) at 1
+            // and size themselves by the zoom box's percentage, so the scale follows that box too.
+            double mm = 3.7795 * (zoomFactor > 0 ? zoomFactor : 1) * zoompercent() / 100;
             int first = (int)Math.Floor(-zero / mm);
             int last = (int)Math.Ceiling((length - zero) / mm);
             using (Pen pen = new Pen(ForeColor))

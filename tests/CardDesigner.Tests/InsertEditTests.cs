@@ -1,0 +1,119 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using ZenbeNor;
+using ZenbeNor.Controls;
+
+namespace CardDesigner.Tests
+{
+    /// <summary>
+    /// Insert, select and edit on an open design, through the main window's own menu items,
+    /// gallery and property-tab controls.
+    /// </summary>
+    public class InsertEditTests
+    {
+        private static MainForm OpenDesign(int page)
+        {
+            MainForm m = MainForm.mainfrm != null && !MainForm.mainfrm.IsDisposed ? MainForm.mainfrm : new MainForm();
+            m.Show();
+            Application.DoEvents();
+            m.enableallcontrols();
+            for (int n = 1; n <= 4; n++)
+            {
+                m.pageof(n).Controls.Clear();
+            }
+            m.showpage(page);
+            Application.DoEvents();
+            return m;
+        }
+
+        private static T Find<T>(Control tab, string name) where T : Control
+        {
+            return (T)tab.Controls.Find(name, true).Single();
+        }
+
+        private static System.Collections.Generic.IEnumerable<MenuStrip> menus(Control c)
+        {
+            return c.Controls.OfType<MenuStrip>().Concat(c.Controls.Cast<Control>().SelectMany(menus));
+        }
+
+        private static UserControl2[] Elements(Control page)
+        {
+            return page.Controls.OfType<UserControl2>().ToArray();
+        }
+
+        [Fact]
+        public void StyleGalleryAndMessageMenuInsertOnThePageShown()
+        {
+            MainForm m = OpenDesign(2);
+            Child2.child2.temp1.Clear();
+            ToolStripMenuItem insert = menus(m).SelectMany(b => b.Items.OfType<ToolStripMenuItem>()).Single(i => i.Text == "&Insert");
+            insert.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "&Styles...").PerformClick();
+            Application.DoEvents();
+            m.tabPage4.Controls.OfType<Button>().First().PerformClick();
+            ToolStripMenuItem message = insert.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "&Message");
+            message.DropDownItems[0].PerformClick();
+
+            UserControl2[] added = Elements(Child2.child2);
+            Assert.Equal(new[] { "Wingdingsfont", "TextLabel" }, added.Select(c => c.Name).OrderByDescending(s => s).ToArray());
+            Assert.Equal(message.DropDownItems[0].Text, added.Single(c => c.Name == "TextLabel").text);
+            Assert.Empty(Elements(Child1.child));
+            Assert.Equal(2, Child2.child2.temp1.Count);
+        }
+
+        [Fact]
+        public void ClickingATextOpensTheTextTabWithItsValues()
+        {
+            MainForm m = OpenDesign(1);
+            Child1.child.retmessagetemplate("Best Wishes");
+            UserControl2 t = Elements(Child1.child).Single();
+            Child1.child.click(t, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+
+            Assert.Same(t, Child1.child.selectcontrol);
+            Assert.True(m.tabControl4.Visible);
+            Assert.False(m.tabControl5.Visible);
+            Assert.Equal("Best Wishes", Find<TextBox>(m.tabControl4, "textBox5").Text);
+        }
+
+        [Fact]
+        public void TextAndFillEditsChangeTheSelectedElement()
+        {
+            MainForm m = OpenDesign(1);
+            Child1.child.retmessagetemplate("Old");
+            UserControl2 t = Elements(Child1.child).Single();
+            Child1.child.click(t, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+            Find<TextBox>(m.tabControl4, "textBox5").Text = "New text";
+            Find<CheckBox>(m.tabControl4, "checkBox8").Checked = true;
+            Assert.Equal("New text", t.text);
+            Assert.True(t.Bordercheck);
+
+            Child1.child.gettoolshape("Star");
+            UserControl2 star = Elements(Child1.child).Single(c => c.Name == "UserControl_star");
+            Child1.child.click(star, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+            Assert.True(m.tabControl5.Visible);
+            Find<ComboBox>(m.tabControl5, "comboBox14").Text = "Fill Color :";
+            Assert.Equal("Fill Color :", star.hatchstyle);
+            Assert.Equal(star.color1.ToArgb(), star.color2.ToArgb());
+
+        }
+
+        [Fact]
+        public void ACutPicturePastesOnAnotherPage()
+        {
+            MainForm m = OpenDesign(4);
+            Child4.child4.getdesktopimg(new Bitmap(30, 20), "photo.png");
+            UserControl2 pic = Elements(Child4.child4).Single();
+            Child4.child4.selectcontrol = pic;
+            m.copypastecontrol = pic;
+            m.CutCopyPasteDelete(true, false, false);
+            Assert.Empty(Elements(Child4.child4));
+
+            m.showpage(2);
+            m.CutCopyPasteDelete(false, false, true);
+            UserControl2 pasted = Elements(Child2.child2).Single();
+            Assert.Equal("UserControl_picbox", pasted.Name);
+            Assert.Equal(30, pasted.img.Width);
+        }
+    }
+}

@@ -1,0 +1,123 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using ZenbeNor;
+using ZenbeNor.Controls;
+
+namespace CardDesigner.Tests
+{
+    /// <summary>
+    /// The new-design wizard run as the user runs it (its dialogs shown, more than once) and the
+    /// question asked when the window closes on unsaved changes.
+    /// </summary>
+    public class NewAndCloseTests
+    {
+        private static object F(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private static void Invoke(object o, string handler, params object[] args)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args.Length > 0 ? args : new object[] { null, EventArgs.Empty });
+        }
+
+        // Runs the action once the modal window opened by start is shown.
+        private static void WhileShown(Action start, Action shown)
+        {
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += delegate { t.Stop(); shown(); };
+            t.Start();
+            try
+            {
+                start();
+            }
+            finally
+            {
+                t.Dispose();
+            }
+        }
+
+        private static MainForm Main()
+        {
+            MainForm m = MainForm.mainfrm != null && !MainForm.mainfrm.IsDisposed ? MainForm.mainfrm : new MainForm();
+            m.Show();
+            Application.DoEvents();
+            return m;
+        }
+
+        [Fact]
+        public void TemplateCardTakesTheTypedDetailsEachTimeTheWizardRuns()
+        {
+            MainForm m = Main();
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "src", "ZenbeNor", "Templates")))
+            {
+                dir = Path.GetDirectoryName(dir);
+            }
+            string target = Path.Combine(Application.StartupPath, "Templates");
+            Directory.CreateDirectory(target);
+            foreach (string f in Directory.GetFiles(Path.Combine(dir, "src", "ZenbeNor", "Templates"), "*.gtm"))
+            {
+                File.Copy(f, Path.Combine(target, Path.GetFileName(f)), true);
+            }
+            birthdayinvite b = birthdayinvite.brdyinvite;
+            for (int run = 0; run < 2; run++)
+            {
+                Templates t = Templates.temp;
+                t.radioButton2.Checked = true;
+                t.Show();
+                Application.DoEvents();
+                ((ListBox)F(t, "listBox1")).SelectedIndex = 0;
+                string day = null;
+                WhileShown(() => Invoke(t, "button2_Click"), () =>
+                {
+                    day = ((ComboBox)F(b, "cmbDay")).Text;
+                    b.textBox16.Text = "Our Wedding";
+                    ((TextBox)F(b, "textBox8")).Text = "John";
+                    Invoke(b, "button2_Click");
+                });
+                Assert.Equal("Day", day);
+                Assert.False(b.Visible);
+                Assert.True(m.Enabled);
+                Assert.Equal("John", Child1.child.Controls.OfType<UserControl2>().Single(c => c.identification == "groom").text);
+                Assert.Equal("Our Wedding", Child1.child.Controls.OfType<UserControl2>().Single(c => c.identification == "gtitle").text);
+            }
+        }
+
+        [Fact]
+        public void BlankCardSizeReachesTheHiddenRenderPanels()
+        {
+            MainForm m = Main();
+            labelnamesize.lblsizefrm.applysize(120m, 90m);
+            foreach (Panel p in new Panel[] { m.panel26, m.panel27, m.panel28, m.panel29 })
+            {
+                Assert.Equal(new System.Drawing.Size(340, 454), p.Size);
+            }
+        }
+
+        [Fact]
+        public void ClosingWithUnsavedChangesAsksAndCancelKeepsTheWindowOpen()
+        {
+            MainForm m = Main();
+            foreach (DialogResult answer in new[] { DialogResult.Cancel, DialogResult.No })
+            {
+                m.Dirty = true;
+                FormClosingEventArgs e = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                string asked = null;
+                WhileShown(() => Invoke(m, "MainForm_FormClosing", m, e), () =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "MessageBoxForm");
+                    asked = (string)F(box, "msgbox_text");
+                    box.DialogResult = answer;
+                });
+                Assert.Equal("Do you want to save the changes to the design?", asked);
+                Assert.Equal(answer == DialogResult.Cancel, e.Cancel);
+                Assert.Equal(answer == DialogResult.Cancel, m.Dirty);
+            }
+        }
+    }
+}
