@@ -324,6 +324,12 @@ namespace ZenbeNor
                 // Nothing was read, so the next save asks for a name rather than writing over it.
                 savefile2 = "";
                 MessageBox.Show(this, "Invalid File.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                if (pageno() == 0)
+                {
+                    // No design was open: the commands openformfile turned on go off again.
+                    _enable = false;
+                    enableControls();
+                }
                 return;
             }
             try
@@ -980,14 +986,41 @@ namespace ZenbeNor
                     cm[4, j] = 1 - cm[4, j];
                 }
             }
+            // The matrix is applied pixel by pixel and clamped to 0..255, since Mono's GDI+ lets a
+            // colour matrix result below 0 wrap round to a bright value.
+            Bitmap c = new Bitmap(src.Width, src.Height, PixelFormat.Format32bppArgb);
+            using (Graphics g = Graphics.FromImage(c))
+            {
+                g.DrawImage(src, new Rectangle(0, 0, c.Width, c.Height), 0, 0, src.Width, src.Height, GraphicsUnit.Pixel);
+            }
+            BitmapData d = c.LockBits(new Rectangle(0, 0, c.Width, c.Height), ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
+            int[] px = new int[d.Stride / 4 * c.Height];
+            System.Runtime.InteropServices.Marshal.Copy(d.Scan0, px, 0, px.Length);
+            float[] v = new float[5];
+            int[] o = new int[4];
+            for (int k = 0; k < px.Length; k++)
+            {
+                Color p = Color.FromArgb(px[k]);
+                v[0] = p.R / 255f; v[1] = p.G / 255f; v[2] = p.B / 255f; v[3] = p.A / 255f; v[4] = 1;
+                for (int j = 0; j < 4; j++)
+                {
+                    float sum = 0;
+                    for (int i = 0; i < 5; i++) sum += v[i] * cm[i, j];
+                    o[j] = Math.Max(0, Math.Min(255, (int)Math.Round(sum * 255)));
+                }
+                px[k] = Color.FromArgb(o[3], o[0], o[1], o[2]).ToArgb();
+            }
+            System.Runtime.InteropServices.Marshal.Copy(px, 0, d.Scan0, px.Length);
+            c.UnlockBits(d);
+            if (gamma <= 0 || gamma == 1) return c;
             Bitmap b = new Bitmap(src.Width, src.Height);
             using (Graphics g = Graphics.FromImage(b))
             using (ImageAttributes ia = new ImageAttributes())
             {
-                ia.SetColorMatrix(cm);
-                if (gamma > 0 && gamma != 1) ia.SetGamma(gamma);
-                g.DrawImage(src, new Rectangle(0, 0, b.Width, b.Height), 0, 0, src.Width, src.Height, GraphicsUnit.Pixel, ia);
+                ia.SetGamma(gamma);
+                g.DrawImage(c, new Rectangle(0, 0, b.Width, b.Height), 0, 0, c.Width, c.Height, GraphicsUnit.Pixel, ia);
             }
+            c.Dispose();
             return b;
         }
 

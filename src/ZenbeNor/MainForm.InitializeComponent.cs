@@ -2595,7 +2595,7 @@ namespace ZenbeNor
             this.pictureBox5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox5.Location = new System.Drawing.Point(6, 6);
             this.pictureBox5.Size = new System.Drawing.Size(236, 90);
-            this.pictureBox5.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pictureBox5.Name = "pictureBox5";
             // 
             // label93
@@ -2666,7 +2666,7 @@ namespace ZenbeNor
             this.pictureBox33.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox33.Location = new System.Drawing.Point(6, 276);
             this.pictureBox33.Size = new System.Drawing.Size(114, 58);
-            this.pictureBox33.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pictureBox33.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pictureBox33.Name = "pictureBox33";
             // 
             // pictureBox34
@@ -2674,7 +2674,7 @@ namespace ZenbeNor
             this.pictureBox34.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox34.Location = new System.Drawing.Point(126, 276);
             this.pictureBox34.Size = new System.Drawing.Size(114, 58);
-            this.pictureBox34.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pictureBox34.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pictureBox34.Name = "pictureBox34";
             // 
             // pictureBox35
@@ -2682,7 +2682,7 @@ namespace ZenbeNor
             this.pictureBox35.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox35.Location = new System.Drawing.Point(6, 340);
             this.pictureBox35.Size = new System.Drawing.Size(114, 58);
-            this.pictureBox35.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pictureBox35.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pictureBox35.Name = "pictureBox35";
             // 
             // pictureBox36
@@ -2690,7 +2690,7 @@ namespace ZenbeNor
             this.pictureBox36.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox36.Location = new System.Drawing.Point(126, 340);
             this.pictureBox36.Size = new System.Drawing.Size(114, 58);
-            this.pictureBox36.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pictureBox36.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pictureBox36.Name = "pictureBox36";
             // 
             // panel25

@@ -1100,7 +1100,7 @@ namespace ZenbeNor.Printing
                 pen.Dispose();
                 e.Graphics.ResetTransform();
 
-                e.Graphics.ScaleTransform((float)1.0416666, (float)1.0416666);
+                e.Graphics.ScaleTransform(S_X, S_Y);
 
                 if (Program.YES_ITS_DEMO)
                 {

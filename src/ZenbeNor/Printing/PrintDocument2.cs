@@ -1279,9 +1279,9 @@ namespace ZenbeNor.Printing
                 gp.Dispose();
                 p.Dispose();
                 e.Graphics.ResetTransform();
-                // The demo stamp uses a fixed scale of 1.0416666 instead of S_X and S_Y. The base
-                // scale is put back once the stamp is drawn.
-                e.Graphics.ScaleTransform(1.0416666f, 1.0416666f);
+                // The demo stamp is drawn at the base scale, as in the outer catch, so it covers
+                // the card at any scale.
+                e.Graphics.ScaleTransform(S_X, S_Y);
                 // Trial builds stamp every page. The same stamp is repeated in the outer catch, so
                 // the page still carries it when anything before the inner handlers throws.
                 if (Program.YES_ITS_DEMO)
