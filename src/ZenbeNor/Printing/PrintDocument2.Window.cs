@@ -356,8 +356,7 @@ namespace ZenbeNor.Printing
             bool fourSides = m.toolStripButton64.Visible && m.toolStripButton65.Visible && m.toolStripButton66.Visible && m.toolStripButton67.Visible;
             int columns = fourSides || (twoSides && Property.pro.radioButton3.Checked) ? 2 : 1;
             int rows = fourSides || (twoSides && Property.pro.radioButton4.Checked) ? 2 : 1;
-            FitToFrame = checkBox1.Checked;
-            if (FitToFrame)
+            if (checkBox1.Checked)
             {
                 S_X = (float)e.MarginBounds.Width / columns / panelWidth;
                 S_Y = (float)e.MarginBounds.Height / rows / panelHeight;
@@ -367,11 +366,20 @@ namespace ZenbeNor.Printing
                 S_X = 1.0416666f;
                 S_Y = 1.0416666f;
             }
+            float left = e.MarginBounds.Left / S_X, top = e.MarginBounds.Top / S_Y;
+            // The sheet is drawn on a 300 DPI image that is then printed, as Export draws on its
+            // bitmap: Mono's printer graphics leave out text drawn in a layout rectangle.
+            Bitmap image = new Bitmap(e.PageBounds.Width * 3, e.PageBounds.Height * 3);
+            Graphics g = Graphics.FromImage(image);
+            g.Clear(Color.White);
+            PrintPageEventArgs sheet = new PrintPageEventArgs(g, e.MarginBounds, e.PageBounds, e.PageSettings);
+            S_X = S_X * 3;
+            S_Y = S_Y * 3;
+            FitToFrame = true;
             // Text labels take their positions times 1.0416666 and MainPanelwidth / panelWidth as
             // their scale, so this ratio puts them where the other elements are.
             MainPanelwidth = panelWidth * S_X / 1.0416666f;
             MainPanelheight = panelHeight * S_Y / 1.0416666f;
-            float left = e.MarginBounds.Left / S_X, top = e.MarginBounds.Top / S_Y;
             int x = panelWidth, y = panelHeight;
             xTranslation = left;
             yTranslation = top;
@@ -380,52 +388,55 @@ namespace ZenbeNor.Printing
             {
                 xTranslation = left + x;
                 yTranslation = top + y;
-                Child1_Paint(Child1.child, e);
+                Child1_Paint(Child1.child, sheet);
                 if (Property.pro.radioButton2.Checked)
                 {
                     flip180Image = 180;
                     yTranslation = top;
-                    Child4_Paint(Child4.child4, e);
+                    Child4_Paint(Child4.child4, sheet);
                     xTranslation = left;
                     yTranslation = top + y;
-                    Child2_Paint(Child2.child2, e);
+                    Child2_Paint(Child2.child2, sheet);
                 }
                 else
                 {
                     xTranslation = left;
-                    Child4_Paint(Child4.child4, e);
+                    Child4_Paint(Child4.child4, sheet);
                     flip180Image = 180;
                     xTranslation = left + x;
                     yTranslation = top;
-                    Child2_Paint(Child2.child2, e);
+                    Child2_Paint(Child2.child2, sheet);
                 }
                 flip180Image = 180;
                 xTranslation = left;
                 yTranslation = top;
-                Child3_Paint(Child3.child3, e);
+                Child3_Paint(Child3.child3, sheet);
             }
             else if (twoSides)
             {
                 if (Property.pro.radioButton4.Checked)
                 {
                     yTranslation = top + y;
-                    Child1_Paint(Child1.child, e);
+                    Child1_Paint(Child1.child, sheet);
                     yTranslation = top;
                     flip180Image = 180;
-                    Child4_Paint(Child4.child4, e);
+                    Child4_Paint(Child4.child4, sheet);
                 }
                 if (Property.pro.radioButton3.Checked)
                 {
                     xTranslation = left + x;
-                    Child1_Paint(Child1.child, e);
+                    Child1_Paint(Child1.child, sheet);
                     xTranslation = left;
-                    Child4_Paint(Child4.child4, e);
+                    Child4_Paint(Child4.child4, sheet);
                 }
             }
             else
             {
-                Child1_Paint(Child1.child, e);
+                Child1_Paint(Child1.child, sheet);
             }
+            e.Graphics.DrawImage(image, 0, 0, e.PageBounds.Width, e.PageBounds.Height);
+            g.Dispose();
+            image.Dispose();
             count++;
             e.HasMorePages = count <= numericUpDown1.Value;
         }
