@@ -55,8 +55,8 @@ namespace ZenbeNor
             // 
             // png
             // 
-            this.png.AutoSize = true;
             this.png.Location = new System.Drawing.Point(15, 24);
+            this.png.Size = new System.Drawing.Size(75, 20);
             this.png.TabIndex = 2;
             this.png.Text = "PNG";
             this.png.UseVisualStyleBackColor = true;
@@ -66,8 +66,8 @@ namespace ZenbeNor
             // 
             // jpg
             // 
-            this.jpg.AutoSize = true;
             this.jpg.Location = new System.Drawing.Point(93, 24);
+            this.jpg.Size = new System.Drawing.Size(75, 20);
             this.jpg.TabIndex = 3;
             this.jpg.Text = "JPG";
             this.jpg.UseVisualStyleBackColor = true;
@@ -76,8 +76,8 @@ namespace ZenbeNor
             // 
             // icon
             // 
-            this.icon.AutoSize = true;
             this.icon.Location = new System.Drawing.Point(171, 24);
+            this.icon.Size = new System.Drawing.Size(75, 20);
             this.icon.TabIndex = 4;
             this.icon.Text = "ICO";
             this.icon.UseVisualStyleBackColor = true;
@@ -86,8 +86,8 @@ namespace ZenbeNor
             // 
             // tiff
             // 
-            this.tiff.AutoSize = true;
             this.tiff.Location = new System.Drawing.Point(15, 56);
+            this.tiff.Size = new System.Drawing.Size(75, 20);
             this.tiff.TabIndex = 5;
             this.tiff.Text = "TIFF";
             this.tiff.UseVisualStyleBackColor = true;
@@ -96,8 +96,8 @@ namespace ZenbeNor
             // 
             // gif
             // 
-            this.gif.AutoSize = true;
             this.gif.Location = new System.Drawing.Point(93, 56);
+            this.gif.Size = new System.Drawing.Size(75, 20);
             this.gif.TabIndex = 6;
             this.gif.Text = "GIF";
             this.gif.UseVisualStyleBackColor = true;
@@ -106,8 +106,8 @@ namespace ZenbeNor
             // 
             // bmp5
             // 
-            this.bmp5.AutoSize = true;
             this.bmp5.Location = new System.Drawing.Point(171, 56);
+            this.bmp5.Size = new System.Drawing.Size(75, 20);
             this.bmp5.TabIndex = 7;
             this.bmp5.Text = "BMP";
             this.bmp5.UseVisualStyleBackColor = true;
@@ -116,8 +116,8 @@ namespace ZenbeNor
             // 
             // emf
             // 
-            this.emf.AutoSize = true;
             this.emf.Location = new System.Drawing.Point(15, 88);
+            this.emf.Size = new System.Drawing.Size(75, 20);
             this.emf.TabIndex = 8;
             this.emf.Text = "EMF";
             this.emf.UseVisualStyleBackColor = true;
@@ -126,8 +126,8 @@ namespace ZenbeNor
             // 
             // wmf
             // 
-            this.wmf.AutoSize = true;
             this.wmf.Location = new System.Drawing.Point(93, 88);
+            this.wmf.Size = new System.Drawing.Size(75, 20);
             this.wmf.TabIndex = 9;
             this.wmf.Text = "WMF";
             this.wmf.UseVisualStyleBackColor = true;
@@ -136,8 +136,8 @@ namespace ZenbeNor
             // 
             // pdf
             // 
-            this.pdf.AutoSize = true;
             this.pdf.Location = new System.Drawing.Point(171, 88);
+            this.pdf.Size = new System.Drawing.Size(75, 20);
             this.pdf.TabIndex = 10;
             this.pdf.Text = "PDF";
             this.pdf.UseVisualStyleBackColor = true;
@@ -154,8 +154,8 @@ namespace ZenbeNor
             // 
             // radioAllPage
             // 
-            this.radioAllPage.AutoSize = true;
             this.radioAllPage.Location = new System.Drawing.Point(15, 20);
+            this.radioAllPage.Size = new System.Drawing.Size(140, 20);
             this.radioAllPage.TabIndex = 12;
             this.radioAllPage.Text = "All pages";
             this.radioAllPage.UseVisualStyleBackColor = true;
@@ -164,8 +164,8 @@ namespace ZenbeNor
             // 
             // radioFront
             // 
-            this.radioFront.AutoSize = true;
             this.radioFront.Location = new System.Drawing.Point(15, 41);
+            this.radioFront.Size = new System.Drawing.Size(140, 20);
             this.radioFront.TabIndex = 13;
             this.radioFront.Text = "Front";
             this.radioFront.UseVisualStyleBackColor = true;
@@ -173,8 +173,8 @@ namespace ZenbeNor
             // 
             // radioLeft
             // 
-            this.radioLeft.AutoSize = true;
             this.radioLeft.Location = new System.Drawing.Point(15, 62);
+            this.radioLeft.Size = new System.Drawing.Size(140, 20);
             this.radioLeft.TabIndex = 14;
             this.radioLeft.Text = "Inside left";
             this.radioLeft.UseVisualStyleBackColor = true;
@@ -182,8 +182,8 @@ namespace ZenbeNor
             // 
             // radioRight
             // 
-            this.radioRight.AutoSize = true;
             this.radioRight.Location = new System.Drawing.Point(15, 83);
+            this.radioRight.Size = new System.Drawing.Size(140, 20);
             this.radioRight.TabIndex = 15;
             this.radioRight.Text = "Inside right";
             this.radioRight.UseVisualStyleBackColor = true;
@@ -191,8 +191,8 @@ namespace ZenbeNor
             // 
             // radioBack
             // 
-            this.radioBack.AutoSize = true;
             this.radioBack.Location = new System.Drawing.Point(15, 104);
+            this.radioBack.Size = new System.Drawing.Size(140, 20);
             this.radioBack.TabIndex = 16;
             this.radioBack.Text = "Back";
             this.radioBack.UseVisualStyleBackColor = true;

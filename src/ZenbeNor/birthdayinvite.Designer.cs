@@ -145,7 +145,7 @@ namespace ZenbeNor
             // textBox8
             // 
             this.textBox8.Location = new System.Drawing.Point(130, 94);
-            this.textBox8.Size = new System.Drawing.Size(170, 20);
+            this.textBox8.Size = new System.Drawing.Size(140, 20);
             this.textBox8.TabIndex = 4;
             this.textBox8.Name = "textBox8";
             this.textBox8.TextChanged += new System.EventHandler(this.textBox8_TextChanged);
@@ -153,14 +153,14 @@ namespace ZenbeNor
             // 
             // panel1
             // 
-            this.panel1.Location = new System.Drawing.Point(305, 92);
-            this.panel1.Size = new System.Drawing.Size(145, 24);
+            this.panel1.Location = new System.Drawing.Point(275, 92);
+            this.panel1.Size = new System.Drawing.Size(185, 24);
             this.panel1.Name = "panel1";
             // 
             // radioButton1
             // 
-            this.radioButton1.AutoSize = true;
             this.radioButton1.Location = new System.Drawing.Point(0, 2);
+            this.radioButton1.Size = new System.Drawing.Size(92, 20);
             this.radioButton1.TabIndex = 5;
             this.radioButton1.Text = "Groom";
             this.radioButton1.UseVisualStyleBackColor = true;
@@ -170,8 +170,8 @@ namespace ZenbeNor
             // 
             // radioButton2
             // 
-            this.radioButton2.AutoSize = true;
-            this.radioButton2.Location = new System.Drawing.Point(70, 2);
+            this.radioButton2.Location = new System.Drawing.Point(95, 2);
+            this.radioButton2.Size = new System.Drawing.Size(92, 20);
             this.radioButton2.TabIndex = 6;
             this.radioButton2.Text = "Bride";
             this.radioButton2.UseVisualStyleBackColor = true;
@@ -188,21 +188,21 @@ namespace ZenbeNor
             // textBox1
             // 
             this.textBox1.Location = new System.Drawing.Point(130, 120);
-            this.textBox1.Size = new System.Drawing.Size(170, 20);
+            this.textBox1.Size = new System.Drawing.Size(140, 20);
             this.textBox1.TabIndex = 7;
             this.textBox1.Name = "textBox1";
             this.textBox1.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
             // 
             // panel2
             // 
-            this.panel2.Location = new System.Drawing.Point(305, 118);
-            this.panel2.Size = new System.Drawing.Size(145, 24);
+            this.panel2.Location = new System.Drawing.Point(275, 118);
+            this.panel2.Size = new System.Drawing.Size(185, 24);
             this.panel2.Name = "panel2";
             // 
             // radioButton5
             // 
-            this.radioButton5.AutoSize = true;
             this.radioButton5.Location = new System.Drawing.Point(0, 2);
+            this.radioButton5.Size = new System.Drawing.Size(92, 20);
             this.radioButton5.TabIndex = 8;
             this.radioButton5.Text = "S/o";
             this.radioButton5.UseVisualStyleBackColor = true;
@@ -212,8 +212,8 @@ namespace ZenbeNor
             // 
             // radioButton6
             // 
-            this.radioButton6.AutoSize = true;
-            this.radioButton6.Location = new System.Drawing.Point(70, 2);
+            this.radioButton6.Location = new System.Drawing.Point(95, 2);
+            this.radioButton6.Size = new System.Drawing.Size(92, 20);
             this.radioButton6.TabIndex = 9;
             this.radioButton6.Text = "D/o";
             this.radioButton6.UseVisualStyleBackColor = true;
@@ -231,7 +231,7 @@ namespace ZenbeNor
             // textBox5
             // 
             this.textBox5.Location = new System.Drawing.Point(130, 146);
-            this.textBox5.Size = new System.Drawing.Size(170, 20);
+            this.textBox5.Size = new System.Drawing.Size(140, 20);
             this.textBox5.TabIndex = 10;
             this.textBox5.Name = "textBox5";
             this.textBox5.TextChanged += new System.EventHandler(this.textBox5_TextChanged);
@@ -239,14 +239,14 @@ namespace ZenbeNor
             // 
             // panel3
             // 
-            this.panel3.Location = new System.Drawing.Point(305, 144);
-            this.panel3.Size = new System.Drawing.Size(145, 24);
+            this.panel3.Location = new System.Drawing.Point(275, 144);
+            this.panel3.Size = new System.Drawing.Size(185, 24);
             this.panel3.Name = "panel3";
             // 
             // radioButton7
             // 
-            this.radioButton7.AutoSize = true;
             this.radioButton7.Location = new System.Drawing.Point(0, 2);
+            this.radioButton7.Size = new System.Drawing.Size(92, 20);
             this.radioButton7.TabIndex = 11;
             this.radioButton7.Text = "Grand S/o";
             this.radioButton7.UseVisualStyleBackColor = true;
@@ -256,8 +256,8 @@ namespace ZenbeNor
             // 
             // radioButton8
             // 
-            this.radioButton8.AutoSize = true;
-            this.radioButton8.Location = new System.Drawing.Point(75, 2);
+            this.radioButton8.Location = new System.Drawing.Point(95, 2);
+            this.radioButton8.Size = new System.Drawing.Size(92, 20);
             this.radioButton8.TabIndex = 12;
             this.radioButton8.Text = "Grand D/o";
             this.radioButton8.UseVisualStyleBackColor = true;
@@ -275,7 +275,7 @@ namespace ZenbeNor
             // textBox6
             // 
             this.textBox6.Location = new System.Drawing.Point(130, 176);
-            this.textBox6.Size = new System.Drawing.Size(170, 20);
+            this.textBox6.Size = new System.Drawing.Size(140, 20);
             this.textBox6.TabIndex = 13;
             this.textBox6.Name = "textBox6";
             this.textBox6.TextChanged += new System.EventHandler(this.textBox6_TextChanged);
@@ -283,14 +283,14 @@ namespace ZenbeNor
             // 
             // panel4
             // 
-            this.panel4.Location = new System.Drawing.Point(305, 174);
-            this.panel4.Size = new System.Drawing.Size(145, 24);
+            this.panel4.Location = new System.Drawing.Point(275, 174);
+            this.panel4.Size = new System.Drawing.Size(185, 24);
             this.panel4.Name = "panel4";
             // 
             // radioButton3
             // 
-            this.radioButton3.AutoSize = true;
             this.radioButton3.Location = new System.Drawing.Point(0, 2);
+            this.radioButton3.Size = new System.Drawing.Size(92, 20);
             this.radioButton3.TabIndex = 14;
             this.radioButton3.Text = "Groom";
             this.radioButton3.UseVisualStyleBackColor = true;
@@ -299,8 +299,8 @@ namespace ZenbeNor
             // 
             // radioButton4
             // 
-            this.radioButton4.AutoSize = true;
-            this.radioButton4.Location = new System.Drawing.Point(70, 2);
+            this.radioButton4.Location = new System.Drawing.Point(95, 2);
+            this.radioButton4.Size = new System.Drawing.Size(92, 20);
             this.radioButton4.TabIndex = 15;
             this.radioButton4.Text = "Bride";
             this.radioButton4.UseVisualStyleBackColor = true;
@@ -318,7 +318,7 @@ namespace ZenbeNor
             // textBox4
             // 
             this.textBox4.Location = new System.Drawing.Point(130, 202);
-            this.textBox4.Size = new System.Drawing.Size(170, 20);
+            this.textBox4.Size = new System.Drawing.Size(140, 20);
             this.textBox4.TabIndex = 16;
             this.textBox4.Name = "textBox4";
             this.textBox4.TextChanged += new System.EventHandler(this.textBox4_TextChanged);
@@ -326,14 +326,14 @@ namespace ZenbeNor
             // 
             // panel5
             // 
-            this.panel5.Location = new System.Drawing.Point(305, 200);
-            this.panel5.Size = new System.Drawing.Size(145, 24);
+            this.panel5.Location = new System.Drawing.Point(275, 200);
+            this.panel5.Size = new System.Drawing.Size(185, 24);
             this.panel5.Name = "panel5";
             // 
             // radioButton9
             // 
-            this.radioButton9.AutoSize = true;
             this.radioButton9.Location = new System.Drawing.Point(0, 2);
+            this.radioButton9.Size = new System.Drawing.Size(92, 20);
             this.radioButton9.TabIndex = 17;
             this.radioButton9.Text = "S/o";
             this.radioButton9.UseVisualStyleBackColor = true;
@@ -343,8 +343,8 @@ namespace ZenbeNor
             // 
             // radioButton10
             // 
-            this.radioButton10.AutoSize = true;
-            this.radioButton10.Location = new System.Drawing.Point(70, 2);
+            this.radioButton10.Location = new System.Drawing.Point(95, 2);
+            this.radioButton10.Size = new System.Drawing.Size(92, 20);
             this.radioButton10.TabIndex = 18;
             this.radioButton10.Text = "D/o";
             this.radioButton10.UseVisualStyleBackColor = true;
@@ -362,7 +362,7 @@ namespace ZenbeNor
             // textBox9
             // 
             this.textBox9.Location = new System.Drawing.Point(130, 228);
-            this.textBox9.Size = new System.Drawing.Size(170, 20);
+            this.textBox9.Size = new System.Drawing.Size(140, 20);
             this.textBox9.TabIndex = 19;
             this.textBox9.Name = "textBox9";
             this.textBox9.TextChanged += new System.EventHandler(this.textBox9_TextChanged_1);
@@ -371,14 +371,14 @@ namespace ZenbeNor
             // 
             // panel6
             // 
-            this.panel6.Location = new System.Drawing.Point(305, 226);
-            this.panel6.Size = new System.Drawing.Size(145, 24);
+            this.panel6.Location = new System.Drawing.Point(275, 226);
+            this.panel6.Size = new System.Drawing.Size(185, 24);
             this.panel6.Name = "panel6";
             // 
             // radioButton11
             // 
-            this.radioButton11.AutoSize = true;
             this.radioButton11.Location = new System.Drawing.Point(0, 2);
+            this.radioButton11.Size = new System.Drawing.Size(92, 20);
             this.radioButton11.TabIndex = 20;
             this.radioButton11.Text = "Grand S/o";
             this.radioButton11.UseVisualStyleBackColor = true;
@@ -388,8 +388,8 @@ namespace ZenbeNor
             // 
             // radioButton12
             // 
-            this.radioButton12.AutoSize = true;
-            this.radioButton12.Location = new System.Drawing.Point(75, 2);
+            this.radioButton12.Location = new System.Drawing.Point(95, 2);
+            this.radioButton12.Size = new System.Drawing.Size(92, 20);
             this.radioButton12.TabIndex = 21;
             this.radioButton12.Text = "Grand D/o";
             this.radioButton12.UseVisualStyleBackColor = true;

@@ -23,9 +23,9 @@ namespace CardDesigner.Tests
         private static readonly string folder = Path.Combine(Application.StartupPath, "dataset");
         private readonly List<string> shown = new List<string>();
 
-        private static object F(object o, string name)
+        private static object F(object o, string name, Type type = null)
         {
-            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+            return (type ?? o.GetType()).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
         // Runs a button's handler; the modal windows it opens are answered as a user would:
@@ -48,8 +48,8 @@ namespace CardDesigner.Tests
                     else if (f.GetType().Name == "DialogForm" && F(f, "owner") is FileDialog)
                     {
                         FileDialog d = (FileDialog)F(f, "owner");
-                        ((ComboBox)F(d, "fileNameComboBox")).Text = file;
-                        ((Button)F(d, "openSaveButton")).PerformClick();
+                        ((ComboBox)F(d, "fileNameComboBox", typeof(FileDialog))).Text = file;
+                        ((Button)F(d, "openSaveButton", typeof(FileDialog))).PerformClick();
                     }
                     else if (f is ListSelectionFromExcel && ((ListSelectionFromExcel)f).comboBox2.Items.Count > 0)
                     {

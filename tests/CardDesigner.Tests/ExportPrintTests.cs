@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using ZenbeNor;
+using ZenbeNor.Controls;
+using ZenbeNor.Printing;
+
+namespace CardDesigner.Tests
+{
+    /// <summary>
+    /// Export of a two-sided card as an image and as a PDF, and printing it, through the Export and
+    /// print windows. Their file dialog and message boxes are answered by a timer.
+    /// </summary>
+    public class ExportPrintTests
+    {
+        private static MainForm OpenTwoSidedDesign()
+        {
+            MainForm m = MainForm.mainfrm != null && !MainForm.mainfrm.IsDisposed ? MainForm.mainfrm : new MainForm();
+            m.Show();
+            Application.DoEvents();
+            m.enableallcontrols();
+            for (int n = 1; n <= 4; n++)
+            {
+                m.pageof(n).Controls.Clear();
+            }
+            m.showpage(1);
+            labelnamesize.lblsizefrm.applysize(100m, 150m);
+            m.toolStripButton65.Visible = false;
+            m.toolStripButton66.Visible = false;
+            m.toolStripButton67.Visible = true;
+            Property.pro.radioButton3.Checked = true;
+            Child1.child.getcolor(Color.Yellow, Color.Yellow, "Solid Color", 0, null, "", Color.Gray, 1, DashStyle.Solid, "Rectangle");
+            Child4.child4.getcolor(Color.Cyan, Color.Cyan, "Solid Color", 0, null, "", Color.Gray, 1, DashStyle.Solid, null);
+            m.changeshape("Rectangle");
+            Child1.child.gettoolshape("Rectangle");
+            UserControl2 rect = Child1.child.Controls.OfType<UserControl2>().Single();
+            rect.hatchstyle = "Fill Color :";
+            rect.color1 = rect.color2 = Color.Red;
+            rect.Bounds = new Rectangle(20, 30, 60, 40);
+            Child1.child.gettoolshape("Text");
+            Application.DoEvents();
+            return m;
+        }
+
+        /// <summary>Centre of the red rectangle of the front, at 100%.</summary>
+        private static Point RedCentre()
+        {
+            UserControl2 rect = Child1.child.Controls.OfType<UserControl2>().First(c => c.Name == "UserControlrec");
+            double zoom = double.Parse(MainForm.mainfrm.tZoom.Text.TrimEnd('%'));
+            return new Point((int)((rect.Left + rect.Width / 2) * 100 / zoom), (int)((rect.Top + rect.Height / 2) * 100 / zoom));
+        }
+
+        /// <summary>Saves to path in the next file dialog and closes every message box.</summary>
+        private static Timer AnswerDialogs(string path, List<string> messages)
+        {
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (f.Text == "Save as image" || f.Text == "Save as Pdf")
+                    {
+                        f.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
+                        Button save = f.Controls.OfType<Button>().First(b => b.Text == "Save");
+                        f.BeginInvoke(new Action(save.PerformClick));
+                    }
+                    else if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        messages.Add((string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f));
+                        f.Close();
+                    }
+                }
+            };
+            t.Start();
+            return t;
+        }
+
+        private static string Export(Action<ZenbeNor.Export> choose, string extension)
+        {
+            MainForm m = OpenTwoSidedDesign();
+            string path = Path.Combine(Path.GetTempPath(), "card" + Guid.NewGuid().ToString("N") + extension);
+            using (ZenbeNor.Export export = new ZenbeNor.Export())
+            {
+                export.Show();
+                choose(export);
+                List<string> messages = new List<string>();
+                using (AnswerDialogs(path, messages))
+                    export.button1.PerformClick();
+                Assert.Equal(new[] { "Card has exported successfully." }, messages);
+            }
+            return path;
+        }
+
+        [Fact]
+        public void TwoSidedCardExportsAsPngShowingBothSidesAndTheirElements()
+        {
+            string path = Export(x => x.png.Checked = true, ".png");
+            try
+            {
+                using (Bitmap b = new Bitmap(path))
+                {
+                    // Side by side: the back on the left, the front on the right.
+                    int w = MainForm.mainfrm.panel26.Width, h = MainForm.mainfrm.panel26.Height;
+                    Point red = RedCentre();
+                    Assert.Equal(new Size(2 * w, h), b.Size);
+                    Assert.Equal(Color.Cyan.ToArgb(), b.GetPixel(w - 10, h - 10).ToArgb());
+                    Assert.Equal(Color.Yellow.ToArgb(), b.GetPixel(2 * w - 10, h - 10).ToArgb());
+                    Assert.Equal(Color.Red.ToArgb(), b.GetPixel(w + red.X, red.Y).ToArgb());
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void TwoSidedCardExportsAsAPdfPage()
+        {
+            string path = Export(x => x.pdf.Checked = true, ".pdf");
+            try
+            {
+                string pdf = File.ReadAllText(path);
+                Assert.StartsWith("%PDF", pdf);
+                Assert.Contains("/Image", pdf);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void PrintingDrawsTheCardSidesWithTheirElementsAndTheTrialStamp()
+        {
+            OpenTwoSidedDesign().toolStripButton67.Visible = false;
+            PrintDocument2 print = PrintDocument2.printfrm;
+            print.numericUpDown1.Value = 2;
+            print.printDocument1.PrintController = new PreviewPrintController();
+            print.printDocument1.Print();
+            PreviewPageInfo[] pages = ((PreviewPrintController)print.printDocument1.PrintController).GetPreviewPageInfo();
+            Assert.Equal(2, pages.Length);
+            Size page = pages[0].PhysicalSize;
+            Margins margins = print.printDocument1.DefaultPageSettings.Margins;
+            using (Bitmap b = new Bitmap(page.Width, page.Height))
+            {
+                using (Graphics g = Graphics.FromImage(b))
+                    g.DrawImage(pages[0].Image, 0, 0, page.Width, page.Height);
+                // A single side at real size: a card pixel is 1/96 inch.
+                int w = MainForm.mainfrm.panel26.Width;
+                Point red = RedCentre();
+                Func<float, float, int> at = (x, y) => b.GetPixel((int)(margins.Left + x * 1.0416666f), (int)(margins.Top + y * 1.0416666f)).ToArgb();
+                Assert.Equal(Color.Red.ToArgb(), at(red.X, red.Y));
+                Assert.Equal(Color.Yellow.ToArgb(), at(10, 10));
+                // The trial stamp greys the middle of each side.
+                int h = MainForm.mainfrm.panel26.Height;
+                bool stamped = false;
+                for (int x = w / 4; x < 3 * w / 4 && !stamped; x++)
+                    stamped = at(x, h / 2) != Color.Yellow.ToArgb();
+                Assert.True(stamped);
+            }
+        }
+    }
+}
