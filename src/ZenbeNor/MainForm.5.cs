@@ -1338,7 +1338,7 @@ namespace ZenbeNor
         #endregion
 
         /// <summary>
-        /// Wires the Line, Shape and Picture tabs, the Text tab's source and data set, and the
+        /// Wires the Line, Shape and Picture tabs, and the
         /// background sliders and presets, which the first commit has no handlers for.
         /// </summary>
         protected override void OnLoad(EventArgs e)
@@ -1346,9 +1346,6 @@ namespace ZenbeNor
             EventHandler line = delegate { lineproperty(); };
             EventHandler tool = delegate { toolproperty(); };
             EventHandler picture = delegate { pictureproperty(); };
-            EventHandler source = delegate { if (effectchngeflag) textproperty(); };
-            comboBox9.SelectedIndexChanged += source;
-            comboBox8.SelectedIndexChanged += source;
             foreach (ComboBox b in new ComboBox[] { comboBox11, comboBox12, comboBox13, comboBox17 }) b.SelectedIndexChanged += line;
             numericUpDown12.ValueChanged += line;
             button21.Click += delegate { if (pickcolor(textBox14)) lineproperty(); };
