@@ -47,6 +47,8 @@ namespace ZenbeNor
                 m.insideLeftToolStripMenuItem.Enabled = quarter;
                 m.insideRightToolStripMenuItem.Enabled = quarter;
                 m.backToolStripMenuItem.Enabled = half || quarter;
+                // Sides the new fold shows may come from a record with no card shape: all take the front's.
+                m.changeshape(Child1.child.gtshpe);
                 // A side the new fold no longer has cannot stay on screen: the front is shown.
                 if ((!quarter && (m.panel1.Controls.Contains(Child2.child2) || m.panel1.Controls.Contains(Child3.child3)))
                     || (!quarter && !half && m.panel1.Controls.Contains(Child4.child4)))

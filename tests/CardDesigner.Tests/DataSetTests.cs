@@ -38,24 +38,33 @@ namespace CardDesigner.Tests
             System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 };
             answer.Tick += delegate
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                // An exception leaving a tick stops this timer for good under Mono, and the next box would
+                // then wait forever: it is kept as a message instead, so the test fails rather than hangs.
+                try
                 {
-                    if (f.GetType().Name == "MessageBoxForm")
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
                     {
-                        shown.Add((string)F(f, "msgbox_text"));
-                        f.Close();
+                        if (f.GetType().Name == "MessageBoxForm")
+                        {
+                            shown.Add((string)F(f, "msgbox_text"));
+                            f.Close();
+                        }
+                        else if (f.GetType().Name == "DialogForm" && F(f, "owner") is FileDialog)
+                        {
+                            FileDialog d = (FileDialog)F(f, "owner");
+                            ((ComboBox)F(d, "fileNameComboBox", typeof(FileDialog))).Text = file;
+                            ((Button)F(d, "openSaveButton", typeof(FileDialog))).PerformClick();
+                        }
+                        else if (f is ListSelectionFromExcel && ((ListSelectionFromExcel)f).comboBox2.Items.Count > 0)
+                        {
+                            ((ListSelectionFromExcel)f).checkBox1.Checked = heading;
+                            ((ListSelectionFromExcel)f).btnOK.PerformClick();
+                        }
                     }
-                    else if (f.GetType().Name == "DialogForm" && F(f, "owner") is FileDialog)
-                    {
-                        FileDialog d = (FileDialog)F(f, "owner");
-                        ((ComboBox)F(d, "fileNameComboBox", typeof(FileDialog))).Text = file;
-                        ((Button)F(d, "openSaveButton", typeof(FileDialog))).PerformClick();
-                    }
-                    else if (f is ListSelectionFromExcel && ((ListSelectionFromExcel)f).comboBox2.Items.Count > 0)
-                    {
-                        ((ListSelectionFromExcel)f).checkBox1.Checked = heading;
-                        ((ListSelectionFromExcel)f).btnOK.PerformClick();
-                    }
+                }
+                catch (Exception ex)
+                {
+                    shown.Add(ex.ToString());
                 }
             };
             answer.Start();

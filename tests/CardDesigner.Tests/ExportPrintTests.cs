@@ -62,19 +62,28 @@ namespace CardDesigner.Tests
             Timer t = new Timer { Interval = 200 };
             t.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                // An exception leaving a tick stops this timer for good under Mono, and the next box would
+                // then wait forever: it is kept as a message instead, so the test fails rather than hangs.
+                try
                 {
-                    if (f.Text == "Save as image" || f.Text == "Save as Pdf")
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                     {
-                        f.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
-                        Button save = f.Controls.OfType<Button>().First(b => b.Text == "Save");
-                        f.BeginInvoke(new Action(save.PerformClick));
+                        if (f.Text == "Save as image" || f.Text == "Save as Pdf")
+                        {
+                            f.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
+                            Button save = f.Controls.OfType<Button>().First(b => b.Text == "Save");
+                            f.BeginInvoke(new Action(save.PerformClick));
+                        }
+                        else if (f.GetType().Name == "MessageBoxForm")
+                        {
+                            messages.Add((string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f));
+                            f.Close();
+                        }
                     }
-                    else if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        messages.Add((string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f));
-                        f.Close();
-                    }
+                }
+                catch (Exception ex)
+                {
+                    messages.Add(ex.ToString());
                 }
             };
             t.Start();
@@ -139,11 +148,16 @@ namespace CardDesigner.Tests
         [Fact]
         public void PrintingDrawsTheCardSidesWithTheirElementsAndTheTrialStamp()
         {
-            OpenTwoSidedDesign().toolStripButton67.Visible = false;
+            // A quarter-fold card: the front prints in the lower right cell of a 2x2 sheet, the back
+            // beside it, and the inside pages above them turned upside down.
+            MainForm m = OpenTwoSidedDesign();
+            m.toolStripButton65.Visible = m.toolStripButton66.Visible = true;
             PrintDocument2 print = PrintDocument2.printfrm;
             print.numericUpDown1.Value = 2;
+            print.checkBox1.Checked = true;
             print.printDocument1.PrintController = new PreviewPrintController();
             print.printDocument1.Print();
+            print.checkBox1.Checked = false;
             PreviewPageInfo[] pages = ((PreviewPrintController)print.printDocument1.PrintController).GetPreviewPageInfo();
             Assert.Equal(2, pages.Length);
             Size page = pages[0].PhysicalSize;
@@ -152,14 +166,15 @@ namespace CardDesigner.Tests
             {
                 using (Graphics g = Graphics.FromImage(b))
                     g.DrawImage(pages[0].Image, 0, 0, page.Width, page.Height);
-                // A single side at real size: a card pixel is 1/96 inch.
-                int w = MainForm.mainfrm.panel26.Width;
+                // Fitted to the frame: the four sides share the space inside the margins; at() reads the front.
+                int w = MainForm.mainfrm.panel26.Width, h = MainForm.mainfrm.panel26.Height;
+                float sx = (page.Width - margins.Left - margins.Right) / 2f / w, sy = (page.Height - margins.Top - margins.Bottom) / 2f / h;
                 Point red = RedCentre();
-                Func<float, float, int> at = (x, y) => b.GetPixel((int)(margins.Left + x * 1.0416666f), (int)(margins.Top + y * 1.0416666f)).ToArgb();
+                Func<float, float, int> at = (x, y) => b.GetPixel((int)(margins.Left + (w + x) * sx), (int)(margins.Top + (h + y) * sy)).ToArgb();
                 Assert.Equal(Color.Red.ToArgb(), at(red.X, red.Y));
                 Assert.Equal(Color.Yellow.ToArgb(), at(10, 10));
+                Assert.Equal(Color.Cyan.ToArgb(), at(10 - w, 10));
                 // The trial stamp greys the middle of each side.
-                int h = MainForm.mainfrm.panel26.Height;
                 bool stamped = false;
                 for (int x = w / 4; x < 3 * w / 4 && !stamped; x++)
                     stamped = at(x, h / 2) != Color.Yellow.ToArgb();

@@ -68,10 +68,19 @@ namespace CardDesigner.Tests
             System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
             closer.Tick += delegate
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                // An exception leaving a tick stops this timer for good under Mono, and the next box would
+                // then wait forever: it is kept as a message instead, so the test fails rather than hangs.
+                try
                 {
-                    shown.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                    f.Close();
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        shown.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                        f.Close();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    shown.Add(ex.ToString());
                 }
             };
             closer.Start();

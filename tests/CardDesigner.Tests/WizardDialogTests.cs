@@ -111,6 +111,23 @@ namespace CardDesigner.Tests
         }
 
         [Fact]
+        public void SidesTheFoldAddsTakeTheCardsShape()
+        {
+            MainForm m = Main();
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "src", "ZenbeNor", "Templates")))
+            {
+                dir = Path.GetDirectoryName(dir);
+            }
+            // A front-only design: its record holds no shape for the inside pages.
+            Child1.child.tempflag = false;
+            m.DeserializeData2(Path.Combine(dir, "src", "ZenbeNor", "Templates", "Birthday Party.gtm"));
+            Property.pro.radioButton1.Checked = true;
+            Click(Property.pro, "button1");
+            Assert.Equal(new[] { "Rectangle", "Rectangle" }, new[] { Child2.child2.gtshpe, Child3.child3.gtshpe });
+        }
+
+        [Fact]
         public void GridAndWatermarkGoOnTheShownSideAndAllSides()
         {
             MainForm m = Main();

@@ -276,6 +276,9 @@ namespace ZenbeNor.Printing
         // Page setup
         private void button1_Click(object sender, EventArgs e)
         {
+            // The dialog takes the document's page settings when its Document is set; a loaded print
+            // format replaces them.
+            pageSetupDialog1.Document = printDocument1;
             pageSetupDialog1.ShowDialog(this);
         }
 
@@ -487,13 +490,14 @@ namespace ZenbeNor.Printing
 
         /// <summary>
         /// The font of f's family and style, sized between minFontSize and maxFontSize, that
-        /// lets s fill layoutSize as far as it fits; extent is the size s then takes.
+        /// lets s fill layoutSize as far as it fits; extent is the size s then takes. It is measured
+        /// from maxFontSize, not from f's size (the last page's result), so every page gets the same.
         /// </summary>
         private Font AppropriateFont(Graphics g, float minFontSize, float maxFontSize, SizeF layoutSize, string s, Font f, out SizeF extent)
         {
-            extent = g.MeasureString(s, f);
+            extent = g.MeasureString(s, new Font(f.FontFamily, maxFontSize, f.Style));
             float ratio = Math.Min(layoutSize.Width / extent.Width, layoutSize.Height / extent.Height);
-            float size = Math.Max(minFontSize, Math.Min(maxFontSize, f.Size * ratio));
+            float size = Math.Max(minFontSize, Math.Min(maxFontSize, maxFontSize * ratio));
             Font font = new Font(f.FontFamily, size, f.Style);
             extent = g.MeasureString(s, font);
             return font;
