@@ -986,8 +986,25 @@ namespace ZenbeNor
                     cm[4, j] = 1 - cm[4, j];
                 }
             }
-            // The matrix is applied pixel by pixel and clamped to 0..255, since Mono's GDI+ lets a
-            // colour matrix result below 0 wrap round to a bright value.
+            Bitmap c = applymatrix(src, cm);
+            if (gamma <= 0 || gamma == 1) return c;
+            Bitmap b = new Bitmap(src.Width, src.Height);
+            using (Graphics g = Graphics.FromImage(b))
+            using (ImageAttributes ia = new ImageAttributes())
+            {
+                ia.SetGamma(gamma);
+                g.DrawImage(c, new Rectangle(0, 0, b.Width, b.Height), 0, 0, c.Width, c.Height, GraphicsUnit.Pixel, ia);
+            }
+            c.Dispose();
+            return b;
+        }
+
+        /// <summary>
+        /// src with the colour matrix cm applied pixel by pixel and clamped to 0..255, since Mono's
+        /// GDI+ lets a colour matrix result below 0 wrap round to a bright value.
+        /// </summary>
+        public static Bitmap applymatrix(Image src, ColorMatrix cm)
+        {
             Bitmap c = new Bitmap(src.Width, src.Height, PixelFormat.Format32bppArgb);
             using (Graphics g = Graphics.FromImage(c))
             {
@@ -1012,16 +1029,7 @@ namespace ZenbeNor
             }
             System.Runtime.InteropServices.Marshal.Copy(px, 0, d.Scan0, px.Length);
             c.UnlockBits(d);
-            if (gamma <= 0 || gamma == 1) return c;
-            Bitmap b = new Bitmap(src.Width, src.Height);
-            using (Graphics g = Graphics.FromImage(b))
-            using (ImageAttributes ia = new ImageAttributes())
-            {
-                ia.SetGamma(gamma);
-                g.DrawImage(c, new Rectangle(0, 0, b.Width, b.Height), 0, 0, c.Width, c.Height, GraphicsUnit.Pixel, ia);
-            }
-            c.Dispose();
-            return b;
+            return c;
         }
 
         // m followed by the 3x3 colour mix h (row i = input channel i, column j = output channel j).

@@ -285,11 +285,12 @@ namespace ZenbeNor
                 this.Hide();
                 birthdayinvite.brdyinvite.showinvitation();
                 // Apply ends the dialog by hiding it. Under Mono a result left from the last showing
-                // would then raise the close events (whose handler restores the template), and the
-                // main window stays disabled.
+                // would then raise the close events (whose handler restores the template). Mono's ShowDialog
+                // disables every open form (the main window and the hidden wizard steps too) and enables
+                // them again only on close, so after Apply has hidden it they are enabled here.
                 birthdayinvite.brdyinvite.DialogResult = DialogResult.None;
                 birthdayinvite.brdyinvite.ShowDialog(MainForm.mainfrm);
-                MainForm.mainfrm.Enabled = true;
+                foreach (Form f in Application.OpenForms) f.Enabled = true;
             }
             catch (Exception ex)
             {

@@ -590,7 +590,9 @@ namespace ZenbeNor
             this.panel11.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel11.ContextMenuStrip = this.contextMenuStrip1;
             this.panel11.Location = new System.Drawing.Point(494, 16);
-            this.panel11.Size = new System.Drawing.Size(420, 492);
+            // The preview is an 80 x 80 mm card at 100% (302 px): the frame updatecontrols places
+            // the details in (the centre at Width / 2) and the pages' location1 scales from.
+            this.panel11.Size = new System.Drawing.Size(302, 302);
             this.panel11.TabIndex = 35;
             this.panel11.Name = "panel11";
             // 
@@ -786,6 +788,8 @@ namespace ZenbeNor
             this.groupBox1.PerformLayout();
             this.contextMenuStrip1.ResumeLayout(false);
             this.ResumeLayout(false);
+            // Font scaling (Mono's default font is larger) must not change the preview's frame.
+            this.panel11.Size = new System.Drawing.Size(302, 302);
         }
 
         private System.Windows.Forms.GroupBox groupBox1;

@@ -106,8 +106,7 @@ namespace CardDesigner.Tests
             return new Bitmap(new MemoryStream(Convert.FromBase64String(part.Groups[1].Value.Replace("\r", "").Replace("\n", ""))));
         }
 
-        // Pixels that differ between two cards, outside the top-left third, where the demo stamp
-        // is drawn anew on every card.
+        // Pixels that differ between two cards, every other one right of the first two fifths.
         private static int Differing(Bitmap a, Bitmap b)
         {
             int n = 0;

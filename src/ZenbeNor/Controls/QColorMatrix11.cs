@@ -116,14 +116,7 @@ namespace ZenbeNor
 					rows[i][j] = all[i, j];
 				}
 			}
-			Bitmap result = new Bitmap(bmp.Width, bmp.Height);
-			using (ImageAttributes attributes = new ImageAttributes())
-			using (Graphics g = Graphics.FromImage(result))
-			{
-				attributes.SetColorMatrix(new ColorMatrix(rows));
-				g.DrawImage(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height), 0, 0, bmp.Width, bmp.Height, GraphicsUnit.Pixel, attributes);
-			}
-			return result;
+			return MainForm.applymatrix(bmp, new ColorMatrix(rows));
 		}
 	}
 }
