@@ -82,7 +82,8 @@ namespace CardDesigner.Tests
                 });
                 Assert.Equal("Day", day);
                 Assert.False(b.Visible);
-                Assert.True(m.Enabled);
+                // The hidden wizard steps are enabled again too, or the next New shows them disabled.
+                Assert.True(m.Enabled && t.Enabled);
                 Assert.Equal("John", Child1.child.Controls.OfType<UserControl2>().Single(c => c.identification == "groom").text);
                 Assert.Equal("Our Wedding", Child1.child.Controls.OfType<UserControl2>().Single(c => c.identification == "gtitle").text);
             }

@@ -80,7 +80,7 @@ namespace RalsaLix
             }
             try
             {
-                File.WriteAllLines(Application.StartupPath + "\\Mail_Settings.eltetix", new string[] {
+                File.WriteAllLines(RalsaLix.Mail.Mail.SettingsFile, new string[] {
                     txtUserName.Text.Trim(), txtEmailId.Text.Trim(), txtPassword.Text, txtSmptServer.Text.Trim(),
                     port.ToString(), chkEnableSSL.Checked.ToString(), TypeOfEncrypted.ToString() });
             }

@@ -203,6 +203,8 @@ namespace RalsaLix.Mail
             return fileNames;
         }
 
+        internal static readonly string SettingsFile = Application.StartupPath + "\\Mail_Settings.eltetix";
+
         /// <summary>
         /// The settings file holds one value per line, in this order: name, address, password,
         /// server, port, SSL flag, encryption type. If the file is short or a value is malformed,
@@ -213,7 +215,7 @@ namespace RalsaLix.Mail
         {
             try
             {
-                string filepath = Application.StartupPath + "\\Mail_Settings.eltetix";
+                string filepath = SettingsFile;
 
                 if (File.Exists(filepath))
                 {

@@ -1120,11 +1120,11 @@ namespace ZenbeNor.Printing
 
                     if (child1.gtshpe == "Standard Size (120 * 120)")
                     {
-                        e.Graphics.DrawString("ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo", fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
+                        e.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
                     }
                     else if (child1.gtshpe == "Mini Size (80 * 80)")
                     {
-                        e.Graphics.DrawString("ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo", fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
+                        e.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
                     }
                     else
                     {
@@ -1161,11 +1161,11 @@ namespace ZenbeNor.Printing
                     fontDemo = AppropriateFont(e.Graphics, 6F, 50F, dark2.Size, textDemo, fontDemo, out Size);
                     if (child1.gtshpe == "Standard Size (120 * 120)")
                     {
-                        e.Graphics.DrawString("ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo", fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
+                        e.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
                     }
                     else if (child1.gtshpe == "Mini Size (80 * 80)")
                     {
-                        e.Graphics.DrawString("ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo", fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
+                        e.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
                     }
                     else
                     {
@@ -2285,11 +2285,11 @@ namespace ZenbeNor.Printing
 
                     if (child1.gtshpe == "Standard Size (120 * 120)")
                     {
-                        e.Graphics.DrawString("ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo", fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
+                        e.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
                     }
                     else if (child1.gtshpe == "Mini Size (80 * 80)")
                     {
-                        e.Graphics.DrawString("ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo", fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
+                        e.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
                     }
                     else
                     {
@@ -2326,11 +2326,11 @@ namespace ZenbeNor.Printing
                     fontDemo = AppropriateFont(e.Graphics, 6F, 50F, dark2.Size, textDemo, fontDemo, out Size);
                     if (child1.gtshpe == "Standard Size (120 * 120)")
                     {
-                        e.Graphics.DrawString("ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo", fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
+                        e.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
                     }
                     else if (child1.gtshpe == "Mini Size (80 * 80)")
                     {
-                        e.Graphics.DrawString("ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo ELTETIX Demo", fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
+                        e.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
                     }
                     else
                     {

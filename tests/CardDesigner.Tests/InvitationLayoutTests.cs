@@ -1,0 +1,37 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using ZenbeNor;
+using ZenbeNor.Controls;
+
+namespace CardDesigner.Tests
+{
+    /// <summary>
+    /// Where the invitation details typed for a blank card land on its front page.
+    /// </summary>
+    public class InvitationLayoutTests
+    {
+        [Fact]
+        public void BlankCardTitleStaysWithinThePage()
+        {
+            MainForm m = MainForm.mainfrm != null && !MainForm.mainfrm.IsDisposed ? MainForm.mainfrm : new MainForm();
+            m.Show();
+            Application.DoEvents();
+            // As the blank-card steps leave it: an 80 x 100 mm card, then backcolor's Next.
+            labelnamesize.lblsizefrm.numericUpDown1.Value = 100m;
+            labelnamesize.lblsizefrm.numericUpDown2.Value = 80m;
+            labelnamesize.lblsizefrm.applysize(100m, 80m);
+            birthdayinvite b = birthdayinvite.brdyinvite;
+            b.showinvitation();
+            b.templateflag = false;
+            b.panel11.Controls.Clear();
+            b.textBox16.Text = "Happy Birthday";
+            typeof(birthdayinvite).GetMethod("button2_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(b, new object[] { null, EventArgs.Empty });
+            UserControl2 title = Child1.child.Controls.OfType<UserControl2>().Single(c => c.identification == "gtitle");
+            Assert.Equal("Happy Birthday", title.text);
+            Assert.InRange(title.Right, 1, Child1.child.Width);
+        }
+    }
+}
