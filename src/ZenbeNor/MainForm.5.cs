@@ -1530,8 +1530,12 @@ namespace ZenbeNor
         /// <summary>
         /// Scales an element by f / i, as the pages' ZoomInOutfittowindow does.
         /// </summary>
-        private static void zoomcontrol(UserControl2 c, double i, int f)
+        internal static void zoomcontrol(UserControl2 c, double i, double f)
         {
+            if (i == f || i == 0)
+            {
+                return;
+            }
             if (c.Name != "UserControl2")
             {
                 int MySize = Convert.ToInt32((c.tfont.Size * f) / i);

@@ -130,24 +130,6 @@ namespace ZenbeNor
         }
 
         /// <summary>
-        /// Scales an element from zoom i to zoom f, as the pages do when zooming.
-        /// </summary>
-        private static void scale(UserControl2 c, double i, double f)
-        {
-            if (i == f || i == 0)
-            {
-                return;
-            }
-            if (c.Name != "UserControl2")
-            {
-                float size = (float)Math.Round(c.tfont.Size * f / i);
-                c.Size = new Size(Convert.ToInt32(c.Size.Width * f / i), Convert.ToInt32(c.Size.Height * f / i));
-                c.tfont = new Font(c.tfont.FontFamily, size <= 0 ? 3f : size, c.tfont.Style);
-            }
-            c.Location = new Point(Convert.ToInt32(c.Location.X * f / i), Convert.ToInt32(c.Location.Y * f / i));
-        }
-
-        /// <summary>
         /// Puts the template's elements on the four pages (after their Controls.Clear()), scaled
         /// from the zoom they were saved at to the zoom shown.
         /// </summary>
@@ -160,7 +142,7 @@ namespace ZenbeNor
                 foreach (Classinputstore r in tempitems[n - 1])
                 {
                     UserControl2 c = m.restorecontrol(r);
-                    scale(c, savedzoom(n), now);
+                    MainForm.zoomcontrol(c, savedzoom(n), now);
                     m.placecontrol(n, c);
                 }
                 m.pageof(n).Invalidate();
@@ -191,7 +173,7 @@ namespace ZenbeNor
             foreach (Classinputstore r in tempitems[0])
             {
                 UserControl2 c = m.restorecontrol(r);
-                scale(c, savedzoom(1), percent);
+                MainForm.zoomcontrol(c, savedzoom(1), percent);
                 Class1.cls.WireControl(c);
                 b.panel11.Controls.Add(c);
                 c.BringToFront();
