@@ -91,7 +91,7 @@ namespace ZenbeNor
         public Color watermrkclr = Color.Gray;
         public Font watermarkfont = new Font("Microsoft Sans Serif", 12f, FontStyle.Regular);
         public string watermarkposition = "Center";
-        public int watermarkopacity = 255;
+        public int watermarkopacity = 100;
         public bool borderflag = true;
         public Color gridcolor = Color.Black;
         public int gridsize = 20;
