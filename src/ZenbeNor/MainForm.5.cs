@@ -1241,8 +1241,8 @@ namespace ZenbeNor
                 textBox17.BackColor = c.Color;
                 setvalue(numericUpDown16, c.Borderwidth);
                 comboBox16.Text = c.Dashstyle.ToString();
-                checkBox10.Checked = c.shadowcheck;
-                textBox18.BackColor = c.shdwcolr;
+                label98.Visible = textBox31.Visible = c.Name == "wordart";
+                textBox31.Text = c.Wordtext;
             }
             catch
             {
@@ -1275,8 +1275,8 @@ namespace ZenbeNor
         }
 
         /// <summary>
-        /// The Shape tab's fill, outline, rotation and shadow on the selected shape, word art or
-        /// style, recorded for undo.
+        /// The Shape tab's fill, outline and rotation on the selected shape, word art or style,
+        /// and a word art's text, recorded for undo.
         /// </summary>
         public void toolproperty()
         {
@@ -1300,8 +1300,7 @@ namespace ZenbeNor
             c.Color = textBox17.BackColor;
             c.Borderwidth = Convert.ToInt32(numericUpDown16.Value);
             c.Dashstyle = dash(comboBox16.Text);
-            c.shadowcheck = checkBox10.Checked;
-            c.shdwcolr = textBox18.BackColor;
+            if (c.Name == "wordart") c.Wordtext = textBox31.Text;
             insertintolist(c);
             c.Parent.Invalidate();
         }
@@ -1360,11 +1359,10 @@ namespace ZenbeNor
             foreach (ComboBox b in new ComboBox[] { comboBox14, comboBox15, comboBox16 }) b.SelectedIndexChanged += tool;
             foreach (NumericUpDown n in new NumericUpDown[] { numericUpDown13, numericUpDown14, numericUpDown15, numericUpDown16 }) n.ValueChanged += tool;
             checkBox9.CheckedChanged += tool;
-            checkBox10.CheckedChanged += tool;
+            textBox31.TextChanged += tool;
             button23.Click += delegate { if (pickcolor(textBox15)) toolproperty(); };
             button24.Click += delegate { if (pickcolor(textBox16)) toolproperty(); };
             button25.Click += delegate { if (pickcolor(textBox17)) toolproperty(); };
-            button26.Click += delegate { if (pickcolor(textBox18)) toolproperty(); };
             foreach (TrackBar t in new TrackBar[] { trackBar1, Brightness, trackBarcontrast, trackBarhue }) t.Scroll += picture;
             foreach (CheckBox b in new CheckBox[] { checkBox1, checkBox4, checkBox5, checkBox6, checkBox7 }) b.CheckedChanged += picture;
             numericUpDown6.ValueChanged += picture;

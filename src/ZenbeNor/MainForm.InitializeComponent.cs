@@ -315,10 +315,6 @@ namespace ZenbeNor
             this.numericUpDown16 = new System.Windows.Forms.NumericUpDown();
             this.label91 = new System.Windows.Forms.Label();
             this.comboBox16 = new System.Windows.Forms.ComboBox();
-            this.checkBox10 = new System.Windows.Forms.CheckBox();
-            this.label92 = new System.Windows.Forms.Label();
-            this.textBox18 = new System.Windows.Forms.TextBox();
-            this.button26 = new System.Windows.Forms.Button();
             this.tabControl6 = new System.Windows.Forms.TabControl();
             this.tabPage7 = new System.Windows.Forms.TabPage();
             this.tabPage4 = new System.Windows.Forms.TabPage();
@@ -338,6 +334,8 @@ namespace ZenbeNor
             this.pictureBox36 = new System.Windows.Forms.PictureBox();
             this.panel25 = new System.Windows.Forms.Panel();
             this.label97 = new System.Windows.Forms.Label();
+            this.label98 = new System.Windows.Forms.Label();
+            this.textBox31 = new System.Windows.Forms.TextBox();
             this.pictureBox22 = new System.Windows.Forms.PictureBox();
             this.pictureBox23 = new System.Windows.Forms.PictureBox();
             this.panel26 = new System.Windows.Forms.Panel();
@@ -1927,6 +1925,7 @@ namespace ZenbeNor
             this.numericUpDown10.Location = new System.Drawing.Point(90, 306);
             this.numericUpDown10.Size = new System.Drawing.Size(150, 21);
             this.numericUpDown10.Name = "numericUpDown10";
+            this.numericUpDown10.ValueChanged += new System.EventHandler(this.comboBox7_SelectedIndexChanged);
             this.numericUpDown10.Maximum = new decimal(new int[] {
             360,
             0,
@@ -2291,10 +2290,8 @@ namespace ZenbeNor
             this.tabPage6.Controls.Add(this.numericUpDown16);
             this.tabPage6.Controls.Add(this.label91);
             this.tabPage6.Controls.Add(this.comboBox16);
-            this.tabPage6.Controls.Add(this.checkBox10);
-            this.tabPage6.Controls.Add(this.label92);
-            this.tabPage6.Controls.Add(this.textBox18);
-            this.tabPage6.Controls.Add(this.button26);
+            this.tabPage6.Controls.Add(this.label98);
+            this.tabPage6.Controls.Add(this.textBox31);
             this.tabPage6.Location = new System.Drawing.Point(4, 22);
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage6.Size = new System.Drawing.Size(250, 440);
@@ -2513,35 +2510,18 @@ namespace ZenbeNor
             "DashDot",
             "DashDotDot"});
             // 
-            // checkBox10
+            // label98
             // 
-            this.checkBox10.AutoSize = true;
-            this.checkBox10.Location = new System.Drawing.Point(6, 318);
-            this.checkBox10.Text = "Shadow";
-            this.checkBox10.Name = "checkBox10";
+            this.label98.AutoSize = true;
+            this.label98.Location = new System.Drawing.Point(6, 321);
+            this.label98.Text = "Text";
+            this.label98.Name = "label98";
             // 
-            // label92
+            // textBox31
             // 
-            this.label92.AutoSize = true;
-            this.label92.Location = new System.Drawing.Point(6, 347);
-            this.label92.Text = "Shadow";
-            this.label92.Name = "label92";
-            // 
-            // textBox18
-            // 
-            this.textBox18.BackColor = System.Drawing.Color.Black;
-            this.textBox18.Location = new System.Drawing.Point(90, 344);
-            this.textBox18.ReadOnly = true;
-            this.textBox18.Size = new System.Drawing.Size(110, 20);
-            this.textBox18.Name = "textBox18";
-            // 
-            // button26
-            // 
-            this.button26.Location = new System.Drawing.Point(205, 343);
-            this.button26.Size = new System.Drawing.Size(30, 22);
-            this.button26.Text = "...";
-            this.button26.UseVisualStyleBackColor = true;
-            this.button26.Name = "button26";
+            this.textBox31.Location = new System.Drawing.Point(90, 318);
+            this.textBox31.Size = new System.Drawing.Size(150, 20);
+            this.textBox31.Name = "textBox31";
             // 
             // tabControl6
             // 
@@ -2711,7 +2691,7 @@ namespace ZenbeNor
             // 
             // pictureBox22
             // 
-            this.pictureBox22.Image = new System.Drawing.Bitmap(150, 60);
+            this.pictureBox22.Image = new BarcodeLib.Barcode { IncludeLabel = true, LabelFont = new System.Drawing.Font("Microsoft Sans Serif", 14) }.Encode(BarcodeLib.TYPE.UPCA, "038000356216", System.Drawing.Color.Black, System.Drawing.Color.White, 302, 189);
             this.pictureBox22.Location = new System.Drawing.Point(0, 0);
             this.pictureBox22.Size = new System.Drawing.Size(150, 60);
             this.pictureBox22.Visible = false;
@@ -3123,10 +3103,6 @@ namespace ZenbeNor
         private System.Windows.Forms.NumericUpDown numericUpDown16;
         private System.Windows.Forms.Label label91;
         private System.Windows.Forms.ComboBox comboBox16;
-        private System.Windows.Forms.CheckBox checkBox10;
-        private System.Windows.Forms.Label label92;
-        private System.Windows.Forms.TextBox textBox18;
-        private System.Windows.Forms.Button button26;
         public System.Windows.Forms.TabControl tabControl6;
         private System.Windows.Forms.TabPage tabPage7;
         public System.Windows.Forms.TabPage tabPage4;
@@ -3146,6 +3122,8 @@ namespace ZenbeNor
         public System.Windows.Forms.PictureBox pictureBox36;
         public System.Windows.Forms.Panel panel25;
         private System.Windows.Forms.Label label97;
+        private System.Windows.Forms.Label label98;
+        private System.Windows.Forms.TextBox textBox31;
         public System.Windows.Forms.PictureBox pictureBox22;
         public System.Windows.Forms.PictureBox pictureBox23;
         public System.Windows.Forms.Panel panel26;

@@ -99,6 +99,52 @@ namespace CardDesigner.Tests
         }
 
         [Fact]
+        public void ANewBarcodeStartsWithTheSampleBars()
+        {
+            MainForm m = OpenDesign(1);
+            ToolStripMenuItem insert = menus(m).SelectMany(b => b.Items.OfType<ToolStripMenuItem>()).Single(i => i.Text == "&Insert");
+            insert.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Barcode").PerformClick();
+            Bitmap img = (Bitmap)Elements(Child1.child).Single(c => c.Name == "barcode").img;
+            Assert.Contains(Enumerable.Range(0, img.Width), x => img.GetPixel(x, img.Height / 2).ToArgb() == Color.Black.ToArgb());
+        }
+
+        [Fact]
+        public void TheRotationBoxTurnsTheSelectedText()
+        {
+            MainForm m = OpenDesign(1);
+            Child1.child.retmessagetemplate("Best Wishes");
+            UserControl2 t = Elements(Child1.child).Single();
+            Child1.child.click(t, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+            Find<NumericUpDown>(m.tabControl4, "numericUpDown10").Value = 30;
+            Assert.Equal(30, t.RotationAngle1);
+        }
+
+        [Fact]
+        public void TheShapeTabOffersNoShadowTick()
+        {
+            MainForm m = OpenDesign(1);
+            Assert.DoesNotContain(m.tabControl5.Controls.Find("tabPage6", true).Single().Controls.OfType<CheckBox>(), b => b.Text == "Shadow");
+        }
+
+        [Fact]
+        public void TheShapeTabEditsAWordArtsText()
+        {
+            MainForm m = OpenDesign(1);
+            Child1.child.gettoolshape("WordArt");
+            UserControl2 w = Elements(Child1.child).Single();
+            Child1.child.click(w, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+            TextBox box = Find<TextBox>(m.tabControl5, "textBox31");
+            Assert.True(box.Visible);
+            Assert.Equal("ABCD", box.Text);
+            box.Text = "Happy Day";
+            Assert.Equal("Happy Day", w.Wordtext);
+
+            box.Text = "";
+            Child1.child.click(w, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+            Assert.Empty(Elements(Child1.child));
+        }
+
+        [Fact]
         public void ACutPicturePastesOnAnotherPage()
         {
             MainForm m = OpenDesign(4);
