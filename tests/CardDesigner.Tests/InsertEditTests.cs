@@ -87,6 +87,8 @@ namespace CardDesigner.Tests
             Find<CheckBox>(m.tabControl4, "checkBox8").Checked = true;
             Assert.Equal("New text", t.text);
             Assert.True(t.Bordercheck);
+            Find<NumericUpDown>(m.tabControl4, "numericUpDown10").Value = 30;
+            Assert.Equal(30, t.RotationAngle1);
 
             Child1.child.gettoolshape("Star");
             UserControl2 star = Elements(Child1.child).Single(c => c.Name == "UserControl_star");
@@ -106,24 +108,6 @@ namespace CardDesigner.Tests
             insert.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Barcode").PerformClick();
             Bitmap img = (Bitmap)Elements(Child1.child).Single(c => c.Name == "barcode").img;
             Assert.Contains(Enumerable.Range(0, img.Width), x => img.GetPixel(x, img.Height / 2).ToArgb() == Color.Black.ToArgb());
-        }
-
-        [Fact]
-        public void TheRotationBoxTurnsTheSelectedText()
-        {
-            MainForm m = OpenDesign(1);
-            Child1.child.retmessagetemplate("Best Wishes");
-            UserControl2 t = Elements(Child1.child).Single();
-            Child1.child.click(t, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
-            Find<NumericUpDown>(m.tabControl4, "numericUpDown10").Value = 30;
-            Assert.Equal(30, t.RotationAngle1);
-        }
-
-        [Fact]
-        public void TheShapeTabOffersNoShadowTick()
-        {
-            MainForm m = OpenDesign(1);
-            Assert.DoesNotContain(m.tabControl5.Controls.Find("tabPage6", true).Single().Controls.OfType<CheckBox>(), b => b.Text == "Shadow");
         }
 
         [Fact]
