@@ -664,7 +664,7 @@ namespace ZenbeNor
         /// page is in panel1. A page without a background image disables the adjustment panel and
         /// clears its previews.
         /// </summary>
-        private void SelectBackground_Click(object sender, EventArgs e)
+        internal void SelectBackground_Click(object sender, EventArgs e)
         {
             MainForm.mainfrm.changeback();
             MainForm.mainfrm.resize();

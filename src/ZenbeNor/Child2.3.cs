@@ -291,6 +291,7 @@ namespace ZenbeNor
                 wd1 = wd * percent / 100;
                 ht1 = ht * percent / 100;
                 ft = percent;
+                ZoomInOutfittowindow(current, ft);
 
                 // The guide offsets scale with the fitted percent. For example, at 75% stddisc2 is
                 // 80 * 75 / 100 = 60.

@@ -299,6 +299,7 @@ namespace ZenbeNor
                 // ft holds the fit zoom as a whole percentage, and the same value is later passed
                 // to resizecontrol for new items.
                 ft = num3;
+                ZoomInOutfittowindow(current, ft);
                 string text = Convert.ToString(ft);
                 text += "%";
             }

@@ -374,6 +374,7 @@ namespace ZenbeNor
                 Zoom = 1;
                 CenterDrawingArea(Zoom);
                 ft = fitTempWindowSize;
+                ZoomInOutfittowindow(current, ft);
                 // tempstr is built but not used. The zoom box is not updated by this method.
                 String tempstr = Convert.ToString(ft);
                 tempstr = tempstr + "%";

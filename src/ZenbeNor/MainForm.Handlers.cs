@@ -183,7 +183,7 @@ namespace ZenbeNor
             hRuler2.Invalidate();
         }
 
-        private void FitWindow_Click(object sender, EventArgs e)
+        internal void FitWindow_Click(object sender, EventArgs e)
         {
             // Every page reads the old zoom from tempcurrentzoom, which is updated once all are done.
             if (toolStripButton65.Available) Child2.child2.fitwindow();
@@ -194,7 +194,7 @@ namespace ZenbeNor
             centrecurrentpage();
         }
 
-        private void FullPercent_Click(object sender, EventArgs e)
+        internal void FullPercent_Click(object sender, EventArgs e)
         {
             if (toolStripButton65.Available) Child2.child2.fullpercent();
             if (toolStripButton66.Available) Child3.child3.fullpercent();
@@ -223,6 +223,8 @@ namespace ZenbeNor
                 controlsizeflag = false;
                 tZoom.Text = tempcurrentzoom;
                 controlsizeflag = true;
+                hRuler1.Invalidate();
+                hRuler2.Invalidate();
                 return;
             }
             Child1.child.current = old;
@@ -438,8 +440,7 @@ namespace ZenbeNor
 
         private void Background_Click(object sender, EventArgs e)
         {
-            changeback();
-            resize();
+            Child1.child.SelectBackground_Click(sender, e);
         }
 
         private void Properties_Click(object sender, EventArgs e)

@@ -55,10 +55,8 @@ namespace ZenbeNor
                 {
                     m.toolStripButton64.PerformClick();
                 }
-                if (m.panel1.Controls.Contains(Child2.child2)) { Child2.child2.retsizestatus(radioButton7.Checked); }
-                else if (m.panel1.Controls.Contains(Child3.child3)) { Child3.child3.retsizestatus(radioButton7.Checked); }
-                else if (m.panel1.Controls.Contains(Child4.child4)) { Child4.child4.retsizestatus(radioButton7.Checked); }
-                else { Child1.child.retsizestatus(radioButton7.Checked); }
+                // Every side of the fold takes the view, as the toolbar's 100% and Fit do.
+                if (radioButton7.Checked) { m.FullPercent_Click(sender, e); } else { m.FitWindow_Click(sender, e); }
                 m.Dirty = true;
                 this.DialogResult = DialogResult.OK;
             }

@@ -631,6 +631,9 @@ namespace ZenbeNor
                             }
                             Child1.child.replacetemplate(brdyinvite.textBox16.Text, brdyinvite.textBox2.Text, brdyinvite.groom, brdyinvite.txt, brdyinvite.txt1, brdyinvite.bride, brdyinvite.txt2, brdyinvite.txt3, brdyinvite.textBox7.Text, brdyinvite.textBox3.Text, brdyinvite.birthdate, brdyinvite.time, Setting.set.fontDialog1.Font, brdyinvite.d1, brdyinvite.d2, brdyinvite.textBox12.Text, table, Setting.set.textBox14.BackColor);
                         }
+                        // The card is laid out: the page repaints and the rulers take its origin, as
+                        // a side button does.
+                        Child1.child.CenterDrawingArea(Child1.child.Zoom);
                         // The form is hidden rather than closed, so the instance and its fields
                         // stay alive for later applies and for the cancel button's second branch.
                         this.Hide();

@@ -37,6 +37,8 @@ namespace ZenbeNor
             {
                 p.Size = new System.Drawing.Size(MainForm.mainfrm.width1, MainForm.mainfrm.height2);
             }
+            // Every page rescales its elements from the zoom shown to its new fit.
+            Child1.child.current = Child2.child2.current = Child3.child3.current = Child4.child4.current = Convert.ToInt32(MainForm.mainfrm.tempcurrentzoom.Remove(MainForm.mainfrm.tempcurrentzoom.LastIndexOf('%')));
             Child1.child.blankfrmtsize((double)h, (double)w);
             Child2.child2.temp1blankfrmtsize(h, w);
             Child3.child3.temp2blankfrmtsize(h, w);

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -28,10 +29,10 @@ namespace CardDesigner.Tests
             return m;
         }
 
-        // The handler the toolbar button, menu item or zoom box is wired to.
-        private static void Handler(MainForm m, string name, EventArgs e)
+        // The handler the toolbar button, menu item, zoom box or dialog button is wired to.
+        private static void Handler(Form m, string name, EventArgs e)
         {
-            typeof(MainForm).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m, new object[] { null, e });
+            m.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m, new object[] { null, e });
         }
 
         [Fact]
@@ -97,6 +98,103 @@ namespace CardDesigner.Tests
             }
             Assert.Equal("100%", m.tZoom.Text);
             Assert.InRange(Child1.child.Width, w - 2, w + 2);
+        }
+
+        [Fact]
+        public void ARefusedZoomValueRepaintsTheRulers()
+        {
+            MainForm m = Open();
+            Handler(m, "ZoomOut_Click", EventArgs.Empty);
+            // Typed into the box, as the user types it.
+            m.tZoom.ComboBox.Text = "abc";
+            Application.DoEvents();
+            int repaints = 0;
+            m.hRuler1.Invalidated += delegate { repaints++; };
+            Handler(m, "tZoom_KeyDown", new KeyEventArgs(Keys.Enter));
+            Assert.Equal("75%", m.tZoom.Text);
+            Assert.True(repaints > 0);
+        }
+
+        // Properties' OK on a half-fold card at 150%, the view actual size (100%) or fitted.
+        private static void Properties(MainForm m, decimal h, decimal w, bool quarter, bool actual)
+        {
+            Handler(m, "ZoomIn_Click", EventArgs.Empty);
+            Handler(m, "ZoomIn_Click", EventArgs.Empty);
+            Property.pro.numericUpDown1.Value = h;
+            Property.pro.numericUpDown2.Value = w;
+            Property.pro.radioButton1.Checked = quarter;
+            Property.pro.radioButton3.Checked = !quarter;
+            ((RadioButton)typeof(Property).GetField(actual ? "radioButton7" : "radioButton6", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Property.pro)).Checked = true;
+            Handler(Property.pro, "button1_Click", EventArgs.Empty);
+        }
+
+        [Fact]
+        public void PropertiesSizeRescalesEverySidesElementsFromTheZoomShown()
+        {
+            MainForm m = Open();
+            Properties(m, 100m, 80m, false, true);
+            Child1.child.gettoolshape("Rectangle");
+            Child4.child4.gettoolshape("Rectangle");
+            Rectangle front = Child1.child.Controls[0].Bounds, back = Child4.child4.Controls[0].Bounds;
+            Properties(m, 150m, 100m, false, true);
+            Assert.Equal("100%", m.tZoom.Text);
+            Assert.InRange(Child1.child.Controls[0].Width, front.Width - 2, front.Width + 2);
+            Assert.InRange(Child4.child4.Controls[0].Left, back.Left - 2, back.Left + 2);
+            Assert.InRange(Child4.child4.Controls[0].Width, back.Width - 2, back.Width + 2);
+        }
+
+        [Fact]
+        public void PropertiesFoldRefitsEverySide()
+        {
+            MainForm m = Open();
+            Properties(m, 100m, 80m, false, true);
+            Properties(m, 100m, 80m, true, false);
+            Assert.NotEqual("150%", m.tZoom.Text);
+            Assert.Equal(Child1.child.Size, Child4.child4.Size);
+            Handler(m, "FullPercent_Click", EventArgs.Empty);
+        }
+
+        [Fact]
+        public void ToolbarBackgroundFillsThePresetsFromThePagesPicture()
+        {
+            MainForm m = Open();
+            Child1.child.dskimg = Child1.child.dummyimage = new Bitmap(4, 4);
+            try
+            {
+                Handler(m, "Background_Click", EventArgs.Empty);
+                Assert.True(m.panel12.Controls.Contains(m.panel7));
+                Assert.NotNull(m.pictureBox33.BackgroundImage);
+                Assert.NotNull(m.pictureBox36.BackgroundImage);
+            }
+            finally
+            {
+                Child1.child.dskimg = Child1.child.dummyimage = null;
+            }
+        }
+
+        [Fact]
+        public void TemplateWizardLaysThePageOutWithTheRulersAtItsOrigin()
+        {
+            MainForm m = Open();
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "src", "ZenbeNor", "Templates")))
+            {
+                dir = Path.GetDirectoryName(dir);
+            }
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Templates"));
+            File.Copy(Path.Combine(dir, "src", "ZenbeNor", "Templates", "Birthday Party.gtm"), Path.Combine(Application.StartupPath, "Templates", "Birthday Party.gtm"), true);
+            // No element selected: the property panel is closed.
+            m.removepanel7();
+            Templates.temp.radioButton1.Checked = true;
+            Templates.temp.Show();
+            Application.DoEvents();
+            Templates.temp.loadtemplate();
+            Templates.temp.Hide();
+            birthdayinvite.brdyinvite.showinvitation();
+            birthdayinvite.brdyinvite.textBox16.Text = "Party";
+            Handler(birthdayinvite.brdyinvite, "button2_Click", EventArgs.Empty);
+            Assert.Equal(Child1.child.Left + m.hRuler2.Width, m.hRuler1.RulerMargin);
+            Assert.Equal(Child1.child.Top, m.hRuler2.RulerMargin);
         }
 
         [Fact]
