@@ -466,10 +466,6 @@ namespace ZenbeNor
 							MainForm.mainfrm.insideLeftToolStripMenuItem.Enabled = false;
 							MainForm.mainfrm.insideRightToolStripMenuItem.Enabled = false;
 							MainForm.mainfrm.backToolStripMenuItem.Enabled = true;
-							// For frmval 2, cardside is always reset to HalfTop after the branch
-							// above, so a stored HalfSide is overwritten here while the radio
-							// buttons still show HalfSide.
-							cardside = "HalfTop";
 						}
 						if (item.frmval == 4)
 						{

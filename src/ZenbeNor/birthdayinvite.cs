@@ -267,7 +267,7 @@ namespace ZenbeNor
                 }
                 if (birthdate == "" && textBox14.Text != "")
                 {
-                    birthdate = "";
+                    birthdate = textBox14.Text;
                 }
                 // Both branches add the hour followed by a colon, so the hour is used whenever one
                 // is chosen. Hour 7, minute 5 and PM give "7:05:PM".
@@ -297,7 +297,7 @@ namespace ZenbeNor
                 }
                 if (time == "" && textBox15.Text != "")
                 {
-                    time = "";
+                    time = textBox15.Text;
                 }
 
                 // The prefix is added only when the text does not already contain it, compared
@@ -714,6 +714,9 @@ namespace ZenbeNor
                 {
                     System.IO.File.Delete(Application.StartupPath + "\\temp");
                 }
+                // The applied details are a change to the design, whether they filled the template's
+                // boxes or added new ones.
+                MainForm.mainfrm.Dirty = true;
                 // The window title shows the product name with the card's file name in brackets.
                 MainForm.mainfrm.Text = Program.PRODUCT_APP_NAME + "(" + Child1.child.filename + ")";
                 brdyinvite.textBox2.Enabled = true;

@@ -49,21 +49,29 @@ namespace CardDesigner.Tests
             return m;
         }
 
-        [Fact]
-        public void TemplateCardTakesTheTypedDetailsEachTimeTheWizardRuns()
+        // The shipped templates, copied where the template step lists them; returns their folder.
+        private static string ShippedTemplates()
         {
-            MainForm m = Main();
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(dir, "src", "ZenbeNor", "Templates")))
             {
                 dir = Path.GetDirectoryName(dir);
             }
+            dir = Path.Combine(dir, "src", "ZenbeNor", "Templates");
             string target = Path.Combine(Application.StartupPath, "Templates");
             Directory.CreateDirectory(target);
-            foreach (string f in Directory.GetFiles(Path.Combine(dir, "src", "ZenbeNor", "Templates"), "*.gtm"))
+            foreach (string f in Directory.GetFiles(dir, "*.gtm"))
             {
                 File.Copy(f, Path.Combine(target, Path.GetFileName(f)), true);
             }
+            return dir;
+        }
+
+        [Fact]
+        public void TemplateCardTakesTheTypedDetailsEachTimeTheWizardRuns()
+        {
+            MainForm m = Main();
+            ShippedTemplates();
             birthdayinvite b = birthdayinvite.brdyinvite;
             for (int run = 0; run < 2; run++)
             {
@@ -119,6 +127,72 @@ namespace CardDesigner.Tests
                 Assert.Equal(answer == DialogResult.Cancel, e.Cancel);
                 Assert.Equal(answer == DialogResult.Cancel, m.Dirty);
             }
+        }
+
+        [Fact]
+        public void TypedDateAndTimeReachTheCardUnlessTheCombosGiveOne()
+        {
+            Main();
+            birthdayinvite b = birthdayinvite.brdyinvite;
+            foreach (bool combos in new[] { false, true })
+            {
+                b.showinvitation();
+                b.templateflag = false;
+                b.panel11.Controls.Clear();
+                ((TextBox)F(b, "textBox14")).Text = "12 May 2027";
+                ((TextBox)F(b, "textBox15")).Text = "6 PM";
+                ((ComboBox)F(b, "cmbYear")).Text = combos ? "2028" : "Year";
+                Invoke(b, "button2_Click");
+                Assert.Equal(combos ? "2028 " : "12 May 2027", Child1.child.Controls.OfType<UserControl2>().Single(c => c.identification == "date").text);
+                Assert.Equal("6 PM", Child1.child.Controls.OfType<UserControl2>().Single(c => c.identification == "time").text);
+            }
+        }
+
+        [Fact]
+        public void HalfFoldSideDesignOpensFoldedAtTheSide()
+        {
+            MainForm m = Main();
+            Child1.child.tempflag = false;
+            m.DeserializeData2(Path.Combine(ShippedTemplates(), "Wedding Invitation.gtm"));
+            Assert.Equal("HalfSide", Child1.child.cardside);
+        }
+
+        [Fact]
+        public void TemplateCardWithAppliedDetailsAsksBeforeNew()
+        {
+            MainForm m = Main();
+            ShippedTemplates();
+            m.Dirty = false;
+            Templates t = Templates.temp;
+            t.radioButton1.Checked = true;
+            t.Show();
+            Application.DoEvents();
+            ((ListBox)F(t, "listBox1")).SelectedIndex = 0;
+            WhileShown(() => Invoke(t, "button2_Click"), () =>
+            {
+                birthdayinvite.brdyinvite.textBox16.Text = "Unsaved card";
+                Invoke(birthdayinvite.brdyinvite, "button2_Click");
+            });
+            string asked = null;
+            WhileShown(() => Invoke(m, "New_Click"), () =>
+            {
+                // Without the question New goes straight on to the wizard's first step.
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                asked = box == null ? null : (string)F(box, "msgbox_text");
+                (box ?? newlabel.nwlblfrm).DialogResult = DialogResult.Cancel;
+            });
+            Assert.Equal("Do you want to save the changes to the design?", asked);
+        }
+
+        [Fact]
+        public void CancelledNewLeavesNoPageShown()
+        {
+            MainForm m = Main();
+            m.enableallcontrols();
+            m.showpage(1);
+            m.Dirty = false;
+            WhileShown(() => Invoke(m, "New_Click"), () => Invoke(newlabel.nwlblfrm, "button3_Click"));
+            Assert.Equal(0, m.pageno());
         }
     }
 }
