@@ -1346,7 +1346,7 @@ namespace ZenbeNor
 
         /// <summary>
         /// Wires the Line, Shape and Picture tabs, and the
-        /// background sliders and presets, which the first commit has no handlers for.
+        /// background sliders and presets, to the methods that apply them.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {

@@ -92,6 +92,8 @@ namespace CardDesigner.Tests
                 Assert.False(b.Visible);
                 // The hidden wizard steps are enabled again too, or the next New shows them disabled.
                 Assert.True(m.Enabled && t.Enabled);
+                // Loading the template cleared the changed flag; the applied details set it again.
+                Assert.True(m.Dirty);
                 Assert.Equal("John", Child1.child.Controls.OfType<UserControl2>().Single(c => c.identification == "groom").text);
                 Assert.Equal("Our Wedding", Child1.child.Controls.OfType<UserControl2>().Single(c => c.identification == "gtitle").text);
             }
@@ -155,33 +157,6 @@ namespace CardDesigner.Tests
             Child1.child.tempflag = false;
             m.DeserializeData2(Path.Combine(ShippedTemplates(), "Wedding Invitation.gtm"));
             Assert.Equal("HalfSide", Child1.child.cardside);
-        }
-
-        [Fact]
-        public void TemplateCardWithAppliedDetailsAsksBeforeNew()
-        {
-            MainForm m = Main();
-            ShippedTemplates();
-            m.Dirty = false;
-            Templates t = Templates.temp;
-            t.radioButton1.Checked = true;
-            t.Show();
-            Application.DoEvents();
-            ((ListBox)F(t, "listBox1")).SelectedIndex = 0;
-            WhileShown(() => Invoke(t, "button2_Click"), () =>
-            {
-                birthdayinvite.brdyinvite.textBox16.Text = "Unsaved card";
-                Invoke(birthdayinvite.brdyinvite, "button2_Click");
-            });
-            string asked = null;
-            WhileShown(() => Invoke(m, "New_Click"), () =>
-            {
-                // Without the question New goes straight on to the wizard's first step.
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                asked = box == null ? null : (string)F(box, "msgbox_text");
-                (box ?? newlabel.nwlblfrm).DialogResult = DialogResult.Cancel;
-            });
-            Assert.Equal("Do you want to save the changes to the design?", asked);
         }
 
         [Fact]

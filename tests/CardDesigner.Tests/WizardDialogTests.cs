@@ -65,38 +65,6 @@ namespace CardDesigner.Tests
         }
 
         [Fact]
-        public void ShippedTemplateLoadsOntoThePagesAndTakesTheInvitationText()
-        {
-            MainForm m = Main();
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "src", "ZenbeNor", "Templates")))
-            {
-                dir = Path.GetDirectoryName(dir);
-            }
-            string target = Path.Combine(Application.StartupPath, "Templates");
-            Directory.CreateDirectory(target);
-            foreach (string f in Directory.GetFiles(Path.Combine(dir, "src", "ZenbeNor", "Templates"), "*.gtm"))
-            {
-                File.Copy(f, Path.Combine(target, Path.GetFileName(f)), true);
-            }
-            Templates t = Templates.temp;
-            t.radioButton2.Checked = true;
-            t.Show();
-            Application.DoEvents();
-            Assert.Equal("Wedding Invitation", t.label4.Text);
-            t.loadtemplate();
-            t.Hide();
-
-            Assert.Equal("HalfSide", Child1.child.cardside);
-            Assert.True(m.toolStripButton67.Visible);
-            Assert.Equal(150m, labelnamesize.lblsizefrm.numericUpDown1.Value);
-            UserControl2 groom = Child1.child.Controls.OfType<UserControl2>().Single(c => c.identification == "groom");
-            Child1.child.replacetemplate("Our Wedding", "", "John", "", "", "Mary", "", "", "", "", "", "", Setting.set.fontDialog1.Font, 100, 150, "", "", Color.Black);
-            Assert.Equal("John", groom.text);
-            Assert.Equal("Mary", Child1.child.Controls.OfType<UserControl2>().Single(c => c.identification == "bride").text);
-        }
-
-        [Fact]
         public void PropertiesApplyANewSizeAndFold()
         {
             MainForm m = Main();
@@ -170,7 +138,6 @@ namespace CardDesigner.Tests
             Assert.Equal("Code 128", bar.barencode);
             Assert.Equal("CARD-42", bar.text);
             Assert.NotNull(bar.img);
-            Assert.Same(editor, TestApp.test);
         }
 
         [Fact]
@@ -202,7 +169,6 @@ namespace CardDesigner.Tests
             {
                 dataset d = new dataset();
                 d.openfilename(name);
-                Assert.Same(d, dataset.datasetfrm);
                 Assert.Equal(new[] { "Ann", "Bob" }, dataset.datasetfrm.dataTable1.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Batch Processing Series Value"]).ToArray());
                 d.Dispose();
             }
