@@ -49,11 +49,13 @@ namespace ZenbeNor
 				this._enable = false;
 				this.clearcontrols();
 				this.enableControls();
-				// No page is shown until the wizard makes the new design, as at the program's start.
+				// No page and no property panel are shown until the wizard makes the new design, as
+				// at the program's start.
 				for (int n = 1; n <= 4; n++)
 				{
 					this.panel1.Controls.Remove(this.pageof(n));
 				}
+				this.removepanel7();
 				blankformat.blankfrm.radioButton1.Checked = true;
 				foldtype.foldtypefrm.radioButton8.Checked = true;
 				// The dialog is modal and opened last, so it appears with the defaults set above.

@@ -165,9 +165,11 @@ namespace CardDesigner.Tests
             MainForm m = Main();
             m.enableallcontrols();
             m.showpage(1);
+            m.panel12.Controls.Add(m.panel7);
             m.Dirty = false;
             WhileShown(() => Invoke(m, "New_Click"), () => Invoke(newlabel.nwlblfrm, "button3_Click"));
             Assert.Equal(0, m.pageno());
+            Assert.False(m.panel12.Controls.Contains(m.panel7));
         }
     }
 }
