@@ -56,7 +56,7 @@ namespace CardDesigner.Tests
             return new Point((int)((rect.Left + rect.Width / 2) * 100 / zoom), (int)((rect.Top + rect.Height / 2) * 100 / zoom));
         }
 
-        /// <summary>Saves to path in the next file dialog and closes every message box.</summary>
+        /// <summary>Saves to path in the next file dialog and closes every message box, print preview and print-to-file prompt.</summary>
         private static Timer AnswerDialogs(string path, List<string> messages)
         {
             Timer t = new Timer { Interval = 200 };
@@ -73,6 +73,10 @@ namespace CardDesigner.Tests
                             f.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
                             Button save = f.Controls.OfType<Button>().First(b => b.Text == "Save");
                             f.BeginInvoke(new Action(save.PerformClick));
+                        }
+                        else if (f is PrintPreviewDialog || f.Text == "Save As")
+                        {
+                            f.Close();
                         }
                         else if (f.GetType().Name == "MessageBoxForm")
                         {
@@ -168,7 +172,7 @@ namespace CardDesigner.Tests
                     g.DrawImage(pages[0].Image, 0, 0, page.Width, page.Height);
                 // Fitted to the frame: the four sides share the space inside the margins; at() reads the front.
                 int w = MainForm.mainfrm.panel26.Width, h = MainForm.mainfrm.panel26.Height;
-                float sx = (page.Width - margins.Left - margins.Right) / 2f / w, sy = (page.Height - margins.Top - margins.Bottom) / 2f / h;
+                float sx = Math.Min((page.Width - margins.Left - margins.Right) / 2f / w, (page.Height - margins.Top - margins.Bottom) / 2f / h), sy = sx;
                 Point red = RedCentre();
                 Func<float, float, int> at = (x, y) => b.GetPixel((int)(margins.Left + (w + x) * sx), (int)(margins.Top + (h + y) * sy)).ToArgb();
                 Assert.Equal(Color.Red.ToArgb(), at(red.X, red.Y));
@@ -177,7 +181,100 @@ namespace CardDesigner.Tests
                 // The trial stamp greys the middle of each side.
                 bool stamped = false;
                 for (int x = w / 4; x < 3 * w / 4 && !stamped; x++)
-                    stamped = at(x, h / 2) != Color.Yellow.ToArgb();
+                    for (int y = 2 * h / 5; y < 3 * h / 5 && !stamped; y += 2)
+                        stamped = at(x, y) != Color.Yellow.ToArgb();
+                Assert.True(stamped);
+            }
+        }
+
+        /// <summary>Prints the front alone to a preview and returns its sheet, and where the card's top left lands.</summary>
+        private static Bitmap PrintFront(out Point origin)
+        {
+            MainForm.mainfrm.toolStripButton67.Visible = false;
+            PrintDocument2 print = PrintDocument2.printfrm;
+            print.printDocument1.PrintController = new PreviewPrintController();
+            print.printDocument1.Print();
+            PreviewPageInfo page = ((PreviewPrintController)print.printDocument1.PrintController).GetPreviewPageInfo()[0];
+            Margins margins = print.printDocument1.DefaultPageSettings.Margins;
+            origin = new Point(margins.Left, margins.Top);
+            Bitmap b = new Bitmap(page.PhysicalSize.Width, page.PhysicalSize.Height);
+            using (Graphics g = Graphics.FromImage(b))
+                g.DrawImage(page.Image, 0, 0, b.Width, b.Height);
+            return b;
+        }
+
+        [Fact]
+        public void PrintAfterPreviewSendsTheCardToThePrinter()
+        {
+            OpenTwoSidedDesign();
+            PrintDocument2 print = PrintDocument2.printfrm;
+            string path = Path.Combine(Path.GetTempPath(), "card" + Guid.NewGuid().ToString("N") + ".ps");
+            // The printer writes its output to path; the job is stopped before it is handed to the
+            // shared queue, and the Print button reports that as any other print error.
+            PrintEventHandler stop = (s, e) => { throw new OperationCanceledException("stopped"); };
+            try
+            {
+                print.Show();
+                List<string> messages = new List<string>();
+                using (AnswerDialogs(path, messages))
+                {
+                    print.Controls.OfType<Button>().Single(b => b.Text == "Pre&view").PerformClick();
+                    print.printDocument1.PrinterSettings.PrintToFile = true;
+                    print.printDocument1.PrinterSettings.PrintFileName = path;
+                    print.printDocument1.EndPrint += stop;
+                    print.Controls.OfType<Button>().Single(b => b.Text == "&Print").PerformClick();
+                }
+                Assert.Equal(new[] { "stopped" }, messages);
+                Assert.True(File.Exists(path));
+            }
+            finally
+            {
+                print.printDocument1.EndPrint -= stop;
+                print.printDocument1.PrinterSettings.PrintToFile = false;
+                print.Hide();
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void FitToFrameScalesTheCardAlikeInBothDirections()
+        {
+            // A wide card on an upright sheet: fitted to the width, it must not stretch down the page.
+            OpenTwoSidedDesign();
+            labelnamesize.lblsizefrm.applysize(150m, 100m);
+            PrintDocument2.printfrm.checkBox1.Checked = true;
+            Point o;
+            try
+            {
+                using (Bitmap b = PrintFront(out o))
+                {
+                    int w = PrintDocument2.printfrm.panelWidth, h = PrintDocument2.printfrm.panelHeight;
+                    float s = (b.Width - 2 * o.X) / (float)w;
+                    Assert.Equal(Color.Yellow.ToArgb(), b.GetPixel((int)(o.X + 10 * s), (int)(o.Y + (h - 10) * s)).ToArgb());
+                    Assert.Equal(Color.White.ToArgb(), b.GetPixel((int)(o.X + 10 * s), (int)(o.Y + (h + 10) * s)).ToArgb());
+                }
+            }
+            finally
+            {
+                PrintDocument2.printfrm.checkBox1.Checked = false;
+            }
+        }
+
+        [Fact]
+        public void RoundCardFrontPrintsTheTrialStampAcrossTheWholeCard()
+        {
+            // A lone stamp line sits across the middle; the round shapes repeat it over the whole disc.
+            OpenTwoSidedDesign();
+            Child1.child.Controls.Clear();
+            ToolStripMenuItem shapes = Child1.child.contextMenuStrip2.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "Card Shape");
+            shapes.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Standard Size (120 * 120)").PerformClick();
+            Point o;
+            using (Bitmap b = PrintFront(out o))
+            {
+                int w = PrintDocument2.printfrm.panelWidth, h = PrintDocument2.printfrm.panelHeight;
+                bool stamped = false;
+                for (int x = w / 3; x < 2 * w / 3 && !stamped; x++)
+                    stamped = b.GetPixel((int)(o.X + x * 1.0416666f), (int)(o.Y + h / 4 * 1.0416666f)).ToArgb() != Color.Yellow.ToArgb();
                 Assert.True(stamped);
             }
         }

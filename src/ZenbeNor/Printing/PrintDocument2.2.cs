@@ -1118,18 +1118,7 @@ namespace ZenbeNor.Printing
                     SizeF Size = new SizeF();
                     fontDemo = AppropriateFont(e.Graphics, 6F, 50F, dark.Size, textDemo, fontDemo, out Size);
 
-                    if (child1.gtshpe == "Standard Size (120 * 120)")
-                    {
-                        e.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
-                    }
-                    else if (child1.gtshpe == "Mini Size (80 * 80)")
-                    {
-                        e.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
-                    }
-                    else
-                    {
-                        e.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
-                    }
+                    e.Graphics.DrawString(child1.gtshpe == "Standard Size (120 * 120)" || child1.gtshpe == "Mini Size (80 * 80)" ? string.Join(" ", Enumerable.Repeat(textDemo, 10)) : textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
                     e.Graphics.ResetTransform();
 
                     e.Graphics.ScaleTransform(S_X, S_Y); //zoom operation
@@ -1159,18 +1148,7 @@ namespace ZenbeNor.Printing
 
                     SizeF Size = new SizeF();
                     fontDemo = AppropriateFont(e.Graphics, 6F, 50F, dark2.Size, textDemo, fontDemo, out Size);
-                    if (child1.gtshpe == "Standard Size (120 * 120)")
-                    {
-                        e.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
-                    }
-                    else if (child1.gtshpe == "Mini Size (80 * 80)")
-                    {
-                        e.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
-                    }
-                    else
-                    {
-                        e.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
-                    }
+                    e.Graphics.DrawString(child1.gtshpe == "Standard Size (120 * 120)" || child1.gtshpe == "Mini Size (80 * 80)" ? string.Join(" ", Enumerable.Repeat(textDemo, 10)) : textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
 
                     e.Graphics.ResetTransform();
 
@@ -2283,18 +2261,7 @@ namespace ZenbeNor.Printing
                     SizeF Size = new SizeF();
                     fontDemo = AppropriateFont(e.Graphics, 6F, 50F, dark.Size, textDemo, fontDemo, out Size);
 
-                    if (child1.gtshpe == "Standard Size (120 * 120)")
-                    {
-                        e.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
-                    }
-                    else if (child1.gtshpe == "Mini Size (80 * 80)")
-                    {
-                        e.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
-                    }
-                    else
-                    {
-                        e.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
-                    }
+                    e.Graphics.DrawString(child1.gtshpe == "Standard Size (120 * 120)" || child1.gtshpe == "Mini Size (80 * 80)" ? string.Join(" ", Enumerable.Repeat(textDemo, 10)) : textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
                     e.Graphics.ResetTransform();
 
                     e.Graphics.ScaleTransform(S_X, S_Y); //zoom operation
@@ -2324,18 +2291,7 @@ namespace ZenbeNor.Printing
 
                     SizeF Size = new SizeF();
                     fontDemo = AppropriateFont(e.Graphics, 6F, 50F, dark2.Size, textDemo, fontDemo, out Size);
-                    if (child1.gtshpe == "Standard Size (120 * 120)")
-                    {
-                        e.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
-                    }
-                    else if (child1.gtshpe == "Mini Size (80 * 80)")
-                    {
-                        e.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
-                    }
-                    else
-                    {
-                        e.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
-                    }
+                    e.Graphics.DrawString(child1.gtshpe == "Standard Size (120 * 120)" || child1.gtshpe == "Mini Size (80 * 80)" ? string.Join(" ", Enumerable.Repeat(textDemo, 10)) : textDemo, fontDemo, myBrushDemo, new RectangleF(xTranslation, yTranslation, panelWidth, panelHeight), strformatDemo);
 
                     e.Graphics.ResetTransform();
 

@@ -324,6 +324,8 @@ namespace ZenbeNor.Printing
         {
             try
             {
+                // A preview leaves its own controller on the document: print through the printer again.
+                printDocument1.PrintController = new StandardPrintController();
                 printDocument1.Print();
             }
             catch (Exception ex)
@@ -361,8 +363,8 @@ namespace ZenbeNor.Printing
             int rows = fourSides || (twoSides && Property.pro.radioButton4.Checked) ? 2 : 1;
             if (checkBox1.Checked)
             {
-                S_X = (float)e.MarginBounds.Width / columns / panelWidth;
-                S_Y = (float)e.MarginBounds.Height / rows / panelHeight;
+                // One scale for both axes keeps the card's proportions and its text readable.
+                S_X = S_Y = Math.Min((float)e.MarginBounds.Width / columns / panelWidth, (float)e.MarginBounds.Height / rows / panelHeight);
             }
             else
             {
