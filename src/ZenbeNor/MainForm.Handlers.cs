@@ -302,7 +302,8 @@ namespace ZenbeNor
 
         /// <summary>
         /// Puts page in panel1 in place of the page shown, with the rulers, and marks its side
-        /// button. Returns false while no document is open.
+        /// button and whether it has something to undo or redo. Returns false while no document
+        /// is open.
         /// </summary>
         private bool showside(Control page, ToolStripButton button)
         {
@@ -320,6 +321,9 @@ namespace ZenbeNor
             panel1.Controls.Add(hRuler1);
             panel1.Controls.Add(hRuler2);
             page.Show();
+            // Undo and redo follow the records of the side now shown.
+            un.Enabled = undo.Enabled = undoof(pageno()).Count > 0;
+            re.Enabled = Redo.Enabled = redoof(pageno()).Count > 0;
             toolStripButton64.BackColor = Color.Transparent;
             toolStripButton65.BackColor = Color.Transparent;
             toolStripButton66.BackColor = Color.Transparent;

@@ -136,6 +136,7 @@ namespace ZenbeNor
                         // The removal must follow the snapshot above, since the snapshot reads
                         // every property from selectcontrol.
                         Child1.child.Controls.Remove(Child1.child.selectcontrol);
+                        Child1.child.selectcontrol = null;
                         Child1.child.Invalidate();
                     }
                     if (panel1.Controls.Contains(Child2.child2))
@@ -222,6 +223,7 @@ namespace ZenbeNor
                             Child2.child2.selectcontrol.duptxtfont,Child2.child2.selectcontrol.barsize,Child2.child2.selectcontrol.identification,Child2.child2.selectcontrol.TabIndex
                             ));
                         Child2.child2.Controls.Remove(Child2.child2.selectcontrol);
+                        Child2.child2.selectcontrol = null;
                         Child2.child2.Invalidate();
                     }
                     if (panel1.Controls.Contains(Child3.child3))
@@ -308,6 +310,7 @@ namespace ZenbeNor
                             Child3.child3.selectcontrol.duptxtfont,Child3.child3.selectcontrol.barsize,Child3.child3.selectcontrol.identification,Child3.child3.selectcontrol.TabIndex
                             ));
                         Child3.child3.Controls.Remove(Child3.child3.selectcontrol);
+                        Child3.child3.selectcontrol = null;
                         Child3.child3.Invalidate();
                     }
                     if (panel1.Controls.Contains(Child4.child4))
@@ -394,11 +397,22 @@ namespace ZenbeNor
                             Child4.child4.selectcontrol.duptxtfont,Child4.child4.selectcontrol.barsize,Child4.child4.selectcontrol.identification,Child4.child4.selectcontrol.TabIndex
                             ));
                         Child4.child4.Controls.Remove(Child4.child4.selectcontrol);
+                        Child4.child4.selectcontrol = null;
                         Child4.child4.Invalidate();
                     }
                     // status2 is true after a cut and false after a copy, which tells later code
                     // how the clipboard content was produced.
                     status2 = true;
+                    // A cut is a new edit, as a deletion is: undo on, redo off, and no selection left.
+                    un.Enabled = true;
+                    undo.Enabled = true;
+                    Redo.Enabled = false;
+                    re.Enabled = false;
+                    disable();
+                    Child1.child.controlflag = false;
+                    Child2.child2.controlflag = false;
+                    Child3.child3.controlflag = false;
+                    Child4.child4.controlflag = false;
                 // Cut is a by-value parameter, so this assignment only affects the local copy.
                 Cut = false;
                  // With the element gone there is no selection, so copy, delete, z-order, lock and

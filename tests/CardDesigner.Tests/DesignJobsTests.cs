@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Xunit;
@@ -38,6 +39,22 @@ namespace CardDesigner.Tests
         {
             return page.Controls.OfType<UserControl2>().OrderBy(c => c.TabIndex).ToArray();
         }
+
+        private static void Mouse(Control c, string handler, int x, int y)
+        {
+            typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+
+        /// <summary>A left press at (5, 5), moved to (x, y) and released.</summary>
+        private static void Drag(Control c, int x, int y)
+        {
+            Mouse(c, "OnMouseDown", 5, 5);
+            Mouse(c, "OnMouseMove", x, y);
+            Mouse(c, "OnMouseUp", x, y);
+        }
+
+        private static readonly MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
 
         [Fact]
         public void SavedDesignOpensWithItsPagesAndElements()
@@ -214,6 +231,10 @@ namespace CardDesigner.Tests
             Child1.child.selectcontrol = c;
             m.lockcont();
             Assert.False(c.enable);
+            Point at = c.Location;
+            Drag(c, 40, 40);
+            Assert.Equal(at, c.Location);
+            Assert.Empty(c.Controls);
             m.unlockcontrols();
             Assert.True(c.enable);
             m.align("left");
@@ -233,6 +254,64 @@ namespace CardDesigner.Tests
             Assert.Same(rect, Elements(Child1.child).Last());
             m.sendback();
             Assert.Same(rect, Elements(Child1.child).First());
+        }
+
+        [Fact]
+        public void UndoPutsADraggedOrResizedElementBackAndRedoMovesItAgain()
+        {
+            MainForm m = OpenBlankDesign();
+            Child1.child.gettoolshape("Rectangle");
+            UserControl2 c = Elements(Child1.child).Single();
+            Rectangle start = c.Bounds;
+            Drag(c, 35, 25);
+            Assert.Equal(new Point(start.X + 30, start.Y + 20), c.Location);
+            m.undofunction();
+            Assert.Equal(start, c.Bounds);
+            m.redofunction();
+            Assert.Equal(new Point(start.X + 30, start.Y + 20), c.Location);
+
+            Drag(c, 5, 5);
+            Drag(c.Controls.OfType<Label>().OrderBy(l => l.Left + l.Top).Last(), 25, 15);
+            Assert.Equal(start.Width + 20, c.Width);
+            m.undofunction();
+            Assert.Equal(new Rectangle(start.X + 30, start.Y + 20, start.Width, start.Height), c.Bounds);
+        }
+
+        [Fact]
+        public void ASecondCutRecordsNothing()
+        {
+            MainForm m = OpenBlankDesign();
+            Child1.child.gettoolshape("Rectangle");
+            Child1.child.click(Elements(Child1.child).Single(), left);
+            Child1.child.Cut.PerformClick();
+            Child1.child.Cut.PerformClick();
+            m.undofunction();
+            Assert.Single(Elements(Child1.child));
+            // The next undo takes back the insertion rather than bringing a second copy.
+            m.undofunction();
+            Assert.Empty(Elements(Child1.child));
+        }
+
+        [Fact]
+        public void UndoFollowsTheSideShownAndACut()
+        {
+            MainForm m = OpenBlankDesign();
+            Child4.child4.temp3.Clear();
+            m.undotemp3.Clear();
+            Child1.child.gettoolshape("Rectangle");
+            m.toolStripButton67.PerformClick();
+            Assert.False(m.undo.Enabled);
+            m.toolStripButton64.PerformClick();
+            Assert.True(m.undo.Enabled);
+
+            // An element with no record yet, as an opened design brings it, is cut on the back.
+            Child4.child4.gettoolshape("Star");
+            Child4.child4.temp3.Clear();
+            m.toolStripButton67.PerformClick();
+            Assert.False(m.un.Enabled);
+            Child4.child4.click(Elements(Child4.child4).Single(), left);
+            Child1.child.Cut.PerformClick();
+            Assert.True(m.un.Enabled);
         }
     }
 }

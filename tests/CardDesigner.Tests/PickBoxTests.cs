@@ -53,10 +53,15 @@ namespace CardDesigner.Tests
                 Drag(rec.Controls.OfType<Label>().OrderBy(l => l.Left + l.Top).First(), 3, 3, -7, 503);
                 Assert.Equal(new Rectangle(60, 135, 130, 10), rec.Bounds);
 
-                // A right-button press selects without dragging.
-                Raise(rec, "OnMouseDown", MouseButtons.Right, 5, 5);
-                Raise(rec, "OnMouseMove", MouseButtons.Right, 50, 50);
-                Assert.Equal(new Point(60, 135), rec.Location);
+                // A right-button press neither drags nor moves the handles to another element.
+                UserControlrec other = new UserControlrec { Location = new Point(200, 20), Size = new Size(50, 50) };
+                PickBox.picbox.WireControl(other);
+                page.Controls.Add(other);
+                Raise(other, "OnMouseDown", MouseButtons.Right, 5, 5);
+                Raise(other, "OnMouseMove", MouseButtons.Right, 50, 50);
+                Assert.Equal(new Point(200, 20), other.Location);
+                Assert.Empty(other.Controls);
+                Assert.Equal(8, rec.Controls.OfType<Label>().Count());
 
                 PickBox.picbox.removehandles();
                 Assert.Empty(rec.Controls);

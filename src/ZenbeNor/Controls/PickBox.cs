@@ -1,11 +1,12 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using ZenbeNor.Controls;
 
 namespace ZenbeNor
 {
 	/// <summary>
-	/// Selection handles for the elements on a card page. A wired element is selected by a mouse
+	/// Selection handles for the elements on a card page. A wired element is selected by a left
 	/// press, moved by dragging it and resized by dragging one of its eight handles. The handles
 	/// sit inside the element, because a page holds nothing but elements. Elements paint nothing
 	/// themselves, so every move and resize repaints the page the element sits on.
@@ -27,6 +28,7 @@ namespace ZenbeNor
 		private readonly Label[] lbl = new Label[8];
 		private Control m_control;
 		private Point downPoint;
+		private Rectangle downBounds;
 		private bool dragging;
 
 		public PickBox()
@@ -132,14 +134,25 @@ namespace ZenbeNor
 		private void ctl_MouseDown(object sender, MouseEventArgs e)
 		{
 			Control ctl = (Control)sender;
+			// Only the left button selects: a right press leaves the selection the page menu acts on.
+			if (e.Button != MouseButtons.Left)
+			{
+				return;
+			}
 			if (m_control != ctl)
 			{
 				HideHandles();
 				m_control = ctl;
 			}
+			// A locked element is neither moved nor resized; its page asks to unlock it.
+			if (ctl is UserControl2 && !((UserControl2)ctl).enable)
+			{
+				return;
+			}
 			ShowHandles();
-			dragging = e.Button == MouseButtons.Left;
+			dragging = true;
 			downPoint = e.Location;
+			downBounds = ctl.Bounds;
 		}
 
 		private void ctl_MouseMove(object sender, MouseEventArgs e)
@@ -155,13 +168,14 @@ namespace ZenbeNor
 
 		private void ctl_MouseUp(object sender, MouseEventArgs e)
 		{
-			dragging = false;
+			record();
 		}
 
 		private void lbl_MouseDown(object sender, MouseEventArgs e)
 		{
 			dragging = e.Button == MouseButtons.Left;
 			downPoint = e.Location;
+			downBounds = m_control.Bounds;
 		}
 
 		private void lbl_MouseMove(object sender, MouseEventArgs e)
@@ -187,6 +201,18 @@ namespace ZenbeNor
 
 		private void lbl_MouseUp(object sender, MouseEventArgs e)
 		{
+			record();
+		}
+
+		/// <summary>
+		/// Ends a drag; a move or resize is recorded for undo the way the other changes are.
+		/// </summary>
+		private void record()
+		{
+			if (dragging && m_control is UserControl2 && m_control.Bounds != downBounds)
+			{
+				MainForm.mainfrm?.insertintolist((UserControl2)m_control);
+			}
 			dragging = false;
 		}
 	}
