@@ -665,7 +665,7 @@ namespace ZenbeNor
         /// Before the first change of an element that has no record yet (one from an opened file),
         /// its present values are recorded so that undo can go back to them.
         /// </summary>
-        private void baseline(UserControl2 c)
+        public void baseline(UserControl2 c)
         {
             for (int n = 1; n <= 4; n++)
             {

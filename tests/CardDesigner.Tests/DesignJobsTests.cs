@@ -261,6 +261,8 @@ namespace CardDesigner.Tests
         {
             MainForm m = OpenBlankDesign();
             Child1.child.gettoolshape("Rectangle");
+            // No record of it yet, as for an element from an opened file.
+            Child1.child.temp.Clear();
             UserControl2 c = Elements(Child1.child).Single();
             Rectangle start = c.Bounds;
             Drag(c, 35, 25);

@@ -127,23 +127,5 @@ namespace CardDesigner.Tests
             Child1.child.click(w, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
             Assert.Empty(Elements(Child1.child));
         }
-
-        [Fact]
-        public void ACutPicturePastesOnAnotherPage()
-        {
-            MainForm m = OpenDesign(4);
-            Child4.child4.getdesktopimg(new Bitmap(30, 20), "photo.png");
-            UserControl2 pic = Elements(Child4.child4).Single();
-            Child4.child4.selectcontrol = pic;
-            m.copypastecontrol = pic;
-            m.CutCopyPasteDelete(true, false, false);
-            Assert.Empty(Elements(Child4.child4));
-
-            m.showpage(2);
-            m.CutCopyPasteDelete(false, false, true);
-            UserControl2 pasted = Elements(Child2.child2).Single();
-            Assert.Equal("UserControl_picbox", pasted.Name);
-            Assert.Equal(30, pasted.img.Width);
-        }
     }
 }

@@ -161,6 +161,8 @@ namespace ZenbeNor
 			{
 				return;
 			}
+			// An element with no record yet (one from an opened file) is recorded before it moves.
+			MainForm.mainfrm?.baseline(m_control as UserControl2);
 			// The element moves with the pointer, so the point pressed stays under it.
 			m_control.Location = new Point(m_control.Left + e.X - downPoint.X, m_control.Top + e.Y - downPoint.Y);
 			Repaint();
@@ -194,6 +196,7 @@ namespace ZenbeNor
 			// Top edge: top-left, top, top-right. Bottom edge: bottom-right, bottom, bottom-left.
 			if (i == 0 || i == 1 || i == 2) t = Math.Min(t + dy, b - MIN_SIZE);
 			if (i == 4 || i == 5 || i == 6) b = Math.Max(b + dy, t + MIN_SIZE);
+			MainForm.mainfrm?.baseline(m_control as UserControl2);
 			m_control.SetBounds(l, t, r - l, b - t);
 			MoveHandles();
 			Repaint();
