@@ -55,7 +55,12 @@ namespace ZenbeNor
         private void button1_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.OK;
-            birthdayinvite.brdyinvite.applydata();
+            // From Tools > Settings the open design stays as it is; the font and colour wait for
+            // the next invitation.
+            if (birthdayinvite.brdyinvite.Visible)
+            {
+                birthdayinvite.brdyinvite.applydata();
+            }
         }
 
         private void button2_Click(object sender, EventArgs e)

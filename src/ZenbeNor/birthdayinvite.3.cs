@@ -260,10 +260,9 @@ namespace ZenbeNor
             // blocks panel11 holds afterwards.
             updatecontrols(brdyinvite.textBox16.Text, brdyinvite.textBox2.Text, brdyinvite.groom, brdyinvite.txt, brdyinvite.txt1, brdyinvite.bride, brdyinvite.txt2, brdyinvite.txt3, brdyinvite.textBox7.Text, brdyinvite.textBox3.Text, brdyinvite.birthdate, brdyinvite.time, Setting.set.fontDialog1.Font, brdyinvite.d1, brdyinvite.d2, brdyinvite.textBox12.Text, table, Setting.set.textBox14.BackColor);
 
-            // Visibility depends on SelectedIndex, not on the text. A date typed in textBox14 is
-            // hidden too while all three combos stay at index 0. Every control in panel11 must be
-            // a UserControl2, or the foreach cast throws.
-            if (cmbDay.SelectedIndex == 0 && cmbMonth.SelectedIndex == 0 && cmbYear.SelectedIndex == 0)
+            // The date block is hidden only while all three combos stay at index 0 and textBox14
+            // is empty. Every control in panel11 must be a UserControl2, or the foreach cast throws.
+            if (cmbDay.SelectedIndex == 0 && cmbMonth.SelectedIndex == 0 && cmbYear.SelectedIndex == 0 && textBox14.Text == "")
             {
                 foreach (UserControl2 uc in panel11.Controls)
                 {
@@ -283,8 +282,9 @@ namespace ZenbeNor
                     }
                 }
             }
-            // The time block is hidden only when all three time combos are at their placeholder.
-            if (cmbHour.SelectedIndex == 0 && cmbMinute.SelectedIndex == 0 && cmbAmPm.SelectedIndex == 0)
+            // The time block is hidden only when all three time combos are at their placeholder
+            // and textBox15 is empty.
+            if (cmbHour.SelectedIndex == 0 && cmbMinute.SelectedIndex == 0 && cmbAmPm.SelectedIndex == 0 && textBox15.Text == "")
             {
                 foreach (UserControl2 uc in panel11.Controls)
                 {
@@ -780,6 +780,16 @@ namespace ZenbeNor
         public void textBox3_TextChanged(object sender, EventArgs e)
         {
 
+            applydata();
+        }
+
+        public void textBox14_TextChanged(object sender, EventArgs e)
+        {
+            applydata();
+        }
+
+        public void textBox15_TextChanged(object sender, EventArgs e)
+        {
             applydata();
         }
         #endregion

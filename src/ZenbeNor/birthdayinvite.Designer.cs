@@ -454,6 +454,7 @@ namespace ZenbeNor
             this.textBox14.Size = new System.Drawing.Size(90, 20);
             this.textBox14.TabIndex = 25;
             this.textBox14.Name = "textBox14";
+            this.textBox14.TextChanged += new System.EventHandler(this.textBox14_TextChanged);
             // 
             // label10
             // 
@@ -502,6 +503,7 @@ namespace ZenbeNor
             this.textBox15.Size = new System.Drawing.Size(90, 20);
             this.textBox15.TabIndex = 29;
             this.textBox15.Name = "textBox15";
+            this.textBox15.TextChanged += new System.EventHandler(this.textBox15_TextChanged);
             // 
             // label11
             // 

@@ -151,6 +151,44 @@ namespace CardDesigner.Tests
         }
 
         [Fact]
+        public void TypedDateAndTimeShowInThePreviewUnlessTheCombosGiveOne()
+        {
+            Main();
+            birthdayinvite b = birthdayinvite.brdyinvite;
+            b.Show();
+            try
+            {
+                b.showinvitation();
+                b.templateflag = false;
+                b.panel11.Controls.Clear();
+                ((TextBox)F(b, "textBox14")).Text = "12 May 2027";
+                ((TextBox)F(b, "textBox15")).Text = "6 PM";
+                Func<string, string> shown = id => b.panel11.Controls.OfType<UserControl2>().Single(c => c.identification == id && c.Visible).text;
+                Assert.Equal("12 May 2027", shown("date"));
+                Assert.Equal("6 PM", shown("time"));
+                ((ComboBox)F(b, "cmbYear")).Text = "2028";
+                Assert.Equal("2028", shown("date"));
+            }
+            finally
+            {
+                b.Hide();
+            }
+        }
+
+        [Fact]
+        public void SettingsOkFromToolsLeavesTheOpenDesign()
+        {
+            MainForm m = Main();
+            Child1.child.tempflag = false;
+            m.DeserializeData2(Path.Combine(ShippedTemplates(), "Wedding Invitation.gtm"));
+            Func<Control[]> elements = () => Enumerable.Range(1, 4).SelectMany(n => m.pageof(n).Controls.Cast<Control>()).ToArray();
+            Control[] before = elements();
+            Assert.NotEmpty(before);
+            WhileShown(() => Invoke(m, "Settings_Click"), () => Invoke(Setting.set, "button1_Click"));
+            Assert.Equal(before, elements());
+        }
+
+        [Fact]
         public void HalfFoldSideDesignOpensFoldedAtTheSide()
         {
             MainForm m = Main();
