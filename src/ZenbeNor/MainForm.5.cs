@@ -176,7 +176,13 @@ namespace ZenbeNor
             int tab = c.TabIndex;
             pageof(n).Controls.Add(c);
             c.TabIndex = tab;
-            c.BringToFront();
+            // In front of the elements painted under it, behind those painted over it.
+            int front = 0;
+            foreach (Control o in pageof(n).Controls)
+            {
+                if (o != c && o.TabIndex > tab) front++;
+            }
+            pageof(n).Controls.SetChildIndex(c, front);
         }
 
         private static object field(object o, string name)
@@ -702,6 +708,12 @@ namespace ZenbeNor
             Classinputstore r = t[t.Count - 1];
             t.RemoveAt(t.Count - 1);
             PickBox.picbox.Remove();
+            setsel(n, null);
+            disable();
+            Child1.child.controlflag = false;
+            Child2.child2.controlflag = false;
+            Child3.child3.controlflag = false;
+            Child4.child4.controlflag = false;
             UserControl2 c = findcontrol(n, r.ID);
             if (r.flag == 4)
             {
@@ -722,11 +734,6 @@ namespace ZenbeNor
             else if (c != null)
             {
                 pageof(n).Controls.Remove(c);
-                if (selof(n) == c)
-                {
-                    setsel(n, null);
-                    disable();
-                }
             }
             redoof(n).Add1(r);
             un.Enabled = undo.Enabled = t.Count > 0;
@@ -748,18 +755,16 @@ namespace ZenbeNor
             Classinputstore r = t[t.Count - 1];
             t.RemoveAt(t.Count - 1);
             PickBox.picbox.Remove();
+            setsel(n, null);
+            disable();
+            Child1.child.controlflag = false;
+            Child2.child2.controlflag = false;
+            Child3.child3.controlflag = false;
+            Child4.child4.controlflag = false;
             UserControl2 c = findcontrol(n, r.ID);
             if (r.flag == 4)
             {
-                if (c != null)
-                {
-                    pageof(n).Controls.Remove(c);
-                    if (selof(n) == c)
-                    {
-                        setsel(n, null);
-                        disable();
-                    }
-                }
+                if (c != null) pageof(n).Controls.Remove(c);
             }
             else if (r.flag == 2)
             {
@@ -1059,8 +1064,19 @@ namespace ZenbeNor
             {
                 b = adjust(src, trackBar1.Value / 100f, Brightness.Value / 100f, trackBarcontrast.Value / 100f, trackBarhue.Value, checkBox4.Checked, checkBox5.Checked);
             }
-            if (checkBox6.Checked) b.RotateFlip(RotateFlipType.RotateNoneFlipY);
-            if (checkBox7.Checked) b.RotateFlip(RotateFlipType.RotateNoneFlipX);
+            if (checkBox6.Checked || checkBox7.Checked)
+            {
+                // Flipped by drawing: Mono's RotateFlip leaves a bitmap a Graphics drew into as it was.
+                Bitmap f = new Bitmap(b.Width, b.Height);
+                using (Graphics g = Graphics.FromImage(f))
+                {
+                    g.TranslateTransform(checkBox7.Checked ? b.Width : 0, checkBox6.Checked ? b.Height : 0);
+                    g.ScaleTransform(checkBox7.Checked ? -1 : 1, checkBox6.Checked ? -1 : 1);
+                    g.DrawImage(b, 0, 0, b.Width, b.Height);
+                }
+                b.Dispose();
+                b = f;
+            }
             int angle = Convert.ToInt32(numericUpDown7.Value);
             if (angle % 360 != 0)
             {

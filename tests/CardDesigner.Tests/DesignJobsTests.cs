@@ -141,6 +141,7 @@ namespace CardDesigner.Tests
             m.undofunction();
             Assert.NotEqual(Color.Blue.ToArgb(), c.color1.ToArgb());
 
+            Child1.child.selectcontrol = c;
             m.delete();
             Assert.Empty(Elements(Child1.child));
             m.undofunction();
@@ -277,6 +278,41 @@ namespace CardDesigner.Tests
             Assert.Equal(start.Width + 20, c.Width);
             m.undofunction();
             Assert.Equal(new Rectangle(start.X + 30, start.Y + 20, start.Width, start.Height), c.Bounds);
+        }
+
+        [Fact]
+        public void AfterUndoAndRedoNoElementIsSelectedUntilOneIsClicked()
+        {
+            MainForm m = OpenBlankDesign();
+            Child1.child.gettoolshape("Rectangle");
+            UserControl2 c = Elements(Child1.child).Single();
+            Child1.child.click(c, left);
+            Drag(c, 35, 25);
+            m.undofunction();
+            Assert.False(m.CutControl.Enabled);
+            Point at = c.Location;
+            m.align("right");
+            Assert.Equal(at, c.Location);
+            Child1.child.click(c, left);
+            m.redofunction();
+            Assert.False(m.CutControl.Enabled);
+            Child1.child.click(c, left);
+            m.align("right");
+            Assert.Equal(Child1.child.Width - c.Width, c.Left);
+        }
+
+        [Fact]
+        public void AnElementBroughtBackByUndoStaysUnderTheOneDrawnOverIt()
+        {
+            MainForm m = OpenBlankDesign();
+            Child1.child.gettoolshape("Rectangle");
+            Child1.child.gettoolshape("Ellipse");
+            UserControl2 ellipse = Elements(Child1.child).Last();
+            Child1.child.click(Elements(Child1.child).First(), left);
+            Child1.child.Cut.PerformClick();
+            m.undofunction();
+            Point mid = new Point(ellipse.Left + ellipse.Width / 2, ellipse.Top + ellipse.Height / 2);
+            Assert.Same(ellipse, Child1.child.GetChildAtPoint(mid));
         }
 
         [Fact]

@@ -111,6 +111,39 @@ namespace CardDesigner.Tests
         }
 
         [Fact]
+        public void FlipsMirrorTheSelectedPicture()
+        {
+            MainForm m = OpenDesign(1);
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "flip" + System.Guid.NewGuid().ToString("N") + ".png");
+            using (Bitmap b = new Bitmap(40, 20))
+            {
+                using (Graphics g = Graphics.FromImage(b))
+                {
+                    g.Clear(Color.White);
+                    g.FillRectangle(Brushes.Red, 0, 0, 20, 10);
+                }
+                b.Save(path);
+            }
+            try
+            {
+                Child1.child.getdesktopimg(Image.FromFile(path), path);
+                UserControl2 p = Elements(Child1.child).Single();
+                Child1.child.click(p, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+                Find<CheckBox>(m.tabControl3, "checkBox7").Checked = true;
+                Bitmap img = (Bitmap)p.img;
+                Assert.Equal(Color.Red.ToArgb(), img.GetPixel(img.Width * 3 / 4, img.Height / 4).ToArgb());
+                Find<CheckBox>(m.tabControl3, "checkBox6").Checked = true;
+                img = (Bitmap)p.img;
+                Assert.Equal(Color.Red.ToArgb(), img.GetPixel(img.Width * 3 / 4, img.Height * 3 / 4).ToArgb());
+                Assert.Equal(Color.White.ToArgb(), img.GetPixel(img.Width / 4, img.Height / 4).ToArgb());
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void TheShapeTabEditsAWordArtsText()
         {
             MainForm m = OpenDesign(1);
