@@ -56,6 +56,10 @@ namespace ZenbeNor
                 double r1 = this.wd1 * 100 / this.wd;
                 double r2 = this.ht1 * 100 / this.ht;
                 this.ft = Convert.ToInt32((r1 + r2) / 2);
+                this.stddisc1 = 40 * this.ft / 100;
+                this.stddisc2 = 80 * this.ft / 100;
+                this.mindisc1 = 60 * this.ft / 100;
+                this.mindisc2 = 120 * this.ft / 100;
                 string str_ft = Convert.ToString(ft);
                 str_ft = str_ft + '%';
 

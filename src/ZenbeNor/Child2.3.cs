@@ -297,8 +297,8 @@ namespace ZenbeNor
                 // 80 * 75 / 100 = 60.
                 stddisc1 = (40 * ft) / 100;
                 stddisc2 = (80 * ft) / 100;
-                mindisc1 = (40 * ft) / 100;
-                mindisc2 = (40 * ft) / 100;
+                mindisc1 = (60 * ft) / 100;
+                mindisc2 = (120 * ft) / 100;
                 string cprcnt = Convert.ToString(ft);
                 cprcnt = cprcnt + "%";
             }

@@ -40,7 +40,7 @@ namespace ZenbeNor
                             path.AddRectangle(new Rectangle(0, 0, this.Width, this.Height));
                             // Setting Region clips the panel itself to the card shape, so the
                             // control outside the shape is neither drawn nor hit-tested.
-                            this.Region = new Region(path);
+                            this.Region = new Region(new Rectangle(0, 0, this.Width, this.Height));
                         }
                         if (gtshpe == "Rounded Rectangle")
                         {

@@ -300,6 +300,10 @@ namespace ZenbeNor
                 // to resizecontrol for new items.
                 ft = num3;
                 ZoomInOutfittowindow(current, ft);
+                stddisc1 = (40 * ft) / 100;
+                stddisc2 = (80 * ft) / 100;
+                mindisc1 = (60 * ft) / 100;
+                mindisc2 = (120 * ft) / 100;
                 string text = Convert.ToString(ft);
                 text += "%";
             }

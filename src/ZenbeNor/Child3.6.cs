@@ -39,7 +39,7 @@ namespace ZenbeNor
 
                             // The control's region is replaced on every paint, so the clickable
                             // and visible area always follows the current card shape.
-                            this.Region = new Region(path1);
+                            this.Region = new Region(new Rectangle(0, 0, width1, height2));
                         }
                         if (gtshpe == "Rounded Rectangle")
                         {

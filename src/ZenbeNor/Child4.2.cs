@@ -375,6 +375,10 @@ namespace ZenbeNor
                 CenterDrawingArea(Zoom);
                 ft = fitTempWindowSize;
                 ZoomInOutfittowindow(current, ft);
+                stddisc1 = (40 * ft) / 100;
+                stddisc2 = (80 * ft) / 100;
+                mindisc1 = (60 * ft) / 100;
+                mindisc2 = (120 * ft) / 100;
                 // tempstr is built but not used. The zoom box is not updated by this method.
                 String tempstr = Convert.ToString(ft);
                 tempstr = tempstr + "%";

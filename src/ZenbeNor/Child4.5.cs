@@ -36,7 +36,7 @@ namespace ZenbeNor
                             // Setting Region clips the control itself to the card outline, so
                             // mouse hits and child painting outside the shape are cut off, not
                             // just this drawing.
-                            Region = new Region(path);
+                            Region = new Region(new Rectangle(0, 0, width1, height2));
                         }
                         if (gtshpe == "Rounded Rectangle")
                         {

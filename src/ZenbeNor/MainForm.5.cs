@@ -1588,6 +1588,7 @@ namespace ZenbeNor
             Child2.child2.getshape(s);
             Child3.child3.getshape(s);
             Child4.child4.getshape(s);
+            centre(pageno());
             retshape = s;
             Dirty = true;
         }

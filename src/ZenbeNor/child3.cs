@@ -217,6 +217,10 @@ namespace ZenbeNor
             double r = (((double)wd1 * 100.0) / (double)wd);
             double t_final = (((double)ht1 * 100.0) / (double)ht);
             ft = Convert.ToInt32((r + t_final) / 2);
+            stddisc1 = 40 * ft / 100;
+            stddisc2 = 80 * ft / 100;
+            mindisc1 = 60 * ft / 100;
+            mindisc2 = 120 * ft / 100;
             string sum = Convert.ToString(ft);
             sum = sum + "%";
             ZoomInOutfittowindow(current, ft);

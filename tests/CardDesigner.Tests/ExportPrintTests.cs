@@ -57,7 +57,7 @@ namespace CardDesigner.Tests
         }
 
         /// <summary>Saves to path in the next file dialog and closes every message box, print preview and print-to-file prompt.</summary>
-        private static Timer AnswerDialogs(string path, List<string> messages)
+        internal static Timer AnswerDialogs(string path, List<string> messages)
         {
             Timer t = new Timer { Interval = 200 };
             t.Tick += (s, e) =>

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -195,6 +197,78 @@ namespace CardDesigner.Tests
             Handler(birthdayinvite.brdyinvite, "button2_Click", EventArgs.Empty);
             Assert.Equal(Child1.child.Left + m.hRuler2.Width, m.hRuler1.RulerMargin);
             Assert.Equal(Child1.child.Top, m.hRuler2.RulerMargin);
+        }
+
+        // Card Shape > the named shape on the front's menu, as the user picks it.
+        private static void PickShape(string shape)
+        {
+            ToolStripMenuItem shapes = Child1.child.contextMenuStrip2.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "Card Shape");
+            shapes.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == shape).PerformClick();
+        }
+
+        // The hole of each side of the fold: its offset from the centre and its width.
+        private static int[][] Holes()
+        {
+            return new[] { new[] { Child1.child.mindisc1, Child1.child.mindisc2 }, new[] { Child2.child2.mindisc1, Child2.child2.mindisc2 },
+                new[] { Child3.child3.mindisc1, Child3.child3.mindisc2 }, new[] { Child4.child4.mindisc1, Child4.child4.mindisc2 } };
+        }
+
+        [Fact]
+        public void RoundCardHasTheSameHoleOnEverySideAtTheFitAndAfterAZoom()
+        {
+            MainForm m = Open();
+            // A quarter fold at 100%, from the properties.
+            Properties(m, 100m, 80m, true, true);
+            try
+            {
+                PickShape("Standard Size (120 * 120)");
+                int fit = int.Parse(m.tZoom.Text.TrimEnd('%'));
+                Assert.All(Holes(), h => Assert.Equal(new[] { 60 * fit / 100, 120 * fit / 100 }, h));
+                m.tZoom.SelectedIndex = m.tZoom.Items.IndexOf("200%");
+                Assert.All(Holes(), h => Assert.Equal(new[] { 120, 240 }, h));
+            }
+            finally
+            {
+                m.changeshape("Rectangle");
+            }
+        }
+
+        [Fact]
+        public void ANewCardShapeRepaintsTheWorkAreaBehindThePage()
+        {
+            MainForm m = Open();
+            m.changeshape("Rectangle");
+            Application.DoEvents();
+            PickShape("Ellipse");
+            Application.DoEvents();
+            // The page's top left corner, now outside the card, shows the work area again.
+            using (Bitmap b = new Bitmap(1, 1))
+            {
+                using (Graphics g = Graphics.FromImage(b))
+                    g.CopyFromScreen(Child1.child.PointToScreen(new Point(2, 2)), Point.Empty, b.Size);
+                m.changeshape("Rectangle");
+                Assert.NotEqual(Color.White.ToArgb(), b.GetPixel(0, 0).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void ALargeRectangleCardZoomsInAndOutWithItsPageDrawn()
+        {
+            MainForm m = Open();
+            m.changeshape("Rectangle");
+            labelnamesize.lblsizefrm.applysize(150m, 160m);
+            Handler(m, "FullPercent_Click", EventArgs.Empty);
+            List<string> messages = new List<string>();
+            using (ExportPrintTests.AnswerDialogs(null, messages))
+            {
+                foreach (string zoom in new[] { "250%", "100%" })
+                {
+                    m.tZoom.SelectedIndex = m.tZoom.Items.IndexOf(zoom);
+                    Child1.child.Refresh();
+                    Application.DoEvents();
+                }
+            }
+            Assert.Empty(messages);
         }
 
         [Fact]
