@@ -86,15 +86,7 @@ namespace CardDesigner.Tests
 
         private static MainForm Main()
         {
-            MainForm m = MainForm.mainfrm != null && !MainForm.mainfrm.IsDisposed ? MainForm.mainfrm : new MainForm();
-            m.Show();
-            Application.DoEvents();
-            m.enableallcontrols();
-            for (int n = 1; n <= 4; n++)
-            {
-                m.pageof(n).Controls.Clear();
-            }
-            m.showpage(1);
+            MainForm m = TestWindow.Emptied(1);
             return m;
         }
 

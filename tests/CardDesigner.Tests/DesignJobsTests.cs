@@ -18,14 +18,7 @@ namespace CardDesigner.Tests
     {
         private static MainForm OpenBlankDesign()
         {
-            MainForm m = MainForm.mainfrm != null && !MainForm.mainfrm.IsDisposed ? MainForm.mainfrm : new MainForm();
-            m.Show();
-            Application.DoEvents();
-            m.enableallcontrols();
-            for (int n = 1; n <= 4; n++)
-            {
-                m.pageof(n).Controls.Clear();
-            }
+            MainForm m = TestWindow.Emptied(1);
             Child1.child.temp.Clear();
             m.undotemp.Clear();
             m.showpage(1);

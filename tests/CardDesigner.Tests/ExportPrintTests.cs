@@ -21,15 +21,7 @@ namespace CardDesigner.Tests
     {
         private static MainForm OpenTwoSidedDesign()
         {
-            MainForm m = MainForm.mainfrm != null && !MainForm.mainfrm.IsDisposed ? MainForm.mainfrm : new MainForm();
-            m.Show();
-            Application.DoEvents();
-            m.enableallcontrols();
-            for (int n = 1; n <= 4; n++)
-            {
-                m.pageof(n).Controls.Clear();
-            }
-            m.showpage(1);
+            MainForm m = TestWindow.Emptied(1);
             labelnamesize.lblsizefrm.applysize(100m, 150m);
             m.toolStripButton65.Visible = false;
             m.toolStripButton66.Visible = false;

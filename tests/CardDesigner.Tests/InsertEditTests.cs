@@ -15,15 +15,7 @@ namespace CardDesigner.Tests
     {
         private static MainForm OpenDesign(int page)
         {
-            MainForm m = MainForm.mainfrm != null && !MainForm.mainfrm.IsDisposed ? MainForm.mainfrm : new MainForm();
-            m.Show();
-            Application.DoEvents();
-            m.enableallcontrols();
-            for (int n = 1; n <= 4; n++)
-            {
-                m.pageof(n).Controls.Clear();
-            }
-            m.showpage(page);
+            MainForm m = TestWindow.Emptied(page);
             Application.DoEvents();
             return m;
         }

@@ -16,9 +16,7 @@ namespace CardDesigner.Tests
         [Fact]
         public void BlankCardTitleStaysWithinThePage()
         {
-            MainForm m = MainForm.mainfrm != null && !MainForm.mainfrm.IsDisposed ? MainForm.mainfrm : new MainForm();
-            m.Show();
-            Application.DoEvents();
+            MainForm m = TestWindow.Shown();
             // As the blank-card steps leave it: an 80 x 100 mm card, then backcolor's Next.
             labelnamesize.lblsizefrm.numericUpDown1.Value = 100m;
             labelnamesize.lblsizefrm.numericUpDown2.Value = 80m;

@@ -33,17 +33,10 @@ namespace CardDesigner.Tests
         // E-mail command opens it, pointed at the stand-in.
         private static RalsaLix.Mail.Mail OpenMail()
         {
-            MainForm m = MainForm.mainfrm != null && !MainForm.mainfrm.IsDisposed ? MainForm.mainfrm : new MainForm();
-            m.Show();
-            Application.DoEvents();
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "src", "ZenbeNor", "Templates")))
-            {
-                dir = Path.GetDirectoryName(dir);
-            }
+            MainForm m = TestWindow.Shown();
             Child1.child.tempflag = false;
             m.enableallcontrols();
-            m.DeserializeData2(Path.Combine(dir, "src", "ZenbeNor", "Templates", "Birthday Party.gtm"));
+            m.DeserializeData2(Path.Combine(TestWindow.Templates(), "Birthday Party.gtm"));
             Application.DoEvents();
             Directory.CreateDirectory(Application.StartupPath + "/dataset");
             RalsaLix.Mail.Mail mail = new RalsaLix.Mail.Mail();

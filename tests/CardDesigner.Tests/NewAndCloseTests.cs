@@ -43,21 +43,13 @@ namespace CardDesigner.Tests
 
         private static MainForm Main()
         {
-            MainForm m = MainForm.mainfrm != null && !MainForm.mainfrm.IsDisposed ? MainForm.mainfrm : new MainForm();
-            m.Show();
-            Application.DoEvents();
-            return m;
+            return TestWindow.Shown();
         }
 
         // The shipped templates, copied where the template step lists them; returns their folder.
         private static string ShippedTemplates()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "src", "ZenbeNor", "Templates")))
-            {
-                dir = Path.GetDirectoryName(dir);
-            }
-            dir = Path.Combine(dir, "src", "ZenbeNor", "Templates");
+            string dir = TestWindow.Templates();
             string target = Path.Combine(Application.StartupPath, "Templates");
             Directory.CreateDirectory(target);
             foreach (string f in Directory.GetFiles(dir, "*.gtm"))

@@ -17,15 +17,7 @@ namespace CardDesigner.Tests
     {
         private static MainForm Open()
         {
-            MainForm m = MainForm.mainfrm != null && !MainForm.mainfrm.IsDisposed ? MainForm.mainfrm : new MainForm();
-            m.Show();
-            Application.DoEvents();
-            m.enableallcontrols();
-            for (int n = 1; n <= 4; n++)
-            {
-                m.pageof(n).Controls.Clear();
-            }
-            m.showpage(1);
+            MainForm m = TestWindow.Emptied(1);
             labelnamesize.lblsizefrm.applysize(100m, 80m);
             Handler(m, "FullPercent_Click", EventArgs.Empty);
             return m;
@@ -178,13 +170,8 @@ namespace CardDesigner.Tests
         public void TemplateWizardLaysThePageOutWithTheRulersAtItsOrigin()
         {
             MainForm m = Open();
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "src", "ZenbeNor", "Templates")))
-            {
-                dir = Path.GetDirectoryName(dir);
-            }
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Templates"));
-            File.Copy(Path.Combine(dir, "src", "ZenbeNor", "Templates", "Birthday Party.gtm"), Path.Combine(Application.StartupPath, "Templates", "Birthday Party.gtm"), true);
+            File.Copy(Path.Combine(TestWindow.Templates(), "Birthday Party.gtm"), Path.Combine(Application.StartupPath, "Templates", "Birthday Party.gtm"), true);
             // No element selected: the property panel is closed.
             m.removepanel7();
             Templates.temp.radioButton1.Checked = true;

@@ -29,15 +29,7 @@ namespace CardDesigner.Tests
 
         private static MainForm Main()
         {
-            MainForm m = MainForm.mainfrm != null && !MainForm.mainfrm.IsDisposed ? MainForm.mainfrm : new MainForm();
-            m.Show();
-            Application.DoEvents();
-            m.enableallcontrols();
-            for (int n = 1; n <= 4; n++)
-            {
-                m.pageof(n).Controls.Clear();
-            }
-            m.showpage(1);
+            MainForm m = TestWindow.Emptied(1);
             return m;
         }
 
@@ -82,14 +74,9 @@ namespace CardDesigner.Tests
         public void SidesTheFoldAddsTakeTheCardsShape()
         {
             MainForm m = Main();
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "src", "ZenbeNor", "Templates")))
-            {
-                dir = Path.GetDirectoryName(dir);
-            }
             // A front-only design: its record holds no shape for the inside pages.
             Child1.child.tempflag = false;
-            m.DeserializeData2(Path.Combine(dir, "src", "ZenbeNor", "Templates", "Birthday Party.gtm"));
+            m.DeserializeData2(Path.Combine(TestWindow.Templates(), "Birthday Party.gtm"));
             Property.pro.radioButton1.Checked = true;
             Click(Property.pro, "button1");
             Assert.Equal(new[] { "Rectangle", "Rectangle" }, new[] { Child2.child2.gtshpe, Child3.child3.gtshpe });
