@@ -48,6 +48,12 @@ namespace ZenbeNor
 				// true once a file is loaded.
 				this._enable = false;
 				this.clearcontrols();
+				// A new design starts with nothing to undo or redo, as an opened one does.
+				for (int n = 1; n <= 4; n++)
+				{
+					this.undoof(n).Clear();
+					this.redoof(n).Clear();
+				}
 				this.enableControls();
 				// No page and no property panel are shown until the wizard makes the new design, as
 				// at the program's start.

@@ -668,6 +668,18 @@ namespace ZenbeNor
         }
 
         /// <summary>
+        /// An insert or a paste on the page in panel1 is a new step: what undo took back there can
+        /// no longer be replayed, as insertintolist has it for a property change.
+        /// </summary>
+        private void newstep()
+        {
+            if (pageno() == 0) return;
+            redoof(pageno()).Clear();
+            re.Enabled = false;
+            Redo.Enabled = false;
+        }
+
+        /// <summary>
         /// Before the first change of an element that has no record yet (one from an opened file),
         /// its present values are recorded so that undo can go back to them.
         /// </summary>

@@ -340,6 +340,7 @@ namespace ZenbeNor
         {
             // The item's Tag is the toolbox name that the pages' gettoolshape knows.
             string s = (string)((ToolStripItem)sender).Tag;
+            newstep();
             if (panel1.Controls.Contains(Child1.child)) Child1.child.gettoolshape(s);
             if (panel1.Controls.Contains(Child2.child2)) Child2.child2.gettoolshape(s);
             if (panel1.Controls.Contains(Child3.child3)) Child3.child3.gettoolshape(s);
@@ -357,6 +358,7 @@ namespace ZenbeNor
             try
             {
                 Image img = Image.FromFile(openFileDialog1.FileName);
+                newstep();
                 if (panel1.Controls.Contains(Child1.child)) Child1.child.getdesktopimg(img, openFileDialog1.FileName);
                 if (panel1.Controls.Contains(Child2.child2)) Child2.child2.getdesktopimg(img, openFileDialog1.FileName);
                 if (panel1.Controls.Contains(Child3.child3)) Child3.child3.getdesktopimg(img, openFileDialog1.FileName);
@@ -402,6 +404,7 @@ namespace ZenbeNor
         private void style_Click(object sender, EventArgs e)
         {
             Button b = (Button)sender;
+            newstep();
             if (panel1.Controls.Contains(Child1.child)) Child1.child.retwingfont(b.Text, false, styles, b.Font, "Styles");
             if (panel1.Controls.Contains(Child2.child2)) Child2.child2.retwingfont(b.Text, false, styles, b.Font, "Styles");
             if (panel1.Controls.Contains(Child3.child3)) Child3.child3.retwingfont(b.Text, false, styles, b.Font, "Styles");
@@ -411,6 +414,7 @@ namespace ZenbeNor
         private void InsertMessage_Click(object sender, EventArgs e)
         {
             string s = ((ToolStripItem)sender).Text;
+            newstep();
             if (panel1.Controls.Contains(Child1.child)) Child1.child.retmessagetemplate(s);
             if (panel1.Controls.Contains(Child2.child2)) Child2.child2.retmessagetemplate(s);
             if (panel1.Controls.Contains(Child3.child3)) Child3.child3.retmessagetemplate(s);

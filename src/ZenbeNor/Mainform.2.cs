@@ -518,6 +518,7 @@ namespace ZenbeNor
                             copypastecontrol.Name == "wordart" || copypastecontrol.Name == "sign" || copypastecontrol.Name == "barcode" ||
                             copypastecontrol.Name == "TextLabel" || copypastecontrol.Name == "UserControl_picbox" || copypastecontrol.Name == "line")
                         {
+                            newstep();
                             #region copy control from vitual board to canvas
                             // Any exception in this try, whether from reading the clipboard or
                             // from placing the control, sends the paste to the picture fallback

@@ -309,6 +309,32 @@ namespace CardDesigner.Tests
         }
 
         [Fact]
+        public void AnInsertOrAPasteAfterUndoLeavesNothingToRedo()
+        {
+            MainForm m = OpenBlankDesign();
+            Child1.child.gettoolshape("Rectangle");
+            UserControl2 c = Elements(Child1.child).Single();
+            Point at = c.Location;
+            Drag(c, 35, 25);
+            m.undofunction();
+            ((ToolStripItem)typeof(MainForm).GetField("ellipseToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m)).PerformClick();
+            Assert.Equal(2, Elements(Child1.child).Length);
+            Assert.False(m.Redo.Enabled);
+            m.redofunction();
+            Assert.Equal(at, c.Location);
+
+            Child1.child.click(c, left);
+            Child1.child.Copy.PerformClick();
+            Drag(c, 35, 25);
+            m.undofunction();
+            m.pastecon.PerformClick();
+            Assert.Equal(3, Elements(Child1.child).Length);
+            Assert.False(m.Redo.Enabled);
+            m.redofunction();
+            Assert.Equal(at, c.Location);
+        }
+
+        [Fact]
         public void ASecondCutRecordsNothing()
         {
             MainForm m = OpenBlankDesign();

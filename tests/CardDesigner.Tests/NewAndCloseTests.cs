@@ -190,16 +190,21 @@ namespace CardDesigner.Tests
         }
 
         [Fact]
-        public void CancelledNewLeavesNoPageShown()
+        public void CancelledNewLeavesNoPageShownAndNothingToUndoOrRedo()
         {
             MainForm m = Main();
             m.enableallcontrols();
             m.showpage(1);
+            Child1.child.gettoolshape("Text");
+            Child1.child.gettoolshape("Star");
+            m.undofunction();
             m.panel12.Controls.Add(m.panel7);
             m.Dirty = false;
             WhileShown(() => Invoke(m, "New_Click"), () => Invoke(newlabel.nwlblfrm, "button3_Click"));
             Assert.Equal(0, m.pageno());
             Assert.False(m.panel12.Controls.Contains(m.panel7));
+            Assert.Empty(Child1.child.temp);
+            Assert.Empty(m.undotemp);
         }
     }
 }
