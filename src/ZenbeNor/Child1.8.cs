@@ -259,6 +259,10 @@ namespace ZenbeNor
         /// <param name="e"></param>
         public void Child1MouseClick(object sender, MouseEventArgs e)
         {
+            // Mono hands the page a click outside its Region too (in a disc's hole, past a round
+            // card's edge); such a click is left to the work area, as on Windows.
+            if (Region != null && !Region.IsVisible(e.Location))
+                return;
             try
             {
                 // Taking focus lets this page receive the keyboard shortcuts that are turned on

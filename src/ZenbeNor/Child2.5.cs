@@ -482,6 +482,10 @@ namespace ZenbeNor
         /// </summary>
         private void Child2_MouseClick(object sender, MouseEventArgs e)
         {
+            // Mono hands the page a click outside its Region too (in a disc's hole, past a round
+            // card's edge); such a click is left to the work area, as on Windows.
+            if (Region != null && !Region.IsVisible(e.Location))
+                return;
             try
             {
                 Focus();

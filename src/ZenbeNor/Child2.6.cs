@@ -35,6 +35,11 @@ namespace ZenbeNor
                     try
                     {
                         p.DashStyle = chlddash;
+                        // libgdiplus turns a region made from a path into a 1-bit mask of at most
+                        // 262,144 bytes, also to intersect it with a paint as large as the page: a
+                        // card, or a page not yet shrunk to it, larger than that takes the card's
+                        // rectangle as Region and paints the work area around its shape itself.
+                        Region card = (Math.Max(Width, width1) + 32) * (Math.Max(Height, height2) + 1) > 262144 * 8 ? new Region(new Rectangle(0, 0, width1, height2)) : null;
                         if (gtshpe == "Rectangle")
                         {
                             path.AddRectangle(new Rectangle(0, 0, this.Width, this.Height));
@@ -47,16 +52,16 @@ namespace ZenbeNor
                             // RoundedRectangle.Create returns a new path with corner radius 15,
                             // replacing the empty path made above.
                             path = RoundedRectangle.Create(0, 0, this.width1, this.height2, 15);
-                            this.Region = new System.Drawing.Region(path);
+                            this.Region = card ?? new System.Drawing.Region(path);
                         }
                         if (gtshpe == "Ellipse")
                         {
                             path.AddEllipse(0, 0, this.width1, this.height2);
-                            this.Region = new Region(path);
+                            this.Region = card ?? new Region(path);
                         }
                         // Two ellipses go into one path. The default Alternate fill mode treats
-                        // the overlap as a hole, so the inner disc is cut out of both the region
-                        // and every later fill.
+                        // the overlap as a hole in every later fill; the region takes the inner
+                        // disc out by Child1.Disc, as libgdiplus fills the hole of a path's region.
                         if (gtshpe == "Standard Size (120 * 120)")
                         {
                             // The inner disc is placed at the card's centre minus mindisc1 and
@@ -65,7 +70,7 @@ namespace ZenbeNor
                             int y = height2 / 2 - mindisc1;
                             path.AddEllipse(x, y, mindisc2, mindisc2);
                             path.AddEllipse(0, 0, this.width1, this.height2);
-                            this.Region = new Region(path);
+                            this.Region = card ?? Child1.Disc(path, x, y, mindisc2);
                         }
                         if (gtshpe == "Mini Size (80 * 80)")
                         {
@@ -73,7 +78,12 @@ namespace ZenbeNor
                             int y = height2 / 2 - mindisc1;
                             path.AddEllipse(x, y, mindisc2, mindisc2);
                             path.AddEllipse(0, 0, this.width1, this.height2);
-                            this.Region = new Region(path);
+                            this.Region = card ?? Child1.Disc(path, x, y, mindisc2);
+                        }
+                        if (card != null)
+                        {
+                            e.Graphics.Clear(SystemColors.AppWorkspace);
+                            e.Graphics.FillPath(Brushes.White, path);
                         }
                         // Clipping to the shape path keeps the image, hatch and grid drawn below
                         // inside the card outline.

@@ -31,6 +31,11 @@ namespace ZenbeNor
                     try
                     {
                         borderpen.DashStyle = chlddash;
+                        // libgdiplus turns a region made from a path into a 1-bit mask of at most
+                        // 262,144 bytes, also to intersect it with a paint as large as the page: a
+                        // card, or a page not yet shrunk to it, larger than that takes the card's
+                        // rectangle as Region and paints the work area around its shape itself.
+                        Region card = (Math.Max(Width, width1) + 32) * (Math.Max(Height, height2) + 1) > 262144 * 8 ? new Region(new Rectangle(0, 0, width1, height2)) : null;
 
 
                         if (gtshpe == "Rectangle")
@@ -44,26 +49,26 @@ namespace ZenbeNor
                         if (gtshpe == "Rounded Rectangle")
                         {
                             path1 = RoundedRectangle.Create(0, 0, width1, height2, 15);
-                            this.Region = new Region(path1);
+                            this.Region = card ?? new Region(path1);
                         }
 
                         if (gtshpe == "Ellipse")
                         {
                             path1.AddEllipse(0, 0, width1, height2);
-                            this.Region = new Region(path1);
+                            this.Region = card ?? new Region(path1);
                         }
                         if (gtshpe == "Standard Size (120 * 120)")
                         {
 
                             // Standard and Mini sizes add a small centred disc and then the full
                             // ellipse to the same path. Under the default alternate fill mode the
-                            // overlap is left empty, so the region and every fill get a hole in
-                            // the middle.
+                            // overlap is left empty in every fill; the region takes the inner disc
+                            // out by Child1.Disc, as libgdiplus fills the hole of a path's region.
                             box1 = width1 / 2 - mindisc1;
                             bo1 = height2 / 2 - mindisc1;
                             path1.AddEllipse(box1, bo1, mindisc2, mindisc2);
                             path1.AddEllipse(0, 0, width1, height2);
-                            this.Region = new Region(path1);
+                            this.Region = card ?? Child1.Disc(path1, box1, bo1, mindisc2);
                         }
                         if (gtshpe == "Mini Size (80 * 80)")
                         {
@@ -71,7 +76,12 @@ namespace ZenbeNor
                             bo3 = height2 / 2 - mindisc1;
                             path1.AddEllipse(bo2, bo3, mindisc2, mindisc2);
                             path1.AddEllipse(0, 0, width1, height2);
-                            this.Region = new Region(path1);
+                            this.Region = card ?? Child1.Disc(path1, bo2, bo3, mindisc2);
+                        }
+                        if (card != null)
+                        {
+                            e.Graphics.Clear(SystemColors.AppWorkspace);
+                            e.Graphics.FillPath(Brushes.White, path1);
                         }
                         // Clipping to the card shape keeps the background, grid and watermark out
                         // of the corners that lie outside a rounded or elliptical card.

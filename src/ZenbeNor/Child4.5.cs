@@ -30,6 +30,11 @@ namespace ZenbeNor
                     try
                     {
                         pen.DashStyle = chlddash;
+                        // libgdiplus turns a region made from a path into a 1-bit mask of at most
+                        // 262,144 bytes, also to intersect it with a paint as large as the page: a
+                        // card, or a page not yet shrunk to it, larger than that takes the card's
+                        // rectangle as Region and paints the work area around its shape itself.
+                        Region card = (Math.Max(Width, width1) + 32) * (Math.Max(Height, height2) + 1) > 262144 * 8 ? new Region(new Rectangle(0, 0, width1, height2)) : null;
                         if (gtshpe == "Rectangle")
                         {
                             path.AddRectangle(new Rectangle(0, 0, width1, height2));
@@ -41,23 +46,24 @@ namespace ZenbeNor
                         if (gtshpe == "Rounded Rectangle")
                         {
                             path = RoundedRectangle.Create(0, 0, width1, height2, 15);
-                            Region = new Region(path);
+                            Region = card ?? new Region(path);
                         }
                         if (gtshpe == "Ellipse")
                         {
                             path.AddEllipse(0, 0, width1, height2);
-                            Region = new Region(path);
+                            Region = card ?? new Region(path);
                         }
                         // The disc shapes add a small centred ellipse inside the outer one. Under
-                        // the path's default alternate fill mode the overlap becomes a hole, so
-                        // both the Region and the fills leave the centre open.
+                        // the path's default alternate fill mode the overlap becomes a hole in the
+                        // fills; the Region takes the inner disc out by Child1.Disc, as libgdiplus
+                        // fills the hole of a path's region.
                         if (gtshpe == "Standard Size (120 * 120)")
                         {
                             var num = (width1 / 2) - mindisc1;
                             var num2 = (height2 / 2) - mindisc1;
                             path.AddEllipse(num, num2, mindisc2, mindisc2);
                             path.AddEllipse(0, 0, width1, height2);
-                            Region = new Region(path);
+                            Region = card ?? Child1.Disc(path, num, num2, mindisc2);
                         }
                         if (gtshpe == "Mini Size (80 * 80)")
                         {
@@ -65,7 +71,12 @@ namespace ZenbeNor
                             var num4 = (height2 / 2) - mindisc1;
                             path.AddEllipse(num3, num4, mindisc2, mindisc2);
                             path.AddEllipse(0, 0, width1, height2);
-                            Region = new Region(path);
+                            Region = card ?? Child1.Disc(path, num3, num4, mindisc2);
+                        }
+                        if (card != null)
+                        {
+                            e.Graphics.Clear(SystemColors.AppWorkspace);
+                            e.Graphics.FillPath(Brushes.White, path);
                         }
                         // All background, grid and watermark drawing that follows is clipped to
                         // the card outline chosen above. If gtshpe matches none of the shapes, the

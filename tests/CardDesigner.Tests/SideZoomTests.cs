@@ -238,24 +238,81 @@ namespace CardDesigner.Tests
             }
         }
 
+        // The colour the screen shows at a point of a page.
+        private static int Pixel(Control page, Point p)
+        {
+            using (Bitmap b = new Bitmap(1, 1))
+            {
+                using (Graphics g = Graphics.FromImage(b))
+                    g.CopyFromScreen(page.PointToScreen(p), Point.Empty, b.Size);
+                return b.GetPixel(0, 0).ToArgb();
+            }
+        }
+
         [Fact]
-        public void ALargeRectangleCardZoomsInAndOutWithItsPageDrawn()
+        public void ALargeCardOfEveryShapeZoomsInAndOutWithItsPageDrawn()
         {
             MainForm m = Open();
-            m.changeshape("Rectangle");
-            labelnamesize.lblsizefrm.applysize(150m, 160m);
-            Handler(m, "FullPercent_Click", EventArgs.Empty);
+            // The back of a quarter fold, whose zoom marks the page for a paint before it shrinks.
+            Properties(m, 100m, 80m, true, true);
+            m.showpage(4);
             List<string> messages = new List<string>();
             using (ExportPrintTests.AnswerDialogs(null, messages))
             {
-                foreach (string zoom in new[] { "250%", "100%" })
+                try
                 {
-                    m.tZoom.SelectedIndex = m.tZoom.Items.IndexOf(zoom);
-                    Child1.child.Refresh();
-                    Application.DoEvents();
+                    foreach (string shape in new[] { "Rectangle", "Rounded Rectangle", "Ellipse" })
+                    {
+                        m.changeshape(shape);
+                        labelnamesize.lblsizefrm.applysize(150m, 160m);
+                        Handler(m, "FullPercent_Click", EventArgs.Empty);
+                        foreach (string zoom in new[] { "250%", "100%" })
+                        {
+                            m.tZoom.SelectedIndex = m.tZoom.Items.IndexOf(zoom);
+                            Child4.child4.Refresh();
+                            Application.DoEvents();
+                            // The page's corner shows the card, as within it, or the work area past an ellipse's edge.
+                            Assert.Equal(shape != "Ellipse", Pixel(Child4.child4, new Point(30, 30)) == Pixel(Child4.child4, new Point(400, 400)));
+                        }
+                    }
+                }
+                finally
+                {
+                    m.changeshape("Rectangle");
+                    m.showpage(1);
                 }
             }
             Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void ADiscCardShowsTheWorkAreaThroughItsHoleOnEverySideAndTakesNoClickThere()
+        {
+            MainForm m = Open();
+            Properties(m, 100m, 80m, true, true);
+            try
+            {
+                PickShape("Standard Size (120 * 120)");
+                for (int n = 1; n <= 4; n++)
+                {
+                    m.showpage(n);
+                    Control page = m.pageof(n);
+                    page.Refresh();
+                    Application.DoEvents();
+                    // The hole shows the work area, not the card's ring around it.
+                    Point centre = new Point(page.Width / 2, page.Height / 2);
+                    Assert.NotEqual(Pixel(page, new Point(page.Width / 2, page.Height / 8)), Pixel(page, centre));
+                    // A right click there, as the page gets it.
+                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { new MouseEventArgs(MouseButtons.Right, 1, centre.X, centre.Y, 0) });
+                    Assert.False(Child1.child.contextMenuStrip2.Visible);
+                }
+            }
+            finally
+            {
+                Child1.child.contextMenuStrip2.Close();
+                m.changeshape("Rectangle");
+                m.showpage(1);
+            }
         }
 
         [Fact]
