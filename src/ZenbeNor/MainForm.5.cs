@@ -707,6 +707,18 @@ namespace ZenbeNor
             return found;
         }
 
+        /// <summary>Leaves no element selected on page n, as a delete or a cut does.</summary>
+        private void unselect(int n)
+        {
+            PickBox.picbox.Remove();
+            setsel(n, null);
+            disable();
+            Child1.child.controlflag = false;
+            Child2.child2.controlflag = false;
+            Child3.child3.controlflag = false;
+            Child4.child4.controlflag = false;
+        }
+
         /// <summary>
         /// Takes back the last record of the page in panel1: an added element goes, a removed one
         /// comes back, a change gets the element's previous values.
@@ -719,13 +731,7 @@ namespace ZenbeNor
             if (t.Count == 0) return;
             Classinputstore r = t[t.Count - 1];
             t.RemoveAt(t.Count - 1);
-            PickBox.picbox.Remove();
-            setsel(n, null);
-            disable();
-            Child1.child.controlflag = false;
-            Child2.child2.controlflag = false;
-            Child3.child3.controlflag = false;
-            Child4.child4.controlflag = false;
+            unselect(n);
             UserControl2 c = findcontrol(n, r.ID);
             if (r.flag == 4)
             {
@@ -766,13 +772,7 @@ namespace ZenbeNor
             if (t.Count == 0) return;
             Classinputstore r = t[t.Count - 1];
             t.RemoveAt(t.Count - 1);
-            PickBox.picbox.Remove();
-            setsel(n, null);
-            disable();
-            Child1.child.controlflag = false;
-            Child2.child2.controlflag = false;
-            Child3.child3.controlflag = false;
-            Child4.child4.controlflag = false;
+            unselect(n);
             UserControl2 c = findcontrol(n, r.ID);
             if (r.flag == 4)
             {
