@@ -28,6 +28,8 @@ namespace ZenbeNor {
         //Fit To Page_Child
         public void CenterDrawingArea(double i) {
             try {
+                // The page is placed, and the rulers laid out, in panel1 scrolled back to its origin.
+                MainForm.mainfrm.panel1.AutoScrollPosition = Point.Empty;
                 // Converts millimetres to pixels at 96 DPI, so wd1 and ht1 are in millimetres. For
                 // example, a 210 mm width at Zoom 1.0 gives 210 × 3.7795 ≈ 793.7, which becomes
                 // 794 px.

@@ -207,6 +207,8 @@ namespace ZenbeNor
         {
             try
             {
+                // The page is placed, and the rulers laid out, in panel1 scrolled back to its origin.
+                MainForm.mainfrm.panel1.AutoScrollPosition = Point.Empty;
                 // Pixels per millimetre at 96 DPI (96 / 25.4). Example: a 210 mm width at Zoom 1
                 // gives 210 × 3.7795 ≈ 794 px.
                 double c = 3.779527559055118;

@@ -201,6 +201,8 @@ namespace ZenbeNor
         {
             try
             {
+                // The page is placed, and the rulers laid out, in panel1 scrolled back to its origin.
+                MainForm.mainfrm.panel1.AutoScrollPosition = Point.Empty;
                 // Pixels per millimetre at 96 DPI (96 / 25.4). With wd1 = 100, ht1 = 150 and Zoom
                 // = 1, the canvas is 378 x 567 pixels.
                 Double pixel = 3.779527559055118;

@@ -228,6 +228,8 @@ namespace ZenbeNor
         {
             try
             {
+                // The page is placed, and the rulers laid out, in panel1 scrolled back to its origin.
+                MainForm.mainfrm.panel1.AutoScrollPosition = Point.Empty;
                 // Pixels per millimetre at 96 DPI (96 / 25.4), so wd1 and ht1 are page sizes in
                 // millimetres. For example, a 100 mm width at Zoom 1 gives 378 px.
                 double unit1 = 3.779527559055118;

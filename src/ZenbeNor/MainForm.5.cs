@@ -1523,6 +1523,9 @@ namespace ZenbeNor
         {
             width1 = w;
             height2 = h;
+            // panel1's scroll range, and the vertical ruler anchored to its bottom, follow the page as placed.
+            panel1.AutoScroll = false;
+            panel1.AutoScroll = true;
         }
 
         public void discsize(int d1, int d2)

@@ -315,6 +315,7 @@ namespace ZenbeNor
             }
             removepanel7();
             PickBox.picbox.removehandles();
+            panel1.AutoScrollPosition = Point.Empty;
             panel1.Controls.Remove(Child1.child);
             panel1.Controls.Remove(Child2.child2);
             panel1.Controls.Remove(Child3.child3);

@@ -316,6 +316,37 @@ namespace CardDesigner.Tests
         }
 
         [Fact]
+        public void AScrolledPageIsCentredAgainWithItsRulersOnASideSwitchOrAZoom()
+        {
+            MainForm m = Open();
+            Properties(m, 100m, 80m, true, true);
+            try
+            {
+                m.tZoom.SelectedIndex = m.tZoom.Items.IndexOf("250%");
+                Application.DoEvents();
+                int top = m.pageof(1).Top, height = m.hRuler2.Height;
+                foreach (string handler in new[] { "Back_Click", "ZoomIn_Click", "ZoomOut_Click", "Front_Click", "ZoomIn_Click", "ZoomOut_Click" })
+                {
+                    m.panel1.AutoScrollPosition = new Point(0, 300);
+                    Application.DoEvents();
+                    Handler(m, handler, EventArgs.Empty);
+                    Application.DoEvents();
+                    Control page = m.pageof(m.pageno());
+                    Assert.Equal(top, page.Top);
+                    Assert.Equal(20, m.hRuler2.Top);
+                    // The vertical ruler reaches no further than the page or the work area.
+                    Assert.True(m.hRuler2.Bottom <= Math.Max(page.Bottom, m.panel1.ClientSize.Height), handler + ": " + m.hRuler2.Height);
+                    Assert.True(m.tZoom.Text != "250%" || m.hRuler2.Height == height, handler + ": " + m.hRuler2.Height);
+                }
+            }
+            finally
+            {
+                m.showpage(1);
+                Handler(m, "FullPercent_Click", EventArgs.Empty);
+            }
+        }
+
+        [Fact]
         public void RaisedContrastTakesDarkBackgroundColoursToBlackNotRoundToBright()
         {
             Bitmap b = new Bitmap(2, 1);
