@@ -945,19 +945,15 @@ namespace RalsaLix.Mail
 
                                     if (second == 0)
                                     {
+                                        if (minite == 0 && hour > 0)
+                                        {
+                                            minite = 60;
+                                            hour = hour - 1;
+                                        }
                                         if (minite > 0)
                                         {
                                             second = 59;
                                             minite = minite - 1;
-                                        }
-                                    }
-                                    if (minite == 0)
-                                    {
-                                        if (hour > 0)
-                                        {
-                                            minite = 59;
-                                            hour = hour - 1;
-
                                         }
                                     }
 
@@ -1074,6 +1070,7 @@ namespace RalsaLix.Mail
                         {
                             MessageBox.Show("Image Create Faild", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             btnMailSetting.Focus();
+                            errorFound = true;
                             return;
 
                         }
