@@ -832,10 +832,10 @@ namespace ZenbeNor
                             // That is enough for the tracker, which only checks for emptiness.
                             control.text = "Table No " + tableno;
                             str13 = tableno;
-                            // These measurements use the value without the "Table No " prefix, so
-                            // checkBox1 fitting and wrapping are sized to the shorter string.
-                            num2 = graphics.MeasureString(tableno, control.textfont).Width;
-                            num3 = graphics.MeasureString(tableno, control.textfont).Height;
+                            // These measurements include the "Table No " prefix, so checkBox1
+                            // fitting and wrapping are sized to the displayed string.
+                            num2 = graphics.MeasureString(control.text, control.textfont).Width;
+                            num3 = graphics.MeasureString(control.text, control.textfont).Height;
                             if (birthdayinvite.brdyinvite.checkBox1.Checked)
                             {
                                 this.controlsize(control, Convert.ToInt32(num2), Convert.ToInt32(num3));
@@ -844,8 +844,8 @@ namespace ZenbeNor
                             {
                                 StringFormat format17 = new StringFormat();
                                 format17.Alignment = StringAlignment.Center;
-                                float num36 = graphics.MeasureString(tableno, control.textfont, new PointF(0f, 0f), format17).Width;
-                                float num37 = graphics.MeasureString(tableno, control.textfont, new Point(0, 0), format17).Height;
+                                float num36 = graphics.MeasureString(control.text, control.textfont, new PointF(0f, 0f), format17).Width;
+                                float num37 = graphics.MeasureString(control.text, control.textfont, new Point(0, 0), format17).Height;
                                 this.wraptext(control, num36, num37);
                                 format17.Dispose();
                             }
