@@ -887,10 +887,10 @@ namespace ZenbeNor
                             {
                                 uc2.text = "Table No " + tableno;
                                 tablenotr = tableno;
-                                // The measurement uses tableno as typed, not the displayed text
-                                // with the "Table No " prefix.
-                                sw1 = grp.MeasureString(tableno, uc2.textfont).Width;
-                                sh1 = grp.MeasureString(tableno, uc2.textfont).Height;
+                                // The measurement uses the displayed text, with the "Table No "
+                                // prefix.
+                                sw1 = grp.MeasureString(uc2.text, uc2.textfont).Width;
+                                sh1 = grp.MeasureString(uc2.text, uc2.textfont).Height;
                                 #region "change_resize"
 
                                 if (birthdayinvite.brdyinvite.checkBox1.Checked)
@@ -904,8 +904,8 @@ namespace ZenbeNor
                                     StringFormat stringFormat = new StringFormat();
 
                                     stringFormat.Alignment = System.Drawing.StringAlignment.Center;
-                                    float sw = grp.MeasureString(tableno, uc2.textfont, new System.Drawing.PointF(0, 0), stringFormat).Width;
-                                    float sh = grp.MeasureString(tableno, uc2.textfont, new System.Drawing.Point(0, 0), stringFormat).Height;
+                                    float sw = grp.MeasureString(uc2.text, uc2.textfont, new System.Drawing.PointF(0, 0), stringFormat).Width;
+                                    float sh = grp.MeasureString(uc2.text, uc2.textfont, new System.Drawing.Point(0, 0), stringFormat).Height;
                                     wraptext(uc2, sw, sh);
                                     stringFormat.Dispose();
 
