@@ -672,9 +672,9 @@ namespace ZenbeNor
                 wingfont1 = f1;
                 retshape = st;
                 Wingdingsfont wing = new Wingdingsfont(wingfont, wingfonttype);
-                // The ID here is the panel's hash code, not the glyph control's, so every glyph
-                // added through this method gets the same ID.
-                id = this.GetHashCode();
+                // The ID is the glyph control's hash code, which the undo record uses to find this
+                // control again.
+                id = wing.GetHashCode();
                 wing.ID = id;
                 wing.Location = new Point(width1 / 5, height2 / 5);              
                 wing.transparency = 255;
