@@ -52,9 +52,8 @@ namespace ZenbeNor
                     b.barsize = new System.Drawing.Size(Convert.ToInt32(80), Convert.ToInt32(50));
                     b._bardata = dataset.datasetfrm.dataTable1;
                     b._bordercheck = true;
-                    // The ID comes from this canvas's hash code, not the barcode's. Every barcode
-                    // placed on the same canvas therefore gets the same ID.
-                    id =this.GetHashCode();
+                    // The ID comes from the barcode's own hash code, as with the other elements.
+                    id =b.GetHashCode();
                     b.ID = id;
                     int Flag = 1;
                     // The barcode takes its image from a picture box on the main form, so that box
@@ -510,9 +509,8 @@ namespace ZenbeNor
                if (retshape == "Signature")
                 {
                     sign sign=new sign();
-                    // As with the barcode, the ID is the canvas's hash code, so every signature on
-                    // this canvas shares one ID, and it also matches the barcode ID.
-                    id = this.GetHashCode();
+                    // As with the barcode, the ID is the signature's own hash code.
+                    id = sign.GetHashCode();
                     sign.ID = id;
                     int Flag = 1;
                     sign.shadowcheck=false;
