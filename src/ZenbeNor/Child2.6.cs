@@ -9,6 +9,8 @@ namespace ZenbeNor
 {
     public partial class Child2 : System.Windows.Forms.Panel
     {
+        private string painterror;
+
         /// <summary>
         /// Paints the whole card in a fixed order: card shape and background, grid, watermark,
         /// fit-to-screen zoom, then every child element in sorted order, then the card border last
@@ -371,13 +373,18 @@ namespace ZenbeNor
                         // The main form is marked dirty on every successful background paint, not
                         // only after an edit.
                         MainForm.mainfrm.dirty = true;
+                        painterror = null;
                     }
 
                     catch (Exception et)
                     {
                         // Only errors from the background, grid and zoom steps reach the user. The
                         // element drawing below has its own empty catches.
-                        MessageBox.Show(this, et.Message + ".", System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        if (et.Message != painterror)
+                        {
+                            painterror = et.Message;
+                            MessageBox.Show(this, et.Message + ".", System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
                     }
                 }
                 else
@@ -735,8 +742,8 @@ namespace ZenbeNor
                                         pict.Region.Dispose();
                                         pict.Region = null;
                                     }
-                                    // path2 builds up across these calls. Each FillPath covers
-                                    // every string added so far, not only the last one.
+                                    // path2 builds up across the first calls. Each FillPath covers
+                                    // every string added so far, until path2 is reset for the last one.
                                     path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
                                     g.FillPath(radgrad, path2);
                                     path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, Rect1, sf);
@@ -745,6 +752,7 @@ namespace ZenbeNor
                                         g.DrawPath(ptool, path2);
                                     }
                                     g.FillPath(radgrad1, path2);
+                                    path2.Reset();
                                     path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
                                     g.FillPath(radgrad, path2);
                                 }
@@ -792,6 +800,7 @@ namespace ZenbeNor
                                         g.DrawPath(ptool, path2);
                                     }
                                     g.FillPath(hb1, path2);
+                                    path2.Reset();
                                     path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
                                     g.FillPath(hb, path2);
                                 }
@@ -837,6 +846,7 @@ namespace ZenbeNor
                                         g.DrawPath(ptool, path2);
                                     }
                                     g.FillPath(radgrad1, path2);
+                                    path2.Reset();
                                     path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
                                     g.FillPath(radgrad, path2);
                                 }
@@ -887,6 +897,7 @@ namespace ZenbeNor
                                         g.DrawPath(ptool, path2);
                                     }
                                     g.FillPath(radgrad1, path2);
+                                    path2.Reset();
                                     path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
 
                                     g.FillPath(hb, path2);
