@@ -923,11 +923,10 @@ namespace ZenbeNor
                                 // st3 keeps the raw input, without the prefix, only so the step
                                 // after the loop can tell that this field has been placed.
                                 st3 = tableno;
-                                // This measures the raw tableno, not the prefixed text shown in
-                                // the box.
-                                SizeF s = g.MeasureString(tableno, l.textfont);
+                                // This measures the prefixed text shown in the box.
+                                SizeF s = g.MeasureString(l.text, l.textfont);
                                 w = s.Width;
-                                s = g.MeasureString(tableno, l.textfont);
+                                s = g.MeasureString(l.text, l.textfont);
                                 v = s.Height;
                                 if (birthdayinvite.brdyinvite.checkBox1.Checked == true)
                                 {
@@ -942,9 +941,9 @@ namespace ZenbeNor
                                     StringFormat st = new StringFormat();
                                     st.Alignment = StringAlignment.Center;
 
-                                    SizeF ss = g.MeasureString(tableno, l.textfont, new PointF(0, 0), st);
+                                    SizeF ss = g.MeasureString(l.text, l.textfont, new PointF(0, 0), st);
                                     float w2 = ss.Width;
-                                    ss = g.MeasureString(tableno, l.textfont, new Point(0, 0), st);
+                                    ss = g.MeasureString(l.text, l.textfont, new Point(0, 0), st);
                                     float h2 = ss.Height;
                                     wraptext(l, w2, h2);
 
