@@ -765,11 +765,11 @@ namespace ZenbeNor
                             {
                                 u.text = "Table No " + tableno;
                                 tnot = tableno;
-                                // Sizing and wrapping here measure the raw tableno, not the
-                                // prefixed text shown in the box.
-                                SizeF s1 = gr.MeasureString(tableno, u.textfont);
+                                // Sizing and wrapping here measure the prefixed text shown in
+                                // the box.
+                                SizeF s1 = gr.MeasureString(u.text, u.textfont);
                                 float fi2 = s1.Width;
-                                SizeF s = gr.MeasureString(tableno, u.textfont);
+                                SizeF s = gr.MeasureString(u.text, u.textfont);
                                 float fi3 = s.Height;
                                 if (birthdayinvite.brdyinvite.checkBox1.Checked == true)
                                 {
@@ -779,9 +779,9 @@ namespace ZenbeNor
                                 {
                                     StringFormat sf5 = new StringFormat();
                                     sf5.Alignment = StringAlignment.Center;
-                                    SizeF s4 = gr.MeasureString(tableno, u.textfont, new PointF(0, 0), sf5);
+                                    SizeF s4 = gr.MeasureString(u.text, u.textfont, new PointF(0, 0), sf5);
                                     float fi3f = s4.Width;
-                                    SizeF s2 = gr.MeasureString(tableno, u.textfont, new Point(0, 0), sf5);
+                                    SizeF s2 = gr.MeasureString(u.text, u.textfont, new Point(0, 0), sf5);
                                     float fio2 = s2.Height;
                                     wraptext(u, fi3f, fio2);
                                     sf5.Dispose();
