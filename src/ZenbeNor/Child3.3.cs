@@ -667,7 +667,7 @@ namespace ZenbeNor
             try
             {
                 Wingdingsfont wingdingsfont = new Wingdingsfont(wingfont, wingfonttype);
-                id = GetHashCode();
+                id = wingdingsfont.GetHashCode();
                 wingdingsfont.ID = id;
                 wingdingsfont.Location = new Point(width1 / 5, height2 / 5);
                 wingdingsfont.transparency = byte.MaxValue;
