@@ -11,6 +11,7 @@ namespace ZenbeNor
 {
     public partial class Child3 : Control
     {
+        private string painterror;
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -429,6 +430,7 @@ namespace ZenbeNor
 
                         // Every paint marks the document as changed.
                         MainForm.mainfrm.dirty = true;
+                        painterror = null;
 
                     }
                     catch (Exception ex)
@@ -436,7 +438,11 @@ namespace ZenbeNor
                         // Errors in drawing the card are shown to the user, while errors in single
                         // elements below are ignored so that one bad element does not stop the
                         // rest.
-                        System.Windows.Forms.MessageBox.Show(this, ex.Message + ".", System.Windows.Forms.Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                        if (ex.Message != painterror)
+                        {
+                            painterror = ex.Message;
+                            System.Windows.Forms.MessageBox.Show(this, ex.Message + ".", System.Windows.Forms.Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                        }
                     }
                 }
                 else if (graphicstatus)
@@ -879,8 +885,9 @@ namespace ZenbeNor
 
                                 // A shadowed symbol is drawn in layers. First the symbol is
                                 // filled, then the shadow outline is added to the same path and
-                                // filled with the shadow colour, and then the symbol is added and
-                                // filled again so it stays on top of its shadow.
+                                // filled with the shadow colour, and then the path is cleared and
+                                // the symbol is added and filled again so it stays on top of its
+                                // shadow.
                                 if (c.shadowcheck == true)
                                 {
                                     path.Reset();
@@ -903,6 +910,7 @@ namespace ZenbeNor
                                     }
 
                                     formGraphics.FillPath(endGreenBrush, path);
+                                    path.Reset();
 
 
                                     path.AddString(c.Wingfonttext, font2RectangleF.FontFamily, (int)font2RectangleF.Style, (int)font2RectangleF.Size, nwrec, stringFormat);
@@ -972,6 +980,7 @@ namespace ZenbeNor
 
                                     }
                                     formGraphics.FillPath(hBrushsh, path);
+                                    path.Reset();
 
 
                                     path.AddString(c.Wingfonttext, font2RectangleF.FontFamily, (int)font2RectangleF.Style, (int)font2RectangleF.Size, nwrec, stringFormat);
@@ -1103,6 +1112,7 @@ namespace ZenbeNor
 
                                     }
                                     formGraphics.FillPath(lgbrushsh, path);
+                                    path.Reset();
 
 
                                     path.AddString(c.Wingfonttext, font2RectangleF.FontFamily, (int)font2RectangleF.Style, (int)font2RectangleF.Size, nwrec, stringFormat);
