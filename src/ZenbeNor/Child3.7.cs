@@ -174,7 +174,7 @@ namespace ZenbeNor
                     this.style = HatchStyle.SmallCheckerBoard;
                     break;
                 case "LargeCheckerBoard":
-                    this.style = HatchStyle.DashedVertical;
+                    this.style = HatchStyle.LargeCheckerBoard;
                     break;
                 case "OutlinedDiamond":
                     this.style = HatchStyle.OutlinedDiamond;
