@@ -837,8 +837,8 @@ namespace ZenbeNor
                 wingfont1 = f1;
                 retshape = st;
                 Wingdingsfont temp41 = new Wingdingsfont(wingfont, wingfonttype);
-                // This ID is the panel's hash code, so every symbol added here gets the same ID.
-                id = this.GetHashCode();
+                // The symbol's own hash code becomes its ID, like the other added controls.
+                id = temp41.GetHashCode();
                 temp41.ID = id;
                 temp41.Location = new Point((width1 / 5), (height2 / 5));
                 // The symbol is resized before the font is chosen, because the font size comes
