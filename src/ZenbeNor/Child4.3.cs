@@ -53,7 +53,7 @@ namespace ZenbeNor
                         b.barsize = new Size(Convert.ToInt32(80),Convert.ToInt32(50));
                         b._bardata = dataset.datasetfrm.dataTable1;
                         b._bordercheck = true;
-                        id = this.GetHashCode();
+                        id = b.GetHashCode();
                         b.ID = id;
                         int iuc = 1;
                         // The barcode takes its image from a picture box on the main form, so that
@@ -490,7 +490,7 @@ namespace ZenbeNor
                     }
                     if (retshape == "Signature") {
                         sign sg = new sign();
-                        id = this.GetHashCode();
+                        id = sg.GetHashCode();
                         sg.ID = id;
                         int iuc = 1;
                         sg.shadowcheck = false;
