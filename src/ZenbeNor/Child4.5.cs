@@ -848,6 +848,7 @@ namespace ZenbeNor
                                         graphics.DrawPath(pen4, graphicsPath);
                                     }
                                     graphics.FillPath(brush9, graphicsPath);
+                                    graphicsPath.Reset();
                                     graphicsPath.AddString(userControl2.Wingfonttext, font.FontFamily, (int)font.Style,
                                         (int)font.Size, nwrec, stringFormat);
                                     graphics.FillPath(brush8, graphicsPath);
