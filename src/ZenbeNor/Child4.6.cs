@@ -200,7 +200,7 @@ namespace ZenbeNor
                     style = System.Drawing.Drawing2D.HatchStyle.SmallCheckerBoard;
                     break;
                 case "LargeCheckerBoard":
-                    style = System.Drawing.Drawing2D.HatchStyle.DashedVertical;
+                    style = System.Drawing.Drawing2D.HatchStyle.LargeCheckerBoard;
                     break;
                 case "OutlinedDiamond":
                     style = System.Drawing.Drawing2D.HatchStyle.OutlinedDiamond;
