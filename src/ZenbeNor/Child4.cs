@@ -654,11 +654,10 @@ namespace ZenbeNor
                             {
                                 userControl21.text = string.Concat("Table No ", tableno);
                                 str13 = tableno;
-                                // Sizing here measures the raw value, without the "Table No "
-                                // prefix. As a result, the fitted width is narrower than the text
-                                // actually shown.
-                                float width8 = (stringRectangle1.MeasureString(tableno, userControl21.textfont)).Width;
-                                float height30 = (stringRectangle1.MeasureString(tableno, userControl21.textfont)).Height;
+                                // Sizing here measures the shown text, including the "Table No "
+                                // prefix.
+                                float width8 = (stringRectangle1.MeasureString(userControl21.text, userControl21.textfont)).Width;
+                                float height30 = (stringRectangle1.MeasureString(userControl21.text, userControl21.textfont)).Height;
                                 if (birthdayinvite.brdyinvite.checkBox1.Checked)
                                 {
                                     this.controlsize(userControl21, Convert.ToInt32(width8), Convert.ToInt32(height30));
@@ -669,8 +668,8 @@ namespace ZenbeNor
                                     {
                                         Alignment = StringAlignment.Center
                                     };
-                                    float single18 = (stringRectangle1.MeasureString(tableno, userControl21.textfont, new PointF(0f, 0f), stringFormat14)).Width;
-                                    float height31 = (stringRectangle1.MeasureString(tableno, userControl21.textfont, new Point(0, 0), stringFormat14)).Height;
+                                    float single18 = (stringRectangle1.MeasureString(userControl21.text, userControl21.textfont, new PointF(0f, 0f), stringFormat14)).Width;
+                                    float height31 = (stringRectangle1.MeasureString(userControl21.text, userControl21.textfont, new Point(0, 0), stringFormat14)).Height;
                                     this.wraptext(userControl21, single18, height31);
                                     stringFormat14.Dispose();
                                 }
