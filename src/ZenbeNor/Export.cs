@@ -99,6 +99,7 @@ namespace ZenbeNor
 
                     string str = save.FileName;                           
                     Bitmap bmp1 = null;
+                    bool exported = true;
 
                     // The bitmap covers one panel per face in the layout. Only button 64 visible
                     // gives one panel. Buttons 64 and 67 give two panels, stacked vertically for
@@ -452,12 +453,14 @@ namespace ZenbeNor
                         catch (Exception ex)
                         {
                             MessageBox.Show(ex.Message.ToString(), "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            exported = false;
                         }
 
                     }
-                    // This message is reached after either branch, including when the PDF branch
-                    // has shown its own error.
-                    MessageBox.Show("Card has exported successfully.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    // This message is shown after either branch, unless the PDF branch has shown
+                    // its own error.
+                    if (exported)
+                        MessageBox.Show("Card has exported successfully.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     bmp1.Dispose();
                     g.Dispose();
                     e1.Graphics.Dispose();
