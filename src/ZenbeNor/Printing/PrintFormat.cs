@@ -114,8 +114,8 @@ namespace ZenbeNor.Printing
                 {
                     return new System.Drawing.RectangleF((float)(PageSettings.Margins.Left * 0.254),
                         (float)(0.254 * PageSettings.Margins.Top),
-                        (float)(0.254 * (PageSettings.PaperSize.Width - (PageSettings.Margins.Top + PageSettings.Margins.Bottom))),
-                        (float)((0.254 * (PageSettings.PaperSize.Height - (PageSettings.Margins.Left + PageSettings.Margins.Right)))));
+                        (float)(0.254 * (PageSettings.PaperSize.Height - (PageSettings.Margins.Left + PageSettings.Margins.Right))),
+                        (float)((0.254 * (PageSettings.PaperSize.Width - (PageSettings.Margins.Top + PageSettings.Margins.Bottom)))));
                 }
             }
         }
@@ -142,6 +142,7 @@ namespace ZenbeNor.Printing
             }
             catch
             {
+                throw;
             }
         }
 
