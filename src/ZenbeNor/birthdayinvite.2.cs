@@ -635,10 +635,23 @@ namespace ZenbeNor
                             }
                         }
 
-                        // When neither line contains "D/o" the label is removed, even if fm or fm2
-                        // has other text.
+                        // When neither line contains "D/o" the label shows a non-empty line
+                        // without "S/o", as the add step below treats it, and is removed otherwise.
                         if (!fm.Contains("D/o") && !fm2.Contains("D/o")) {
-                            removelist.Add(c);
+                            if (fm != "" && !fm.Contains("S/o"))
+                            {
+                                filllabel(c, fm, gr, txtfont, color);
+                                fmd = fm;
+                            }
+                            else if (fm2 != "" && !fm2.Contains("S/o"))
+                            {
+                                filllabel(c, fm2, gr, txtfont, color);
+                                fmd = fm2;
+                            }
+                            else
+                            {
+                                removelist.Add(c);
+                            }
                         }
                     }
 
@@ -783,8 +796,8 @@ namespace ZenbeNor
                                 c.text = "Table No "+tableno;
                                 tableno1 = tableno;
 
-                                float width = gr.MeasureString(tableno, c.textfont).Width;
-                                float height = gr.MeasureString(tableno, c.textfont).Height;
+                                float width = gr.MeasureString(c.text, c.textfont).Width;
+                                float height = gr.MeasureString(c.text, c.textfont).Height;
                                 if (brdyinvite.checkBox1.Checked)
                                 {
 
@@ -794,8 +807,8 @@ namespace ZenbeNor
                                 {
                                     StringFormat sf = new StringFormat();
                                     sf.Alignment = StringAlignment.Center;
-                                    float width1 = gr.MeasureString(tableno, c.textfont, new PointF(0, 0), sf).Width;
-                                    float height1 = gr.MeasureString(tableno, c.textfont, new Point(0, 0), sf).Height;
+                                    float width1 = gr.MeasureString(c.text, c.textfont, new PointF(0, 0), sf).Width;
+                                    float height1 = gr.MeasureString(c.text, c.textfont, new Point(0, 0), sf).Height;
                                     wraptext(c, width1, height1);
                                     sf.Dispose();
                                 }
@@ -905,10 +918,25 @@ namespace ZenbeNor
                                 removelist.Add(c);
                             }
                         }
-                        // Without braces only the Add is conditional. With neither line holding
-                        // "Grand D/o" the label is removed.
+                        // With neither line holding "Grand D/o" the label shows a non-empty line
+                        // without "Grand S/o", as the add step treats it, and is removed otherwise.
                         if(!gfgm.Contains("Grand D/o") && !gfgm2.Contains("Grand D/o"))
-                        removelist.Add(c);
+                        {
+                            if (gfgm != "" && !gfgm.Contains("Grand S/o"))
+                            {
+                                filllabel(c, gfgm, gr, txtfont, color);
+                                gfmd = gfgm;
+                            }
+                            else if (gfgm2 != "" && !gfgm2.Contains("Grand S/o"))
+                            {
+                                filllabel(c, gfgm2, gr, txtfont, color);
+                                gfmd = gfgm2;
+                            }
+                            else
+                            {
+                                removelist.Add(c);
+                            }
+                        }
                     }
 
                     if (c.identification == "gfms")
@@ -1179,6 +1207,35 @@ namespace ZenbeNor
                 ob.identification = "gfmd";
                 ob.Location = new Point(panel11.Width / 2 - 30, 110);
                 adddetails(ob, gfgm2, fonsize, txtfont, color);
+            }
+        }
+
+        private void filllabel(UserControl2 c, string value, Graphics gr, Font txtfont, Color color)
+        {
+            c.text = value;
+            SizeF size = gr.MeasureString(value, c.textfont);
+            if (brdyinvite.checkBox1.Checked)
+            {
+                controlsize(c, Convert.ToInt32(size.Width), Convert.ToInt32(size.Height));
+            }
+            if (c.txtautochk)
+            {
+                StringFormat sf = new StringFormat();
+                sf.Alignment = StringAlignment.Center;
+                SizeF size1 = gr.MeasureString(value, c.textfont, new PointF(0, 0), sf);
+                wraptext(c, size1.Width, size1.Height);
+                sf.Dispose();
+            }
+            if (Setting.set.textBox1.Text != "")
+            {
+                c.tfont = txtfont;
+                c.duptxtfont = txtfont;
+                resizecontrol(c);
+            }
+            if (brdyinvite.colorchange)
+            {
+                c.fcolor1 = color;
+                c.fcolor2 = color;
             }
         }
     }
