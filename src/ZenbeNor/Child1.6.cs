@@ -71,10 +71,8 @@ namespace ZenbeNor
 
                     bar._bordercheck = true;
                     
-                    // This ID comes from this panel's hash code, not from the barcode's. So every
-                    // barcode added to the same panel gets the same ID. The Signature branch does
-                    // the same, while all other shapes take the hash code of the new item itself.
-                    id = this.GetHashCode();
+                    // This ID comes from the barcode's own hash code, as with all other shapes.
+                    id = bar.GetHashCode();
                     bar.ID = id;
 
                    
@@ -817,12 +815,12 @@ namespace ZenbeNor
                 }
 
                 sign d;
-                // Signature takes its ID from this panel's hash code, like Barcode. It is the only
+                // Signature takes its ID from its own hash code, like Barcode. It is the only
                 // branch that does not set Location before wiring the pick box.
                 if (retshape == "Signature")
                 {
                     d = new sign();
-                    id = this.GetHashCode();
+                    id = d.GetHashCode();
                     d.ID = id;
 
 

@@ -60,9 +60,8 @@ namespace ZenbeNor
                     obj1.barsize = new System.Drawing.Size(Convert.ToInt32(80), Convert.ToInt32(50));
                     obj1._bardata = dataset.datasetfrm.dataTable1;
                     obj1._bordercheck = true;
-                    // The barcode ID comes from this canvas's hash code, not from obj1's hash
-                    // code.
-                    id = this.GetHashCode();
+                    // The barcode ID comes from obj1's own hash code.
+                    id = obj1.GetHashCode();
                     obj1.ID = id;
                     // The value 1 is passed into the snapshot's tab slot. It is separate from the
                     // control's TabIndex, which is recorded as its own last argument.
@@ -540,8 +539,8 @@ namespace ZenbeNor
                 {
                     sign obj14 = new sign();
                     
-                    // The signature ID also comes from this canvas's hash code, not from obj14's.
-                    id = this.GetHashCode();
+                    // The signature ID also comes from its own hash code.
+                    id = obj14.GetHashCode();
                     obj14.ID = id;
                     int tab = 1;
                     obj14.shadowcheck = false;
