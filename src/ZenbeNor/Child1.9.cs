@@ -746,8 +746,8 @@ namespace ZenbeNor
                                         pict.Region.Dispose();
                                         pict.Region = null;
                                     }
-                                    // path2 builds up across these calls. Each FillPath covers
-                                    // every string added so far, not only the last one.
+                                    // path2 builds up across the first calls. Each FillPath covers
+                                    // every string added so far, until path2 is reset for the last one.
                                     path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
                                     g.FillPath(radgrad, path2);
                                     path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, Rect1, sf);
@@ -756,6 +756,7 @@ namespace ZenbeNor
                                         g.DrawPath(ptool, path2);
                                     }
                                     g.FillPath(radgrad1, path2);
+                                    path2.Reset();
                                     path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
                                     g.FillPath(radgrad, path2);
                                 }
@@ -803,6 +804,7 @@ namespace ZenbeNor
                                         g.DrawPath(ptool, path2);
                                     }
                                     g.FillPath(hb1, path2);
+                                    path2.Reset();
                                     path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
                                     g.FillPath(hb, path2);
                                 }
@@ -848,6 +850,7 @@ namespace ZenbeNor
                                         g.DrawPath(ptool, path2);
                                     }
                                     g.FillPath(radgrad1, path2);
+                                    path2.Reset();
                                     path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
                                     g.FillPath(radgrad, path2);
                                 }
@@ -898,6 +901,7 @@ namespace ZenbeNor
                                         g.DrawPath(ptool, path2);
                                     }
                                     g.FillPath(radgrad1, path2);
+                                    path2.Reset();
                                     path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
 
                                     g.FillPath(hb, path2);

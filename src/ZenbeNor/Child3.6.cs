@@ -1050,6 +1050,7 @@ namespace ZenbeNor
                                     formGraphics.FillPath(lgbrushsh, path);
 
 
+                                    path.Reset();
                                     path.AddString(c.Wingfonttext, font2RectangleF.FontFamily, (int)font2RectangleF.Style, (int)font2RectangleF.Size, nwrec, stringFormat);
                                     formGraphics.FillPath(lgbrushsh1, path);
 

@@ -900,6 +900,7 @@ namespace ZenbeNor
                                         graphics.DrawPath(pen4, graphicsPath);
                                     }
                                     graphics.FillPath(brush11, graphicsPath);
+                                    graphicsPath.Reset();
                                     graphicsPath.AddString(userControl2.Wingfonttext, font.FontFamily, (int)font.Style,
                                         (int)font.Size, nwrec, stringFormat);
                                     graphics.FillPath(brush10, graphicsPath);
@@ -951,6 +952,7 @@ namespace ZenbeNor
                                         graphics.DrawPath(pen4, graphicsPath);
                                     }
                                     graphics.FillPath(brush13, graphicsPath);
+                                    graphicsPath.Reset();
                                     graphicsPath.AddString(userControl2.Wingfonttext, font.FontFamily, (int)font.Style,
                                         (int)font.Size, nwrec, stringFormat);
                                     graphics.FillPath(brush12, graphicsPath);
@@ -1004,6 +1006,7 @@ namespace ZenbeNor
                                         graphics.DrawPath(pen4, graphicsPath);
                                     }
                                     graphics.FillPath(brush15, graphicsPath);
+                                    graphicsPath.Reset();
                                     graphicsPath.AddString(userControl2.Wingfonttext, font.FontFamily, (int)font.Style,
                                         (int)font.Size, nwrec, stringFormat);
                                     graphics.FillPath(brush14, graphicsPath);

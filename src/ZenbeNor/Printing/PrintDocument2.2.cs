@@ -741,6 +741,7 @@ namespace ZenbeNor.Printing
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, shdowug, sf);
                                         if (con.toolbordercheck) e.Graphics.DrawPath(br, tpath);
                                         e.Graphics.FillPath(shadw, tpath);
+                                        tpath.Reset();
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, nwrec, sf);
                                         e.Graphics.FillPath(lb, tpath);
                                     }
@@ -777,6 +778,7 @@ namespace ZenbeNor.Printing
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, shdowug, sf);
                                         if (con.toolbordercheck) e.Graphics.DrawPath(br, tpath);
                                         e.Graphics.FillPath(shadt, tpath);
+                                        tpath.Reset();
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, nwrec, sf);
                                         e.Graphics.FillPath(horizontalBrush, tpath);
                                     }
@@ -812,6 +814,7 @@ namespace ZenbeNor.Printing
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, shdowug, sf);
                                         if (con.toolbordercheck) e.Graphics.DrawPath(br, tpath);
                                         e.Graphics.FillPath(shadn, tpath);
+                                        tpath.Reset();
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, nwrec, sf);
                                         e.Graphics.FillPath(lb, tpath);
                                     }
@@ -848,6 +851,7 @@ namespace ZenbeNor.Printing
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, shdowug, sf);
                                         if (con.toolbordercheck) e.Graphics.DrawPath(br, tpath);
                                         e.Graphics.FillPath(shdwsolid, tpath);
+                                        tpath.Reset();
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, nwrec, sf);
                                         e.Graphics.FillPath(txt, tpath);
                                     }
@@ -1884,6 +1888,7 @@ namespace ZenbeNor.Printing
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, shdowug, sf);
                                         if (con.toolbordercheck) e.Graphics.DrawPath(br, tpath);
                                         e.Graphics.FillPath(shadw, tpath);
+                                        tpath.Reset();
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, nwrec, sf);
                                         e.Graphics.FillPath(lb, tpath);
                                     }
@@ -1920,6 +1925,7 @@ namespace ZenbeNor.Printing
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, shdowug, sf);
                                         if (con.toolbordercheck) e.Graphics.DrawPath(br, tpath);
                                         e.Graphics.FillPath(shadt, tpath);
+                                        tpath.Reset();
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, nwrec, sf);
                                         e.Graphics.FillPath(horizontalBrush, tpath);
                                     }
@@ -1955,6 +1961,7 @@ namespace ZenbeNor.Printing
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, shdowug, sf);
                                         if (con.toolbordercheck) e.Graphics.DrawPath(br, tpath);
                                         e.Graphics.FillPath(shadn, tpath);
+                                        tpath.Reset();
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, nwrec, sf);
                                         e.Graphics.FillPath(lb, tpath);
                                     }
@@ -1991,6 +1998,7 @@ namespace ZenbeNor.Printing
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, shdowug, sf);
                                         if (con.toolbordercheck) e.Graphics.DrawPath(br, tpath);
                                         e.Graphics.FillPath(shdwsolid, tpath);
+                                        tpath.Reset();
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, nwrec, sf);
                                         e.Graphics.FillPath(txt, tpath);
                                     }

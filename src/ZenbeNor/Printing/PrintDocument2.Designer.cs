@@ -739,6 +739,7 @@ namespace ZenbeNor.Printing
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, shdowug, sf);
                                         if (con.toolbordercheck) e.Graphics.DrawPath(br, tpath);
                                         e.Graphics.FillPath(shadw, tpath);
+                                        tpath.Reset();
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, nwrec, sf);
                                         e.Graphics.FillPath(lb, tpath);
                                     }
@@ -775,6 +776,7 @@ namespace ZenbeNor.Printing
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, shdowug, sf);
                                         if (con.toolbordercheck) e.Graphics.DrawPath(br, tpath);
                                         e.Graphics.FillPath(shadt, tpath);
+                                        tpath.Reset();
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, nwrec, sf);
                                         e.Graphics.FillPath(horizontalBrush, tpath);
                                     }
@@ -810,6 +812,7 @@ namespace ZenbeNor.Printing
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, shdowug, sf);
                                         if (con.toolbordercheck) e.Graphics.DrawPath(br, tpath);
                                         e.Graphics.FillPath(shadn, tpath);
+                                        tpath.Reset();
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, nwrec, sf);
                                         e.Graphics.FillPath(lb, tpath);
                                     }
@@ -846,6 +849,7 @@ namespace ZenbeNor.Printing
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, shdowug, sf);
                                         if (con.toolbordercheck) e.Graphics.DrawPath(br, tpath);
                                         e.Graphics.FillPath(shdwsolid, tpath);
+                                        tpath.Reset();
                                         tpath.AddString(con.Wingfonttext, fp.FontFamily, (int)fp.Style, (float)(int)fp.Size, nwrec, sf);
                                         e.Graphics.FillPath(txt, tpath);
                                     }

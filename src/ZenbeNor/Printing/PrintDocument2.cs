@@ -821,7 +821,8 @@ namespace ZenbeNor.Printing
                                         }
                                         // Each AddString appends to gp1. Each later fill covers
                                         // every glyph added so far, which is how the shadow glyph
-                                        // gets painted along with the main one.
+                                        // gets painted along with the main one, until gp1 is reset
+                                        // so the last fill paints the main glyph over its shadow.
                                         gp1.AddString(user.Wingfonttext, font1.FontFamily, (int)font1.Style, (int)font1.Size, nwrec, strformat);
                                         G1.FillPath(b1, gp1);
                                         gp1.AddString(user.Wingfonttext, font1.FontFamily, (int)font1.Style, (int)font1.Size, rect, strformat);
@@ -830,6 +831,7 @@ namespace ZenbeNor.Printing
                                             G1.DrawPath(pen, gp1);
                                         }
                                         G1.FillPath(b2, gp1);
+                                        gp1.Reset();
                                         gp1.AddString(user.Wingfonttext, font1.FontFamily, (int)font1.Style, (int)font1.Size, nwrec, strformat);
                                         G1.FillPath(b1, gp1);
                                     }
@@ -874,6 +876,7 @@ namespace ZenbeNor.Printing
                                             G1.DrawPath(pen, gp1);
                                         }
                                         G1.FillPath(b2, gp1);
+                                        gp1.Reset();
                                         gp1.AddString(user.Wingfonttext, font1.FontFamily, (int)font1.Style, (int)font1.Size, nwrec, strformat);
                                         G1.FillPath(b1, gp1);
                                     }
@@ -919,6 +922,7 @@ namespace ZenbeNor.Printing
                                             G1.DrawPath(pen, gp1);
                                         }
                                         G1.FillPath(b2, gp1);
+                                        gp1.Reset();
                                         gp1.AddString(user.Wingfonttext, font1.FontFamily, (int)font1.Style, (int)font1.Size, nwrec, strformat);
                                         G1.FillPath(b1, gp1);
 
@@ -969,6 +973,7 @@ namespace ZenbeNor.Printing
                                             G1.DrawPath(pen, gp1);
                                         }
                                         G1.FillPath(b2, gp1);
+                                        gp1.Reset();
                                         gp1.AddString(user.Wingfonttext, font1.FontFamily, (int)font1.Style, (int)font1.Size, nwrec, strformat);
                                         G1.FillPath(tbh, gp1);
                                     }
