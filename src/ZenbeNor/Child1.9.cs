@@ -9,6 +9,8 @@ namespace ZenbeNor
 {
     public partial class Child1 : Panel
     {
+        private string painterror;
+
         // A disc card's region: the region of its two-ellipse path with the inner disc, x, y and d
         // across, excluded, so the hole is cut out also where the fill mode is not honoured.
         internal static Region Disc(GraphicsPath path, int x, int y, int d)
@@ -382,13 +384,18 @@ namespace ZenbeNor
                         // The main form is marked dirty on every successful background paint, not
                         // only after an edit.
                         MainForm.mainfrm.dirty = true;
+                        painterror = null;
                     }
 
                     catch (Exception et)
                     {
                         // Only errors from the background, grid and zoom steps reach the user. The
                         // element drawing below has its own empty catches.
-                        MessageBox.Show(this, et.Message + ".", System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        if (et.Message != painterror)
+                        {
+                            painterror = et.Message;
+                            MessageBox.Show(this, et.Message + ".", System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
                     }
                 }
                 else

@@ -10,6 +10,8 @@ namespace ZenbeNor
 {
     public partial class Child4 : Control
     {
+        private string painterror;
+
         /// <summary>
         /// Paints the whole card in one pass: the card shape and background, the grid, the
         /// watermark and the zoom size, then each placed element in sorted order, and the card
@@ -379,11 +381,16 @@ namespace ZenbeNor
                         sze = new Size((int)(wd * num20 / 100.0), (int)(ht * num20 / 100.0));
                         // Every paint marks the document as changed in the main form.
                         MainForm.mainfrm.dirty = true;
+                        painterror = null;
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(this, ex.Message + ".", Application.ProductName, MessageBoxButtons.OK,
-                            MessageBoxIcon.Asterisk);
+                        if (ex.Message != painterror)
+                        {
+                            painterror = ex.Message;
+                            MessageBox.Show(this, ex.Message + ".", Application.ProductName, MessageBoxButtons.OK,
+                                MessageBoxIcon.Asterisk);
+                        }
                     }
                 }
                 else
