@@ -23,8 +23,7 @@ namespace ZenbeNor
             switch (this.imgfiller)
             {
                 // Several names share one style: MinHorizontalVertical gives Horizontal; Max and
-                // LargeGrid give Cross; WeavePlaid gives Weave; LargeCheckerBoard gives
-                // DashedVertical.
+                // LargeGrid give Cross; WeavePlaid gives Weave.
                 case "MinHorizontalVertical":
                     this.style = HatchStyle.Horizontal;
                     break;
@@ -177,7 +176,7 @@ namespace ZenbeNor
                     this.style = HatchStyle.SmallCheckerBoard;
                     break;
                 case "LargeCheckerBoard":
-                    this.style = HatchStyle.DashedVertical;
+                    this.style = HatchStyle.LargeCheckerBoard;
                     break;
                 case "OutlinedDiamond":
                     this.style = HatchStyle.OutlinedDiamond;
