@@ -229,6 +229,28 @@ namespace CardDesigner.Tests
         }
 
         [Fact]
+        public void AShadowedSymbolPrintsInItsColourOverItsShadow()
+        {
+            OpenTwoSidedDesign();
+            Child1.child.Controls.Clear();
+            Child1.child.retwingfont("\u2588", false, "DejaVu Sans", null, "Symbol");
+            UserControl2 symbol = Child1.child.Controls.OfType<UserControl2>().Single();
+            symbol.Bounds = new Rectangle(20, 20, 60, 60);
+            symbol.color1 = symbol.color2 = Color.Red;
+            symbol.shadowcheck = true;
+            symbol.shdwcolr = Color.Black;
+            symbol.dupshdw1 = symbol.dupshdw2 = 30;
+            Point o;
+            using (Bitmap b = PrintFront(out o))
+            {
+                // The top left of the symbol is clear of its shadow, the bottom right of the shadow clear of the symbol.
+                Func<int, int, int> at = (x, y) => b.GetPixel((int)(o.X + x * 1.0416666f), (int)(o.Y + y * 1.0416666f)).ToArgb();
+                Assert.Equal(Color.Red.ToArgb(), at(20, 22));
+                Assert.Equal(Color.Black.ToArgb(), at(70, 90));
+            }
+        }
+
+        [Fact]
         public void FitToFrameScalesTheCardAlikeInBothDirections()
         {
             // A wide card on an upright sheet: fitted to the width, it must not stretch down the page.

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -100,6 +101,32 @@ namespace CardDesigner.Tests
             insert.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Barcode").PerformClick();
             Bitmap img = (Bitmap)Elements(Child1.child).Single(c => c.Name == "barcode").img;
             Assert.Contains(Enumerable.Range(0, img.Width), x => img.GetPixel(x, img.Height / 2).ToArgb() == Color.Black.ToArgb());
+        }
+
+        [Fact]
+        public void UndoTakesBackTheLastOfTwoBarcodesSignaturesOrSymbolsOnEverySide()
+        {
+            for (int n = 1; n <= 4; n++)
+            {
+                MainForm m = OpenDesign(n);
+                ToolStripMenuItem insert = menus(m).SelectMany(b => b.Items.OfType<ToolStripMenuItem>()).Single(i => i.Text == "&Insert");
+                insert.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "&Styles...").PerformClick();
+                Action[] adds =
+                {
+                    insert.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Barcode").PerformClick,
+                    insert.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Signature").PerformClick,
+                    m.tabPage4.Controls.OfType<Button>().First().PerformClick
+                };
+                foreach (Action add in adds)
+                {
+                    UserControl2[] before = Elements(m.pageof(n));
+                    add();
+                    UserControl2 first = Elements(m.pageof(n)).Except(before).Single();
+                    add();
+                    m.undofunction();
+                    Assert.Equal(before.Concat(new[] { first }).OrderBy(c => c.GetHashCode()), Elements(m.pageof(n)).OrderBy(c => c.GetHashCode()));
+                }
+            }
         }
 
         [Fact]
