@@ -1,5 +1,5 @@
 // Stand-in for the BarcodeLib library, which no package registry serves. It holds only the members
-// the card designer calls (Mail.3.cs, the barcode editor). The bar patterns come from the
+// the card designer calls (Mail.CreateImage.cs, the barcode editor). The bar patterns come from the
 // one-dimensional writers of the ZXing.Net package; this class draws them with System.Drawing.
 // Symbologies ZXing.Net has no writer for (UPC 2/5 digit extensions, PostNet, Code 11, Standard 2 of 5,
 // Telepen, FIM) are refused with a NotSupportedException naming the type.

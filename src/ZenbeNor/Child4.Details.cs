@@ -9,11 +9,11 @@ using ZenbeNor.Controls;
 namespace ZenbeNor
 {
     /// <summary>
-    /// Main part of the inside-left page (page 2): its fields, constructor and the helpers that
+    /// Main part of the back page (page 4): its fields, constructor and the helpers that
     /// weddingdetails and retchildrecord1 call. It follows child3.cs, which plays the same role for
-    /// page 3; Child2.7.cs holds InitializeComponent and Dispose.
+    /// page 3; Child4.Zoom.cs holds the zoom family and the fields it declares.
     /// </summary>
-    public partial class Child2 : System.Windows.Forms.Panel
+    public partial class Child4 : Control
     {
         private IContainer components;
         public List<UserControl2> removelist = new List<UserControl2>();
@@ -27,11 +27,8 @@ namespace ZenbeNor
         public string currentzoom = "";
         public bool watermarkcheck;
         private Brush tBrush;
-        private int x1;
-        private int y1;
         public Shapes1 DrawingShapes = new Shapes1();
         public int current;
-        public bool gridflag;
         public int ft;
         public int id;
         public UserControl2 selectcontrol = new UserControl2();
@@ -39,13 +36,8 @@ namespace ZenbeNor
         public Font waterfont1 = new Font("Microsoft Sans Serif", 12f, FontStyle.Regular);
         public double wd;
         public double ht;
-        public double wd1;
-        public double ht1;
         public double width;
         public double height;
-        public int width1;
-        public int height2;
-        public Brush b;
         public LinearGradientBrush b1;
         public int anstyle;
         public Image dskimg;
@@ -54,9 +46,8 @@ namespace ZenbeNor
         private string getlibpath;
         public List<UserControl2> mainlist = new List<UserControl2>();
         private string retshape;
-        public HatchStyle style;
         public bool graphicstatus;
-        private Template1 temp1laterecord1;
+        private Template1 temp3laterecord1;
         private string active;
         public int gamma = 20;
         public int contrast = 20;
@@ -78,38 +69,41 @@ namespace ZenbeNor
         public Color chldbrdrclr = Color.Gray;
         public int chldbrdrwd = 4;
         public DashStyle chlddash = DashStyle.Dot;
-        public Template temp1 = new Template();
+        public Template temp3 = new Template();
         public double zoomper = 1d;
         public string gtshpe = "";
         public Color clr = Color.White;
         public string ctype = "Solid Color";
         public Color clrg = Color.White;
-        public string imgfiller = "Tile";
         private string wingfont;
         private string wingfonttype;
 
-        /// <summary>
-        /// Each new instance becomes the one that the static child2 field points to.
-        /// </summary>
-        public Child2()
+        private void InitializeComponent()
         {
-            child2 = this;
+            this.SuspendLayout();
+            this.BackColor = System.Drawing.Color.White;
+            this.Move += new System.EventHandler(this.Child4_Move);
+            this.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Child4_MouseClick);
+            this.ResumeLayout(false);
+
+        }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Each new instance becomes the one that the static child4 field points to.
+        /// </summary>
+        public Child4()
+        {
+            child4 = this;
             InitializeComponent();
             this.DoubleBuffered = true;
-        }
-        /// <summary>
-        /// Setting the zoom also pushes the same factor to both rulers on the main form, so they
-        /// always stay in step with the canvas.
-        /// </summary>
-        public double Zoom
-        {
-            get { return zoomper; }
-            set
-            {
-                zoomper = value;
-                MainForm.mainfrm.hRuler1.ZoomFactor = value;
-                MainForm.mainfrm.hRuler2.ZoomFactor = value;
-            }
         }
         /// <summary>
         /// Derives the fit zoom as the average of the width and height percentages. With wd1 150
@@ -210,13 +204,13 @@ namespace ZenbeNor
             }
         }
         /// <summary>
-        /// Records a snapshot of every setting of the element into temp1 so it can be undone. The i
+        /// Records a snapshot of every setting of the element into temp3 so it can be undone. The i
         /// argument is stored in the snapshot as-is.
         /// </summary>
         public void addtolist(UserControl2 birdyinvite, int i)
         {
             int back = i;
-            temp1.Add1(new Classinputstore(
+            temp3.Add1(new Classinputstore(
             birdyinvite.BackgroundImage,
             birdyinvite.Name,
             birdyinvite.BackColor,
