@@ -356,7 +356,7 @@ namespace ZenbeNor
         public void getdesktopimg(Image i, string l)
         {
             pencilflag = false;
-            this.getlibimg = (Image)i;
+            this.getlibimg = i;
             this.getlibpath = l;
 
             try
@@ -428,7 +428,7 @@ namespace ZenbeNor
         public void getdesktopimg2(Image i, string l)
         {
             pencilflag = false;
-            this.getlibimg = (Image)i;
+            this.getlibimg = i;
             this.getlibpath = l;
 
             try

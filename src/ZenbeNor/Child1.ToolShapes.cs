@@ -64,7 +64,7 @@ namespace ZenbeNor
                             FontStyle.Regular);
                     // barsize is set separately from the control's own Size, which is set to 132 x
                     // 98 further down.
-                    bar.barsize = new Size(Convert.ToInt32(80), Convert.ToInt32(50));
+                    bar.barsize = new Size(80, 50);
                     // The barcode is given the shared data table from the dataset form, even
                     // though the source defaults to Manual.
                     bar._bardata = dataset.datasetfrm.dataTable1;

@@ -509,7 +509,7 @@ namespace ZenbeNor
                                 nwrec = pict.Bounds;
                                 // The wordart text is converted to outline glyphs sized f.Size in
                                 // world units, so it fills and borders like a shape.
-                                path2.AddString(pict.Wordtext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
+                                path2.AddString(pict.Wordtext, f.FontFamily, (int)f.Style, (int)f.Size, nwrec, sf);
                             }
                             if (pict.Name == "Arc")
                             {
@@ -637,7 +637,7 @@ namespace ZenbeNor
                                     }
                                     if (pict.Name == "wordart")
                                     {
-                                        pa.AddString(pict.Wordtext, f.FontFamily, (int)f.Style, (int)(int)f.Size, pict.ClientRectangle, sf);
+                                        pa.AddString(pict.Wordtext, f.FontFamily, (int)f.Style, (int)f.Size, pict.ClientRectangle, sf);
                                     }
                                     if (pict.Name == "Arc")
                                     {
@@ -721,7 +721,7 @@ namespace ZenbeNor
                             }
                             // This adds glyphs to path2 without a Reset. The fill branches below
                             // call Reset before filling.
-                            path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
+                            path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)f.Size, nwrec, sf);
                             Color first = Color.FromArgb(pict.transparency, pict.color1);
                             Color last = Color.FromArgb(pict.transparency, pict.color2);
                             Pen ptool = new Pen(pict._color, pict._borderwidth);
@@ -744,16 +744,16 @@ namespace ZenbeNor
                                     }
                                     // path2 builds up across the first calls. Each FillPath covers
                                     // every string added so far, until path2 is reset for the last one.
-                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
+                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)f.Size, nwrec, sf);
                                     g.FillPath(radgrad, path2);
-                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, Rect1, sf);
+                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)f.Size, Rect1, sf);
                                     if (pict.toolbordercheck)
                                     {
                                         g.DrawPath(ptool, path2);
                                     }
                                     g.FillPath(radgrad1, path2);
                                     path2.Reset();
-                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
+                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)f.Size, nwrec, sf);
                                     g.FillPath(radgrad, path2);
                                 }
                                 if (pict.shadowcheck == false)
@@ -771,7 +771,7 @@ namespace ZenbeNor
                                     {
                                         g.DrawPath(ptool, path2);
                                     }
-                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
+                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)f.Size, nwrec, sf);
                                     if (pict.toolbordercheck)
                                     {
                                         g.DrawPath(ptool, path2);
@@ -792,16 +792,16 @@ namespace ZenbeNor
                                         pict.Region.Dispose();
                                         pict.Region = null;
                                     }
-                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
+                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)f.Size, nwrec, sf);
                                     g.FillPath(hb, path2);
-                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, Rect1, sf);
+                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)f.Size, Rect1, sf);
                                     if (pict.toolbordercheck)
                                     {
                                         g.DrawPath(ptool, path2);
                                     }
                                     g.FillPath(hb1, path2);
                                     path2.Reset();
-                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
+                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)f.Size, nwrec, sf);
                                     g.FillPath(hb, path2);
                                 }
                                 if (pict.shadowcheck == false)
@@ -817,7 +817,7 @@ namespace ZenbeNor
                                     {
                                         g.DrawPath(ptool, path2);
                                     }
-                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
+                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)f.Size, nwrec, sf);
                                     if (pict.toolbordercheck)
                                     {
                                         g.DrawPath(ptool, path2);
@@ -838,16 +838,16 @@ namespace ZenbeNor
                                         pict.Region.Dispose();
                                         pict.Region = null;
                                     }
-                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
+                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)f.Size, nwrec, sf);
                                     g.FillPath(radgrad, path2);
-                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, Rect1, sf);
+                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)f.Size, Rect1, sf);
                                     if (pict.toolbordercheck)
                                     {
                                         g.DrawPath(ptool, path2);
                                     }
                                     g.FillPath(radgrad1, path2);
                                     path2.Reset();
-                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
+                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)f.Size, nwrec, sf);
                                     g.FillPath(radgrad, path2);
                                 }
                                 if (pict.shadowcheck == false)
@@ -863,7 +863,7 @@ namespace ZenbeNor
                                     {
                                         g.DrawPath(ptool, path2);
                                     }
-                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
+                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)f.Size, nwrec, sf);
                                     if (pict.toolbordercheck)
                                     {
                                         g.DrawPath(ptool, path2);
@@ -888,9 +888,9 @@ namespace ZenbeNor
                                         pict.Region.Dispose();
                                         pict.Region = null;
                                     }
-                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
+                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)f.Size, nwrec, sf);
                                     g.FillPath(hb, path2);
-                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, Rect1, sf);
+                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)f.Size, Rect1, sf);
 
                                     if (pict.toolbordercheck)
                                     {
@@ -898,7 +898,7 @@ namespace ZenbeNor
                                     }
                                     g.FillPath(radgrad1, path2);
                                     path2.Reset();
-                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
+                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)f.Size, nwrec, sf);
 
                                     g.FillPath(hb, path2);
                                 }
@@ -911,7 +911,7 @@ namespace ZenbeNor
                                         pict.Region.Dispose();
                                         pict.Region = null;
                                     }
-                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)(int)f.Size, nwrec, sf);
+                                    path2.AddString(pict.Wingfonttext, f.FontFamily, (int)f.Style, (int)f.Size, nwrec, sf);
                                     if (pict.toolbordercheck)
                                     {
                                         g.DrawPath(ptool, path2);

@@ -48,8 +48,7 @@ namespace ZenbeNor
                     b._barcount = 0;
                     b.tfont = new Font("Microsoft Sans Serif", 14, FontStyle.Regular);
                     b.duptxtfont = new Font("Microsoft Sans Serif", 14, FontStyle.Regular);
-                    // Convert.ToInt32 on these int literals just returns them unchanged.
-                    b.barsize = new System.Drawing.Size(Convert.ToInt32(80), Convert.ToInt32(50));
+                    b.barsize = new System.Drawing.Size(80, 50);
                     b._bardata = dataset.datasetfrm.dataTable1;
                     b._bordercheck = true;
                     // The ID comes from the barcode's own hash code, as with the other elements.

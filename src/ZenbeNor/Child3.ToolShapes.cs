@@ -56,8 +56,7 @@ namespace ZenbeNor
                     obj1._barcount = 0;
                     obj1.tfont = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular);
                     obj1.duptxtfont = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular);
-                    // Convert.ToInt32 on an int returns the same value, so barsize is 80 x 50.
-                    obj1.barsize = new System.Drawing.Size(Convert.ToInt32(80), Convert.ToInt32(50));
+                    obj1.barsize = new System.Drawing.Size(80, 50);
                     obj1._bardata = dataset.datasetfrm.dataTable1;
                     obj1._bordercheck = true;
                     // The barcode ID comes from obj1's own hash code.

@@ -50,7 +50,7 @@ namespace ZenbeNor
                         b.duptxtfont = new Font("Microsoft Sans Serif", 14, FontStyle.Regular);
                         // This is the barcode's own size setting, kept apart from the control size
                         // of 132 x 98 set below.
-                        b.barsize = new Size(Convert.ToInt32(80),Convert.ToInt32(50));
+                        b.barsize = new Size(80,50);
                         b._bardata = dataset.datasetfrm.dataTable1;
                         b._bordercheck = true;
                         id = b.GetHashCode();
