@@ -569,27 +569,27 @@ namespace ZenbeNor
 						gamma = item.gamma;
 						contrast = item.contrast;
 						MainForm.mainfrm.pictureBox5.BackgroundImage = dskimg;
-						QColorMatrix11 qColorMatrix = new QColorMatrix11();
-						qColorMatrix.ScaleColors(1.1f, QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-						qColorMatrix.TranslateColors(-0.05f, QColorMatrix11.MatrixOrder.MatrixOrderAppend);
+						QColorMatrix qColorMatrix = new QColorMatrix();
+						qColorMatrix.ScaleColors(1.1f, QColorMatrix.MatrixOrder.MatrixOrderPrepend);
+						qColorMatrix.TranslateColors(-0.05f, QColorMatrix.MatrixOrder.MatrixOrderAppend);
 						qColorMatrix.RotateHue(-108f);
 						// All four previews share this one bitmap. Each preview uses a different
 						// scale, offset, hue rotation and strength.
 						Bitmap bitmap = new Bitmap(dummyimage);
 						MainForm.mainfrm.pictureBox33.BackgroundImage = qColorMatrix.Adjust(bitmap, 1.5500001f);
-						QColorMatrix11 qColorMatrix2 = new QColorMatrix11();
-						qColorMatrix2.ScaleColors(1.1f, QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-						qColorMatrix2.TranslateColors(0f, QColorMatrix11.MatrixOrder.MatrixOrderAppend);
+						QColorMatrix qColorMatrix2 = new QColorMatrix();
+						qColorMatrix2.ScaleColors(1.1f, QColorMatrix.MatrixOrder.MatrixOrderPrepend);
+						qColorMatrix2.TranslateColors(0f, QColorMatrix.MatrixOrder.MatrixOrderAppend);
 						qColorMatrix2.RotateHue(144f);
 						MainForm.mainfrm.pictureBox34.BackgroundImage = qColorMatrix2.Adjust(bitmap, 1.15f);
-						QColorMatrix11 qColorMatrix3 = new QColorMatrix11();
-						qColorMatrix3.ScaleColors(1.25f, QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-						qColorMatrix3.TranslateColors(-0.2f, QColorMatrix11.MatrixOrder.MatrixOrderAppend);
+						QColorMatrix qColorMatrix3 = new QColorMatrix();
+						qColorMatrix3.ScaleColors(1.25f, QColorMatrix.MatrixOrder.MatrixOrderPrepend);
+						qColorMatrix3.TranslateColors(-0.2f, QColorMatrix.MatrixOrder.MatrixOrderAppend);
 						qColorMatrix3.RotateHue(-52f);
 						MainForm.mainfrm.pictureBox35.BackgroundImage = qColorMatrix3.Adjust(bitmap, 2.45f);
-						QColorMatrix11 qColorMatrix4 = new QColorMatrix11();
-						qColorMatrix4.ScaleColors(1f, QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-						qColorMatrix4.TranslateColors(0f, QColorMatrix11.MatrixOrder.MatrixOrderAppend);
+						QColorMatrix qColorMatrix4 = new QColorMatrix();
+						qColorMatrix4.ScaleColors(1f, QColorMatrix.MatrixOrder.MatrixOrderPrepend);
+						qColorMatrix4.TranslateColors(0f, QColorMatrix.MatrixOrder.MatrixOrderAppend);
 						qColorMatrix4.RotateHue(-160f);
 						MainForm.mainfrm.pictureBox36.BackgroundImage = qColorMatrix4.Adjust(bitmap, 1f);
 					}

@@ -612,10 +612,10 @@ namespace ZenbeNor
 			// The sender must be a UserControl2; any other sender throws InvalidCastException
 			// here, outside the try block.
 			UserControl2 control = (UserControl2)sender;
-			signatuecontrol(control);
+			signaturecontrol(control);
 			
 		}
-		public void signatuecontrol(UserControl2 control)
+		public void signaturecontrol(UserControl2 control)
 		{
 			try
 			{

@@ -24,10 +24,10 @@ namespace ZenbeNor
 
         public void signature_click(object sender, EventArgs e)
         {
-            signatuecontrol((UserControl2)sender);
+            signaturecontrol((UserControl2)sender);
         }
 
-        public void signatuecontrol(UserControl2 control)
+        public void signaturecontrol(UserControl2 control)
         {
             try
             {
@@ -90,7 +90,7 @@ namespace ZenbeNor
 
         /// <summary>
         /// Opens the barcode editor. It follows the same _control and enable branches as
-        /// signatuecontrol, but there is no image-path check.
+        /// signaturecontrol, but there is no image-path check.
         /// </summary>
         public void barcodecontrol(UserControl2 control)
         {

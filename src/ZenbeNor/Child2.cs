@@ -15,7 +15,7 @@ namespace ZenbeNor
 
 
 
-     public void replacetemp1late(string title, string msg, string bg1, string fm, string gfgm, string bg2, string fm2, string gfgm2, string venue, string additional, string date, string time,Font txtfont,double d1,double d2,string to,string tableno,Color color)
+     public void replacetemplate(string title, string msg, string bg1, string fm, string gfgm, string bg2, string fm2, string gfgm2, string venue, string additional, string date, string time,Font txtfont,double d1,double d2,string to,string tableno,Color color)
         {
             // The Graphics object is used only to measure text, so the sizes follow this panel's
             // current display resolution.

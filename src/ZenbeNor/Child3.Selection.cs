@@ -33,13 +33,13 @@ namespace ZenbeNor
         public void signature_click(object sender, EventArgs e)
         {
             UserControl2 control = (UserControl2)sender;
-            signatuecontrol(control);
+            signaturecontrol(control);
         }
         /// <summary>
         /// Opens the signature editor for a placed element. The image check runs first, so a
         /// missing file shows the "not found" message even when the element is locked.
         /// </summary>
-        public void signatuecontrol(UserControl2 control)
+        public void signaturecontrol(UserControl2 control)
         {
             try
             {

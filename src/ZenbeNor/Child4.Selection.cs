@@ -28,12 +28,12 @@ namespace ZenbeNor
         /// <summary>
         /// Click handler for a signature item. The cast assumes only UserControl2 instances are
         /// wired to it; any other sender throws InvalidCastException, which escapes this handler
-        /// because the cast sits outside the try in signatuecontrol.
+        /// because the cast sits outside the try in signaturecontrol.
         /// </summary>
         public void signature_click(object sender, EventArgs e)
         {
             UserControl2 control = (UserControl2)sender;
-            this.signatuecontrol(control);
+            this.signaturecontrol(control);
 
         }
 
@@ -42,7 +42,7 @@ namespace ZenbeNor
         /// exists, its path is the literal "Default", or shadowcheck is set; otherwise a "not
         /// found" message names the path. A locked item (enable false) gets only the unlock prompt.
         /// </summary>
-        public void signatuecontrol(UserControl2 control)
+        public void signaturecontrol(UserControl2 control)
         {
             try
             {
@@ -114,7 +114,7 @@ namespace ZenbeNor
 
         /// <summary>
         /// Opens the barcode dialog (TestApp) for one item, following the same reset versus load
-        /// rule as signatuecontrol. Unlike signatures, no image file check is made here, and no
+        /// rule as signaturecontrol. Unlike signatures, no image file check is made here, and no
         /// drawn shape is cleared.
         /// </summary>
         public void barcodecontrol(UserControl2 control)

@@ -199,7 +199,7 @@ namespace ZenbeNor
         #endregion
 
         #region document
-        public void watremark()
+        public void watermark()
         {
             foreach (Control p in new Control[] { Child1.child, Child2.child2, Child3.child3, Child4.child4 })
             {
@@ -1461,24 +1461,24 @@ namespace ZenbeNor
                 return;
             }
             Bitmap bitmap = new Bitmap(img);
-            QColorMatrix11 q1 = new QColorMatrix11();
-            q1.ScaleColors(1.1f, QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-            q1.TranslateColors(-0.05f, QColorMatrix11.MatrixOrder.MatrixOrderAppend);
+            QColorMatrix q1 = new QColorMatrix();
+            q1.ScaleColors(1.1f, QColorMatrix.MatrixOrder.MatrixOrderPrepend);
+            q1.TranslateColors(-0.05f, QColorMatrix.MatrixOrder.MatrixOrderAppend);
             q1.RotateHue(-108f);
             pictureBox33.BackgroundImage = q1.Adjust(bitmap, 1.5500001f);
-            QColorMatrix11 q2 = new QColorMatrix11();
-            q2.ScaleColors(1.1f, QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-            q2.TranslateColors(0f, QColorMatrix11.MatrixOrder.MatrixOrderAppend);
+            QColorMatrix q2 = new QColorMatrix();
+            q2.ScaleColors(1.1f, QColorMatrix.MatrixOrder.MatrixOrderPrepend);
+            q2.TranslateColors(0f, QColorMatrix.MatrixOrder.MatrixOrderAppend);
             q2.RotateHue(144f);
             pictureBox34.BackgroundImage = q2.Adjust(bitmap, 1.15f);
-            QColorMatrix11 q3 = new QColorMatrix11();
-            q3.ScaleColors(1.25f, QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-            q3.TranslateColors(-0.2f, QColorMatrix11.MatrixOrder.MatrixOrderAppend);
+            QColorMatrix q3 = new QColorMatrix();
+            q3.ScaleColors(1.25f, QColorMatrix.MatrixOrder.MatrixOrderPrepend);
+            q3.TranslateColors(-0.2f, QColorMatrix.MatrixOrder.MatrixOrderAppend);
             q3.RotateHue(-52f);
             pictureBox35.BackgroundImage = q3.Adjust(bitmap, 2.45f);
-            QColorMatrix11 q4 = new QColorMatrix11();
-            q4.ScaleColors(1f, QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
-            q4.TranslateColors(0f, QColorMatrix11.MatrixOrder.MatrixOrderAppend);
+            QColorMatrix q4 = new QColorMatrix();
+            q4.ScaleColors(1f, QColorMatrix.MatrixOrder.MatrixOrderPrepend);
+            q4.TranslateColors(0f, QColorMatrix.MatrixOrder.MatrixOrderAppend);
             q4.RotateHue(-160f);
             pictureBox36.BackgroundImage = q4.Adjust(bitmap, 1f);
         }

@@ -17,7 +17,7 @@ namespace ZenbeNor
 			{
                 // Every side button is made transparent here, while openformfile highlights
                 // toolStripButton64. So a new design starts with no side marked.
-                watremark();
+                watermark();
                 toolStripButton64.BackColor = Color.Transparent;
                 toolStripButton65.BackColor = Color.Transparent;
                 toolStripButton66.BackColor = Color.Transparent;

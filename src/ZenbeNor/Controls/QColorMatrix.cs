@@ -10,7 +10,7 @@ namespace ZenbeNor
 	/// from the left, as ColorMatrix uses them: a step prepended is applied before the matrix so far,
 	/// a step appended after it.
 	/// </summary>
-	public class QColorMatrix11
+	public class QColorMatrix
 	{
 		public enum MatrixOrder
 		{
