@@ -136,8 +136,11 @@ namespace CardDesigner.Tests
             File.Delete(path);
         }
 
-        [Fact]
-        public void SeriesExportedToXlsxImportsBackUnchanged()
+        // Also from a list at its cap, which has no new-row placeholder.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void SeriesExportedToXlsxImportsBackUnchanged(bool capped)
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
             using (CreateDataSet editor = new CreateDataSet())
@@ -145,6 +148,7 @@ namespace CardDesigner.Tests
                 editor.Show();
                 editor.dataGridView1.Rows.Add(1, "Ann");
                 editor.dataGridView1.Rows.Add(2, "12");
+                editor.dataGridView1.AllowUserToAddRows = !capped;
                 Press(editor, "btnExport_Click", path);
                 Assert.Contains("File has exported successfully.", shown);
             }

@@ -1071,24 +1071,33 @@ namespace RalsaLix.Forms
                             // Cells set on the application object write to the active sheet of the
                             // new workbook.
                             ApplicationClass excel = new ApplicationClass();
-                            excel.Application.Workbooks.Add(Type.Missing);
-
-                            excel.Columns.ColumnWidth = 20;
-
-                            int countRow = dataGridView1.Rows.Count - 1;
-                            if (countRow > 10000)
-                                countRow = 10000;
-                            for (int i = 0; i < countRow; i++)
+                            try
                             {
-                                excel.Cells[(i + 1), 1] = dataGridView1.Rows[i].Cells[1].Value.ToString();
-                            }
+                                excel.Application.Workbooks.Add(Type.Missing);
 
-                            // SaveCopyAs writes the file without binding the workbook to that
-                            // path. Marking the workbook saved lets Quit close Excel without a
-                            // save prompt.
-                            excel.ActiveWorkbook.SaveCopyAs(saveFileDialog1.FileName);
-                            excel.ActiveWorkbook.Saved = true;
-                            excel.Quit();
+                                excel.Columns.ColumnWidth = 20;
+
+                                // Without the new-row placeholder (the capped list) every row is an entry.
+                                int countRow = dataGridView1.Rows.Count - (dataGridView1.AllowUserToAddRows ? 1 : 0);
+                                if (countRow > 10000)
+                                    countRow = 10000;
+                                for (int i = 0; i < countRow; i++)
+                                {
+                                    excel.Cells[(i + 1), 1] = dataGridView1.Rows[i].Cells[1].Value.ToString();
+                                }
+
+                                // SaveCopyAs writes the file without binding the workbook to that
+                                // path.
+                                excel.ActiveWorkbook.SaveCopyAs(saveFileDialog1.FileName);
+                            }
+                            finally
+                            {
+                                // Excel is closed and released also when the export fails partway.
+                                // Marking the workbook saved lets Quit close Excel without a save prompt.
+                                excel.ActiveWorkbook.Saved = true;
+                                excel.Quit();
+                                releaseObject(excel);
+                            }
                             MessageBox.Show("File has exported successfully.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                         else if (fileExtension.Equals(".xls", System.StringComparison.OrdinalIgnoreCase))
@@ -1099,26 +1108,34 @@ namespace RalsaLix.Forms
                             excelDoc = new Microsoft.Office.Interop.Excel.ApplicationClass();
                             Workbook excelWorkBook = excelDoc.Workbooks.Add(missing);
                             Worksheet excelWorkSheet = (Worksheet)excelWorkBook.Worksheets[1];
-                            int i = 0;
-                            for (i = 0; i <= dataGridView1.RowCount - 1; i++)
+                            try
                             {
+                                int i = 0;
+                                for (i = 0; i <= dataGridView1.RowCount - 1; i++)
                                 {
-                                    DataGridViewCell cell = dataGridView1[1, i];
-                                    excelWorkSheet.Cells[i + 1, 1] = cell.Value;
+                                    {
+                                        DataGridViewCell cell = dataGridView1[1, i];
+                                        excelWorkSheet.Cells[i + 1, 1] = cell.Value;
+                                    }
                                 }
+                                // xlWorkbookNormal is the legacy binary workbook format that matches
+                                // the .xls extension.
+                                excelWorkBook.SaveAs(saveFileDialog1.FileName, Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal,
+                                    missing, missing, missing, missing, XlSaveAsAccessMode.xlExclusive, missing, missing, missing,
+                                    missing, missing);
                             }
-                            // xlWorkbookNormal is the legacy binary workbook format that matches
-                            // the .xls extension.
-                            excelWorkBook.SaveAs(saveFileDialog1.FileName, Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal,
-                                missing, missing, missing, missing, XlSaveAsAccessMode.xlExclusive, missing, missing, missing,
-                                missing, missing);
-                            excelWorkBook.Close(true, missing, missing);
-                            excelDoc.Quit();
-                            // References are released after Quit, in order: sheet, then workbook,
-                            // then application.
-                            releaseObject(excelWorkSheet);
-                            releaseObject(excelWorkBook);
-                            releaseObject(excelDoc);
+                            finally
+                            {
+                                // SaveAs has saved the workbook, so it closes without a second save;
+                                // when the export fails partway it closes unsaved and Excel still quits.
+                                excelWorkBook.Close(false, missing, missing);
+                                excelDoc.Quit();
+                                // References are released after Quit, in order: sheet, then workbook,
+                                // then application.
+                                releaseObject(excelWorkSheet);
+                                releaseObject(excelWorkBook);
+                                releaseObject(excelDoc);
+                            }
                             MessageBox.Show("File has exported successfully.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                     }
