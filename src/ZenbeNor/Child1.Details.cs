@@ -109,10 +109,9 @@ namespace ZenbeNor
 				// page.
 				if (birthdayinvite.brdyinvite.wdflag && !birthdayinvite.brdyinvite.htflag)
 				{
-					// This guard always uses the growing formula. The font assigned below is
-					// computed separately, so the guard can pass while the assigned size is still
-					// zero or negative.
-					int num2 = Convert.ToInt32((double)control.tfont.Size + (double)control.tfont.Size * (birthdayinvite.brdyinvite.szewd1 + birthdayinvite.brdyinvite.szeht1) / 2.0);
+					// The guard uses the same shrinking formula as the font assigned below, so a
+					// size of zero or less takes the 3-point font.
+					int num2 = Convert.ToInt32((double)control.tfont.Size - (double)control.tfont.Size * (birthdayinvite.brdyinvite.szewd1 + birthdayinvite.brdyinvite.szeht1) / 2.0);
 					if (num2 <= 0)
 					{
 						con.tfont = new Font(control.tfont.FontFamily, 3f, control.tfont.Style);
@@ -129,7 +128,7 @@ namespace ZenbeNor
 				// Width shrinks by szewd1 and height grows by szeht1.
 				if (!birthdayinvite.brdyinvite.wdflag && birthdayinvite.brdyinvite.htflag)
 				{
-					int num3 = Convert.ToInt32((double)control.tfont.Size + (double)control.tfont.Size * (birthdayinvite.brdyinvite.szewd1 + birthdayinvite.brdyinvite.szeht1) / 2.0);
+					int num3 = Convert.ToInt32((double)control.tfont.Size - (double)control.tfont.Size * (birthdayinvite.brdyinvite.szewd1 + birthdayinvite.brdyinvite.szeht1) / 2.0);
 					if (num3 <= 0)
 					{
 						con.tfont = new Font(control.tfont.FontFamily, 3f, control.tfont.Style);
@@ -146,7 +145,7 @@ namespace ZenbeNor
 				// Both dimensions shrink by their factors.
 				if (!birthdayinvite.brdyinvite.wdflag && !birthdayinvite.brdyinvite.htflag)
 				{
-					int num4 = Convert.ToInt32((double)control.tfont.Size + (double)control.tfont.Size * (birthdayinvite.brdyinvite.szewd1 + birthdayinvite.brdyinvite.szeht1) / 2.0);
+					int num4 = Convert.ToInt32((double)control.tfont.Size - (double)control.tfont.Size * (birthdayinvite.brdyinvite.szewd1 + birthdayinvite.brdyinvite.szeht1) / 2.0);
 					if (num4 <= 0)
 					{
 						con.tfont = new Font(control.tfont.FontFamily, 3f, control.tfont.Style);

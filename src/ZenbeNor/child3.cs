@@ -536,7 +536,7 @@ namespace ZenbeNor
                     }
                     else if (birthdayinvite.brdyinvite.wdflag == true && birthdayinvite.brdyinvite.htflag == false)
                     {
-                        int fontsz = Convert.ToInt32(con2.tfont.Size + ((con2.tfont.Size * (birthdayinvite.brdyinvite.szewd1 + birthdayinvite.brdyinvite.szeht1)) / 2));
+                        int fontsz = Convert.ToInt32(con2.tfont.Size - ((con2.tfont.Size * (birthdayinvite.brdyinvite.szewd1 + birthdayinvite.brdyinvite.szeht1)) / 2));
                         if (fontsz <= 0)
                         {
                             con.tfont = new Font(con2.tfont.FontFamily, 3, con2.tfont.Style);
@@ -552,7 +552,7 @@ namespace ZenbeNor
                     }
                     else if (birthdayinvite.brdyinvite.wdflag == false && birthdayinvite.brdyinvite.htflag == true)
                     {
-                        int fontsz = Convert.ToInt32(con2.tfont.Size + ((con2.tfont.Size * (birthdayinvite.brdyinvite.szewd1 + birthdayinvite.brdyinvite.szeht1)) / 2));
+                        int fontsz = Convert.ToInt32(con2.tfont.Size - ((con2.tfont.Size * (birthdayinvite.brdyinvite.szewd1 + birthdayinvite.brdyinvite.szeht1)) / 2));
                         if (fontsz <= 0)
                         {
                             con.tfont = new Font(con2.tfont.FontFamily, 3, con2.tfont.Style);
@@ -568,7 +568,7 @@ namespace ZenbeNor
                     }
                     else if (birthdayinvite.brdyinvite.wdflag == false && birthdayinvite.brdyinvite.htflag == false)
                     {
-                        int fontsz = Convert.ToInt32(con2.tfont.Size + ((con2.tfont.Size * (birthdayinvite.brdyinvite.szewd1 + birthdayinvite.brdyinvite.szeht1)) / 2));
+                        int fontsz = Convert.ToInt32(con2.tfont.Size - ((con2.tfont.Size * (birthdayinvite.brdyinvite.szewd1 + birthdayinvite.brdyinvite.szeht1)) / 2));
                         if (fontsz <= 0)
                         {
                             con.tfont = new Font(con2.tfont.FontFamily, 3, con2.tfont.Style);

@@ -31,5 +31,38 @@ namespace CardDesigner.Tests
             Assert.Equal("Happy Birthday", title.text);
             Assert.InRange(title.Right, 1, Child1.child.Width);
         }
+
+        // Below 40 mm a side shrinks by more than its size; the font then falls back to its least size.
+        [Fact]
+        public void SmallBlankCardIsMadeWithItsTitle()
+        {
+            TestWindow.Shown();
+            labelnamesize.lblsizefrm.numericUpDown1.Value = 30m;
+            labelnamesize.lblsizefrm.numericUpDown2.Value = 30m;
+            labelnamesize.lblsizefrm.applysize(30m, 30m);
+            birthdayinvite b = birthdayinvite.brdyinvite;
+            b.showinvitation();
+            b.templateflag = false;
+            b.panel11.Controls.Clear();
+            b.textBox16.Text = "Happy Birthday";
+            // A failed Apply shows its error in a message box: it is closed and counted.
+            int boxes = 0;
+            using (Timer t = new Timer { Interval = 200 })
+            {
+                t.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        boxes++;
+                        f.Close();
+                    }
+                };
+                t.Start();
+                typeof(birthdayinvite).GetMethod("button2_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(b, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Equal(0, boxes);
+            UserControl2 title = Child1.child.Controls.OfType<UserControl2>().Single(c => c.identification == "gtitle");
+            Assert.Equal("Happy Birthday", title.text);
+        }
     }
 }
