@@ -13,39 +13,20 @@ namespace CardDesigner.Tests
     /// </summary>
     public class InvitationLayoutTests
     {
-        [Fact]
-        public void BlankCardTitleStaysWithinThePage()
-        {
-            MainForm m = TestWindow.Shown();
-            // As the blank-card steps leave it: an 80 x 100 mm card, then backcolor's Next.
-            labelnamesize.lblsizefrm.numericUpDown1.Value = 100m;
-            labelnamesize.lblsizefrm.numericUpDown2.Value = 80m;
-            labelnamesize.lblsizefrm.applysize(100m, 80m);
-            birthdayinvite b = birthdayinvite.brdyinvite;
-            b.showinvitation();
-            b.templateflag = false;
-            b.panel11.Controls.Clear();
-            b.textBox16.Text = "Happy Birthday";
-            typeof(birthdayinvite).GetMethod("button2_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(b, new object[] { null, EventArgs.Empty });
-            UserControl2 title = Child1.child.Controls.OfType<UserControl2>().Single(c => c.identification == "gtitle");
-            Assert.Equal("Happy Birthday", title.text);
-            Assert.InRange(title.Right, 1, Child1.child.Width);
-        }
-
-        // Below 40 mm a side shrinks by more than its size; the font then falls back to its least size.
-        [Fact]
-        public void SmallBlankCardIsMadeWithItsTitle()
+        // As the blank-card steps leave a card of the given size, then backcolor's Next: the
+        // invitation details applied with a title. A failed Apply shows its error in a message
+        // box, which is closed and counted.
+        private static UserControl2 TitleOnBlankCard(decimal height, decimal width)
         {
             TestWindow.Shown();
-            labelnamesize.lblsizefrm.numericUpDown1.Value = 30m;
-            labelnamesize.lblsizefrm.numericUpDown2.Value = 30m;
-            labelnamesize.lblsizefrm.applysize(30m, 30m);
+            labelnamesize.lblsizefrm.numericUpDown1.Value = height;
+            labelnamesize.lblsizefrm.numericUpDown2.Value = width;
+            labelnamesize.lblsizefrm.applysize(height, width);
             birthdayinvite b = birthdayinvite.brdyinvite;
             b.showinvitation();
             b.templateflag = false;
             b.panel11.Controls.Clear();
             b.textBox16.Text = "Happy Birthday";
-            // A failed Apply shows its error in a message box: it is closed and counted.
             int boxes = 0;
             using (Timer t = new Timer { Interval = 200 })
             {
@@ -63,6 +44,21 @@ namespace CardDesigner.Tests
             Assert.Equal(0, boxes);
             UserControl2 title = Child1.child.Controls.OfType<UserControl2>().Single(c => c.identification == "gtitle");
             Assert.Equal("Happy Birthday", title.text);
+            return title;
+        }
+
+        [Fact]
+        public void BlankCardTitleStaysWithinThePage()
+        {
+            UserControl2 title = TitleOnBlankCard(100m, 80m);
+            Assert.InRange(title.Right, 1, Child1.child.Width);
+        }
+
+        // Below 40 mm a side shrinks by more than its size; the font then falls back to its least size.
+        [Fact]
+        public void SmallBlankCardIsMadeWithItsTitle()
+        {
+            TitleOnBlankCard(30m, 30m);
         }
     }
 }
